@@ -1,0 +1,6 @@
+/// <summary>
+/// Dogs action shelf list. 
+/// </summary>
+public class DogsActionShelfList :BaseMyShelfList<UIDogsActionItem, DogsActionInfo>
+{
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class DogDropInfo {
+	public float starttime;
+	public int dogid; 
+}

@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public class UIClanMemberDonation : MonoBehaviour {
+
+	void Start () {
+	
+	}
+	
+	void Update () {
+	
+	}
+
+}

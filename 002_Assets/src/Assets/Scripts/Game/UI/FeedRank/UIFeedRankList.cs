@@ -1,0 +1,6 @@
+using UnityEngine;
+using protocol;
+
+public class UIFeedRankList : BaseMyShelfList<UIFeedRankItem, PtSpointVieInfo> {
+
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+
+public class AnimBetweenStates {
+    public string Name;
+    public int LoopTime;
+    public bool Displace;
+    public bool FDisplace;
+}

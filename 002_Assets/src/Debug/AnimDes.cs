@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class AnimDes
+{
+		public string Name;
+		public int LoopTime;
+}

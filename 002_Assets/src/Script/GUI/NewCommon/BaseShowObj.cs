@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// used for SetUpDogDisplay
+/// </summary>
+public class BaseShowObj : MonoBehaviour
+{
+}

@@ -1,0 +1,10 @@
+public class GuildMemberData
+{
+	public protocol.PtGuildMemberInfo  guildMemberInfo;
+	public protocol.PtSpointContributeInfo spointContributeInfo;
+	public GuildMemberData(	protocol.PtGuildMemberInfo  guildMemberInfo , protocol.PtSpointContributeInfo spointContributeInfo)
+	{
+		this.guildMemberInfo = guildMemberInfo;
+		this.spointContributeInfo = spointContributeInfo ;
+	}
+}

@@ -1,0 +1,9 @@
+using System.Collections;
+using VirtualWorld;
+
+namespace protocol
+{
+    public class PtServerInfoList : ArrayList
+    {
+    }
+}
