@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using DataTable;
 using protocol;
 using UnityEngine;
 

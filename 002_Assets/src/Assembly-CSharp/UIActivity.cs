@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-using protocol=protocol.MT3.Protocol;
+using protocol;
 
 public class UIActivity : MyL2BaseContent {
 	private object tempmood;

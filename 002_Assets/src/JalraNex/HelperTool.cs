@@ -204,7 +204,7 @@ public static class HelperTool
         return (BoxCollider)GameObject.Instantiate(Resources.Load(resfile));
     }
 
-    public static T GetOrAddComponent<T>(GameObject obj) where T : Component
+    public static T GetOrAddComponent<T>(this GameObject obj) where T : Component
     {
         if (obj == null)
         {
@@ -495,7 +495,7 @@ public static class HelperTool
         return null;
     }
 
-    public static Transform FindChildTransform(GameObject parent, string name)
+    public static Transform FindChildTransform(this GameObject parent, string name)
     {
         if (parent == null)
         {
@@ -505,7 +505,7 @@ public static class HelperTool
         return parent.transform.FindChild(name);
     }
 
-    public static GameObject FindChildGameObject(GameObject parent, string name)
+    public static GameObject FindChildGameObject(this GameObject parent, string name)
     {
         if (parent == null)
         {

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using protocol;
 
-public class NetPhoto : PhotoProto.ClientRequest.IReceiveRequest
+public class NetPhoto : protocol.PhotoProto.ClientRequest.IReceiveRequest
 {
     private static NetPhoto sInstance = null;
 

@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 using protocol;
-public class NetPremier : PremierProto.ClientRequest.IReceiveRequest
+public class NetPremier : protocol.PremierProto.ClientRequest.IReceiveRequest
 {
     private static NetPremier sInstance;
     public static NetPremier instance
@@ -204,7 +204,7 @@ public class NetPremier : PremierProto.ClientRequest.IReceiveRequest
     {
         Debuger.Log("AskPremier");
 
-        byte[] sendMsg = PremierProto.ClientCallback.SendCallback.C2LS_AskPremier(dstUserID);
+        byte[] sendMsg = protocol.PremierProto.ClientCallback.SendCallback.C2LS_AskPremier(dstUserID);
 
         SendMsg(sendMsg);
     }
@@ -224,7 +224,7 @@ public class NetPremier : PremierProto.ClientRequest.IReceiveRequest
             premierID = GameData.instance.ContestBattleInfo.PremierID;
         }
 
-        byte[] sendMsg = PremierProto.ClientCallback.SendCallback.C2FS_PremierOver(premierID, premierResult, fightEvaluate);
+        byte[] sendMsg = protocol.PremierProto.ClientCallback.SendCallback.C2FS_PremierOver(premierID, premierResult, fightEvaluate);
 
         SendMsg(sendMsg);
     }

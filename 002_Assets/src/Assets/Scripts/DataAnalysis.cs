@@ -5,7 +5,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Collections.Generic;
 
-public class DataAnalysis
+public static class DataAnalysis
 {
     //黄道12宫
     public static Constellations[] SIGN_List = new Constellations[] { new Constellations("", "", 0, 0), 
@@ -923,7 +923,7 @@ public class DataAnalysis
     /// <summary>
     /// 检查是否有非法字符
     /// </summary>
-    public static string CheckSpechars(string str)
+    public static string CheckSpechars(this string str)
     {
         if (string.IsNullOrEmpty(str))
         {

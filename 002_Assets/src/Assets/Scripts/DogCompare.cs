@@ -7,6 +7,7 @@ public class DogDataSet
 {
     public int DogItemID;
     public int SortOrder;
+    public int unlock_level;
 }
 
 public class DogCompare : IComparer<DogDataSet>

@@ -144,6 +144,7 @@ public class DogsInfoConfig
             DogDataSet dataset = new DogDataSet();
             dataset.DogItemID = dog.DogItemID;
             dataset.SortOrder = System.Convert.ToInt32("0" + xeItem.GetAttribute("SortOrder"));
+            dataset.unlock_level = dog.NeedRoleLevel;
             DogDict.Add(dog.DogItemID, dog);
             DogList.Add(dataset);
             LoadOneImage(dog.DogItemID);

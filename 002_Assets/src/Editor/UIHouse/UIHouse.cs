@@ -4,13 +4,8 @@ using System.Collections.Generic;
 using ProtoBuf.Meta;
 using TalkingDataGA;
 using UnityEngine;
-using l;
 using ProtoBuf;
 using protocol;
-using DataCache;
-using GameProto;
-using Debuger;
-using evnora;
 
 public partial class UIHouse : UIBase
 {

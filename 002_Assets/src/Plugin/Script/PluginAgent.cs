@@ -249,7 +249,7 @@ public class PluginAgent : MonoBehaviour
 		paramters["AdsType"] = "1";
 		if (GameData.instance != null && GameData.instance.RoleInfo.C_IsVip == 0)
 		{
-			CalneTia.AdsManager.Instance.ShowAds(paramters, CalneTia.AdsMode.AdsAdmob);
+			AdsManager.Instance.ShowAds(paramters, AdsMode.AdsAdmob);
 		}
 	}
 
@@ -258,7 +258,7 @@ public class PluginAgent : MonoBehaviour
 		Debuger.Log("HideBannerAds");
 		Dictionary<string, string> paramters = new Dictionary<string, string>();
 		paramters["AdsType"] = "1";
-		CalneTia.AdsManager.Instance.HideAds(paramters, CalneTia.AdsMode.AdsAdmob);
+		AdsManager.Instance.HideAds(paramters, AdsMode.AdsAdmob);
 	}
 
 	void ProcessPlayerGetPointsResult(string adType, int points)

@@ -1,18 +1,5 @@
 using System;
 using VirtualWorld;
-using protocol.USER_STRUCT;
-using protocol.ACCOUNT_INFO;
-using protocol.COMMON;
-using protocol.BUDDY_STRUCT;
-using protocol.ARENA_INFO;
-using protocol.BUILD_STRUCT;
-using protocol.CARD_STRUCT;
-using protocol.CorpsProto.CorpsInfo;
-using protocol.EQUIP_INFO;
-using protocol.ITEM_STRUCT;
-using protocol.PVE_INFO;
-using protocol.QUEST_STRUCT;
-using protocol.TRIGGER_STRUCT;
 
 namespace protocol.GuildProto.ClientRequest
 {

@@ -16,7 +16,7 @@ public class SmallAnimalMove : MonoBehaviour
 
     void Start()
     {
-        CanFly = PtGatherItemInfoConfig.GetGatherItemFlyFlag(this.gameObject.name, out mSpeed);
+        CanFly = PtGatherItemInfoConfig.GetGatherItemFlyFlag(this.gameObject.name, ref mSpeed);
         float randomx = UnityEngine.Random.Range(-12.1f, 0);
         float randomz = UnityEngine.Random.Range(-23, 0);
         if (CanFly)

@@ -17,7 +17,12 @@ public class LocalizationManager
         Korean,             // 韩文
         Japanese,           // 日文
         Vietnamese,         // 越南
-        Thai                // 泰国
+        Thai,               // 泰国
+        Other_Language,     // 其他语言
+        Cn = SimplifiedChinese,
+        Chinese = SimplifiedChinese,
+        CHINESE = SimplifiedChinese,
+        Tw = TraditionalChinese,
     }
 
     public static LanguageType LanguageSign = IdentifyLanguageVersion();

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System;
 using UnityEngine;
-using DataTable;
 using protocol;
 
 public partial class UIHouse : UIBase{

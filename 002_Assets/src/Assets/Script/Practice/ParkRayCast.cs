@@ -157,7 +157,7 @@ public class ParkRayCast : MonoBehaviour
         {
             string hitObjName = objecthit.collider.gameObject.name;
             
-            if (PtParkRegionInfoConfig.IsIntheList(hitObjName, out HitRegionInfo))
+            if (PtParkRegionInfoConfig.IsIntheList(hitObjName, ref HitRegionInfo))
             {
                 pointPosition = objecthit.collider.gameObject.transform.position;
                 return true;

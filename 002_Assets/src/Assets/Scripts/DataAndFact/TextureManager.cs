@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections.Generic;
 
 #region Helper Classes
 public class TextureManager : MonoBehaviour
@@ -9,6 +10,9 @@ public class TextureManager : MonoBehaviour
 
     //path 
     private string mPath = "UI/New 1024 Sprite Atlases/";
+
+    //loaded atlas: material name -> material (its mainTexture was loaded by this class)
+    private Dictionary<string, Material> mMaterials = new Dictionary<string, Material>();
 
     public static TextureManager instance
     {
@@ -31,7 +35,28 @@ public class TextureManager : MonoBehaviour
     /// </summary>
     public void LoadTexture(string textureName)
     {
+        if (mMaterials.ContainsKey(textureName))
+        {
+            return;
+        }
+        Material mat = Resources.Load(mPath + textureName) as Material;
+        if (mat == null)
+        {
+            return;
+        }
+        if (mat.mainTexture == null)
+        {
+            mat.mainTexture = Resources.Load(mPath + TextureNameOf(textureName)) as Texture;
+        }
+        mMaterials.Add(textureName, mat);
+        mMaterialCount++;
+    }
 
+    //"Icon_Goods Material" -> "Icon_Goods"
+    private string TextureNameOf(string materialName)
+    {
+        int index = materialName.ToLower().LastIndexOf(" material");
+        return index > 0 ? materialName.Substring(0, index) : materialName;
     }
 
     /// <summary>
@@ -41,27 +66,66 @@ public class TextureManager : MonoBehaviour
     /// <returns>no return</returns>
     public void UnLoadTexture()
     {
+        foreach (string name in new List<string>(mMaterials.Keys))
+        {
+            UnLoadTexture(name);
+        }
     }
 
     public void UnloadTexOutSide(string name)
     {
-     
+        if (mMaterials.ContainsKey(name))
+        {
+            UnLoadTexture(name);
+            return;
+        }
+        Material mat = Resources.Load(mPath + name) as Material;
+        if (mat != null && mat.mainTexture != null)
+        {
+            Texture tex = mat.mainTexture;
+            mat.mainTexture = null;
+            Resources.UnloadAsset(tex);
+        }
     }
 
     public void UnLoadTexture(string name)
     {
-        
+        Material mat;
+        if (!mMaterials.TryGetValue(name, out mat))
+        {
+            return;
+        }
+        mMaterials.Remove(name);
+        mMaterialCount--;
+        if (mat != null && mat.mainTexture != null)
+        {
+            Texture tex = mat.mainTexture;
+            mat.mainTexture = null;
+            Resources.UnloadAsset(tex);
+        }
     }
 
     //unloading the specific texture 
     public void UnLoadTextureRef(Texture tex)
     {
-
+        if (tex == null)
+        {
+            return;
+        }
+        foreach (Material mat in mMaterials.Values)
+        {
+            if (mat != null && mat.mainTexture == tex)
+            {
+                mat.mainTexture = null;
+            }
+        }
+        Resources.UnloadAsset(tex);
     }
 
     public void UnloadManagedTexture()
     {
-
+        //textures no longer referenced by any material (managed_tex) are freed by the engine
+        Resources.UnloadUnusedAssets();
     }
 }
 #endregion

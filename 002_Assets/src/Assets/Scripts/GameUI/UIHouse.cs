@@ -830,7 +830,7 @@ public partial class UIHouse : UIBase
 		
 	}
 
-	public void OPCloseConectingWaiting(bool isshow, bool isneedprotect)
+	public void OPCloseConectingWaiting(bool isshow, bool isneedprotect = false)
 	{
 		if(isshow)
 		{

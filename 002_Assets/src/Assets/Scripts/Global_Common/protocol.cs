@@ -1458,4 +1458,564 @@ namespace protocol {
 		}
 	}
 
+/***
+ *datatype
+ *	{
+ *		int UserID;
+ *		string RoleName;
+ *		byte Gender;
+ *		string Icon;
+ *		string Birthday;
+ *		int C_Age;
+ *		string Country;
+ *		string City;
+ *		string Signature;
+ *		byte Level;
+ *		int Exp;
+ *		byte C_IsVip;
+ *		string MemberExpireTime;
+ *		int Gold;
+ *		int GoldBag;
+ *		byte GoldBagLvl;
+ *		int C_GoldBagMax;
+ *		int C_GoldBagUpdNeed;
+ *		string TakeGoldBagTime;
+ *		int PremierCup;
+ *		int HouseID;
+ *		int HouseNo;
+ *		string HouseUniqueID;
+ *		string HouseExpireTime;
+ *		int HousePraisedTimes;
+ *		string C_LastHousePraisedByMeTime;
+ *		string ProtectEndTime;
+ *		int InGuildID;
+ *		string InGuildName;
+ *		int GuildScore;
+ *		string OnceHasDogBreeds;
+ *		byte C_HasDogTitle;
+ *		string C_MyInviteCode;
+ *		int C_InviteUserID;
+ *		byte C_DeviceType;
+ *		int C_OwnDogsLimit;
+ *	}
+ *	(client side, not in the stream: DogList, GoodsBag, RoomList, AddBuffList, GatherList; the server sends them in messages of their own)
+ ***/
+	public partial class PtCntUserRoleInfo {
+		public int UserID;
+		public string RoleName;
+		public byte Gender;
+		public string Icon;
+		public string Birthday;
+		public int C_Age;
+		public string Country;
+		public string City;
+		public string Signature;
+		public byte Level;
+		public int Exp;
+		public byte C_IsVip;
+		public string MemberExpireTime;
+		public int Gold;
+		public int GoldBag;
+		public byte GoldBagLvl;
+		public int C_GoldBagMax;
+		public int C_GoldBagUpdNeed;
+		public string TakeGoldBagTime;
+		public int PremierCup;
+		public int HouseID;
+		public int HouseNo;
+		public string HouseUniqueID;
+		public string HouseExpireTime;
+		public int HousePraisedTimes;
+		public string C_LastHousePraisedByMeTime;
+		public string ProtectEndTime;
+		public int InGuildID;
+		public string InGuildName;
+		public int GuildScore;
+		public string OnceHasDogBreeds;
+		public byte C_HasDogTitle;
+		public string C_MyInviteCode;
+		public int C_InviteUserID;
+		public byte C_DeviceType;
+		public int C_OwnDogsLimit;
+		public PtCntUserDogList DogList = new PtCntUserDogList();
+		public PtCntUserGoodsList GoodsBag = new PtCntUserGoodsList();
+		public PtCntUserRoomList RoomList = new PtCntUserRoomList();
+		public PtCntUserAddBuffList AddBuffList = new PtCntUserAddBuffList();
+		public PtCntUserGatherList GatherList = new PtCntUserGatherList();
+	}
+	public partial class METHODS {
+		public static void PtCntUserRoleInfo_Write(VirtualWorld.InStream ins, PtCntUserRoleInfo v) {
+			ins.WriteInt(v.UserID);
+			ins.WriteString(v.RoleName);
+			ins.WriteByte(v.Gender);
+			ins.WriteString(v.Icon);
+			ins.WriteString(v.Birthday);
+			ins.WriteInt(v.C_Age);
+			ins.WriteString(v.Country);
+			ins.WriteString(v.City);
+			ins.WriteString(v.Signature);
+			ins.WriteByte(v.Level);
+			ins.WriteInt(v.Exp);
+			ins.WriteByte(v.C_IsVip);
+			ins.WriteString(v.MemberExpireTime);
+			ins.WriteInt(v.Gold);
+			ins.WriteInt(v.GoldBag);
+			ins.WriteByte(v.GoldBagLvl);
+			ins.WriteInt(v.C_GoldBagMax);
+			ins.WriteInt(v.C_GoldBagUpdNeed);
+			ins.WriteString(v.TakeGoldBagTime);
+			ins.WriteInt(v.PremierCup);
+			ins.WriteInt(v.HouseID);
+			ins.WriteInt(v.HouseNo);
+			ins.WriteString(v.HouseUniqueID);
+			ins.WriteString(v.HouseExpireTime);
+			ins.WriteInt(v.HousePraisedTimes);
+			ins.WriteString(v.C_LastHousePraisedByMeTime);
+			ins.WriteString(v.ProtectEndTime);
+			ins.WriteInt(v.InGuildID);
+			ins.WriteString(v.InGuildName);
+			ins.WriteInt(v.GuildScore);
+			ins.WriteString(v.OnceHasDogBreeds);
+			ins.WriteByte(v.C_HasDogTitle);
+			ins.WriteString(v.C_MyInviteCode);
+			ins.WriteInt(v.C_InviteUserID);
+			ins.WriteByte(v.C_DeviceType);
+			ins.WriteInt(v.C_OwnDogsLimit);
+		}
+		public static void PtCntUserRoleInfo_Read(VirtualWorld.OutStream os, out PtCntUserRoleInfo v) {
+			v = new PtCntUserRoleInfo();
+			v.UserID = os.ReadInt();
+			v.RoleName = os.ReadString();
+			v.Gender = os.ReadByte();
+			v.Icon = os.ReadString();
+			v.Birthday = os.ReadString();
+			v.C_Age = os.ReadInt();
+			v.Country = os.ReadString();
+			v.City = os.ReadString();
+			v.Signature = os.ReadString();
+			v.Level = os.ReadByte();
+			v.Exp = os.ReadInt();
+			v.C_IsVip = os.ReadByte();
+			v.MemberExpireTime = os.ReadString();
+			v.Gold = os.ReadInt();
+			v.GoldBag = os.ReadInt();
+			v.GoldBagLvl = os.ReadByte();
+			v.C_GoldBagMax = os.ReadInt();
+			v.C_GoldBagUpdNeed = os.ReadInt();
+			v.TakeGoldBagTime = os.ReadString();
+			v.PremierCup = os.ReadInt();
+			v.HouseID = os.ReadInt();
+			v.HouseNo = os.ReadInt();
+			v.HouseUniqueID = os.ReadString();
+			v.HouseExpireTime = os.ReadString();
+			v.HousePraisedTimes = os.ReadInt();
+			v.C_LastHousePraisedByMeTime = os.ReadString();
+			v.ProtectEndTime = os.ReadString();
+			v.InGuildID = os.ReadInt();
+			v.InGuildName = os.ReadString();
+			v.GuildScore = os.ReadInt();
+			v.OnceHasDogBreeds = os.ReadString();
+			v.C_HasDogTitle = os.ReadByte();
+			v.C_MyInviteCode = os.ReadString();
+			v.C_InviteUserID = os.ReadInt();
+			v.C_DeviceType = os.ReadByte();
+			v.C_OwnDogsLimit = os.ReadInt();
+		}
+	}
+
+/***
+ *datatype
+ *	{
+ *		int UserID;
+ *		short GainFatigue;
+ *		short C_GainMobilityLimit;
+ *		byte OpenedDogShowNum;
+ *		int C_DestroyDogNum4Stamina;
+ *		int C_DestroyDogNum4Agile;
+ *		int C_DestroyDogNum4Charm;
+ *		string HasFreshCowryTimeSet;
+ *		string UnlockGoods;
+ *		string UnlockDogs;
+ *		int C_FriendLimit;
+ *		byte C_TempDiscountAvailableNum;
+ *		PtAdScoreList C_AdScoreList;
+ *	}
+ ***/
+	public partial class PtCntUserSelfInfo {
+		public int UserID;
+		public short GainFatigue;
+		public short C_GainMobilityLimit;
+		public byte OpenedDogShowNum;
+		public int C_DestroyDogNum4Stamina;
+		public int C_DestroyDogNum4Agile;
+		public int C_DestroyDogNum4Charm;
+		public string HasFreshCowryTimeSet;
+		public string UnlockGoods;
+		public string UnlockDogs;
+		public int C_FriendLimit;
+		public byte C_TempDiscountAvailableNum;
+		public PtAdScoreList C_AdScoreList = new PtAdScoreList();
+	}
+	public partial class METHODS {
+		public static void PtCntUserSelfInfo_Write(VirtualWorld.InStream ins, PtCntUserSelfInfo v) {
+			ins.WriteInt(v.UserID);
+			ins.WriteShort(v.GainFatigue);
+			ins.WriteShort(v.C_GainMobilityLimit);
+			ins.WriteByte(v.OpenedDogShowNum);
+			ins.WriteInt(v.C_DestroyDogNum4Stamina);
+			ins.WriteInt(v.C_DestroyDogNum4Agile);
+			ins.WriteInt(v.C_DestroyDogNum4Charm);
+			ins.WriteString(v.HasFreshCowryTimeSet);
+			ins.WriteString(v.UnlockGoods);
+			ins.WriteString(v.UnlockDogs);
+			ins.WriteInt(v.C_FriendLimit);
+			ins.WriteByte(v.C_TempDiscountAvailableNum);
+			PtAdScoreList_Write(ins, v.C_AdScoreList);
+		}
+		public static void PtCntUserSelfInfo_Read(VirtualWorld.OutStream os, out PtCntUserSelfInfo v) {
+			v = new PtCntUserSelfInfo();
+			v.UserID = os.ReadInt();
+			v.GainFatigue = os.ReadShort();
+			v.C_GainMobilityLimit = os.ReadShort();
+			v.OpenedDogShowNum = os.ReadByte();
+			v.C_DestroyDogNum4Stamina = os.ReadInt();
+			v.C_DestroyDogNum4Agile = os.ReadInt();
+			v.C_DestroyDogNum4Charm = os.ReadInt();
+			v.HasFreshCowryTimeSet = os.ReadString();
+			v.UnlockGoods = os.ReadString();
+			v.UnlockDogs = os.ReadString();
+			v.C_FriendLimit = os.ReadInt();
+			v.C_TempDiscountAvailableNum = os.ReadByte();
+			PtAdScoreList_Read(os, out v.C_AdScoreList);
+		}
+	}
+
+/***
+ *datatype
+ *	{
+ *		int InviteNum;
+ *		int Value;
+ *		int GoodsID;
+ *		int GoodsNum;
+ *	}
+ ***/
+	public partial class PtInviteValueInfo {
+		public int InviteNum;
+		public int Value;
+		public int GoodsID;
+		public int GoodsNum;
+	}
+	public partial class METHODS {
+		public static void PtInviteValueInfo_Write(VirtualWorld.InStream ins, PtInviteValueInfo v) {
+			ins.WriteInt(v.InviteNum);
+			ins.WriteInt(v.Value);
+			ins.WriteInt(v.GoodsID);
+			ins.WriteInt(v.GoodsNum);
+		}
+		public static void PtInviteValueInfo_Read(VirtualWorld.OutStream os, out PtInviteValueInfo v) {
+			v = new PtInviteValueInfo();
+			v.InviteNum = os.ReadInt();
+			v.Value = os.ReadInt();
+			v.GoodsID = os.ReadInt();
+			v.GoodsNum = os.ReadInt();
+		}
+	}
+
+/***
+ *datatype
+ *	{
+ *		int ContinuousLoginNum;
+ *		int Value;
+ *		int GoodsID;
+ *		int GoodsNum;
+ *	}
+ ***/
+	public partial class PtLoginValueInfo {
+		public int ContinuousLoginNum;
+		public int Value;
+		public int GoodsID;
+		public int GoodsNum;
+	}
+	public partial class METHODS {
+		public static void PtLoginValueInfo_Write(VirtualWorld.InStream ins, PtLoginValueInfo v) {
+			ins.WriteInt(v.ContinuousLoginNum);
+			ins.WriteInt(v.Value);
+			ins.WriteInt(v.GoodsID);
+			ins.WriteInt(v.GoodsNum);
+		}
+		public static void PtLoginValueInfo_Read(VirtualWorld.OutStream os, out PtLoginValueInfo v) {
+			v = new PtLoginValueInfo();
+			v.ContinuousLoginNum = os.ReadInt();
+			v.Value = os.ReadInt();
+			v.GoodsID = os.ReadInt();
+			v.GoodsNum = os.ReadInt();
+		}
+	}
+
+	public partial class METHODS {
+		public static void PtAdScoreList_Read(VirtualWorld.OutStream os, out PtAdScoreList v) {
+			ushort iCount = os.ReadUShort();
+			v = new PtAdScoreList();
+			for (ushort i = 0; i < iCount; i++)
+			{
+				PtAdScoreInfo v1;
+				PtAdScoreInfo_Read(os, out v1);
+				v.Add(v1);
+			}
+		}
+		public static void PtAdScoreList_Write(VirtualWorld.InStream ins, PtAdScoreList v) {
+			ins.WriteUShort((ushort)(v.Count));
+			foreach (PtAdScoreInfo v1 in v)
+			{
+				PtAdScoreInfo_Write(ins, v1);
+			}
+		}
+		public static void PtCntDogMallList_Read(VirtualWorld.OutStream os, out PtCntDogMallList v) {
+			ushort iCount = os.ReadUShort();
+			v = new PtCntDogMallList();
+			for (ushort i = 0; i < iCount; i++)
+			{
+				PtCntDogMallInfo v1;
+				PtCntDogMallInfo_Read(os, out v1);
+				v.Add(v1);
+			}
+		}
+		public static void PtCntGoodsMallList_Read(VirtualWorld.OutStream os, out PtCntGoodsMallList v) {
+			ushort iCount = os.ReadUShort();
+			v = new PtCntGoodsMallList();
+			for (ushort i = 0; i < iCount; i++)
+			{
+				PtCntGoodsMallInfo v1;
+				PtCntGoodsMallInfo_Read(os, out v1);
+				v.Add(v1);
+			}
+		}
+		public static void PtCntPatternMallList_Read(VirtualWorld.OutStream os, out PtCntPatternMallList v) {
+			ushort iCount = os.ReadUShort();
+			v = new PtCntPatternMallList();
+			for (ushort i = 0; i < iCount; i++)
+			{
+				PtCntPatternMallInfo v1;
+				PtCntPatternMallInfo_Read(os, out v1);
+				v.Add(v1);
+			}
+		}
+		public static void PtCntUserAddBuffList_Read(VirtualWorld.OutStream os, out PtCntUserAddBuffList v) {
+			ushort iCount = os.ReadUShort();
+			v = new PtCntUserAddBuffList();
+			for (ushort i = 0; i < iCount; i++)
+			{
+				PtCntUserAddBuffInfo v1;
+				PtCntUserAddBuffInfo_Read(os, out v1);
+				v.Add(v1);
+			}
+		}
+		public static void PtCntUserDogEquipList_Read(VirtualWorld.OutStream os, out PtCntUserDogEquipList v) {
+			ushort iCount = os.ReadUShort();
+			v = new PtCntUserDogEquipList();
+			for (ushort i = 0; i < iCount; i++)
+			{
+				PtCntUserDogEquipInfo v1;
+				PtCntUserDogEquipInfo_Read(os, out v1);
+				v.Add(v1);
+			}
+		}
+		public static void PtCntUserDogEquipList_Write(VirtualWorld.InStream ins, PtCntUserDogEquipList v) {
+			ins.WriteUShort((ushort)(v.Count));
+			foreach (PtCntUserDogEquipInfo v1 in v)
+			{
+				PtCntUserDogEquipInfo_Write(ins, v1);
+			}
+		}
+		public static void PtCntUserDogList_Read(VirtualWorld.OutStream os, out PtCntUserDogList v) {
+			ushort iCount = os.ReadUShort();
+			v = new PtCntUserDogList();
+			for (ushort i = 0; i < iCount; i++)
+			{
+				PtCntUserDogInfo v1;
+				PtCntUserDogInfo_Read(os, out v1);
+				v.Add(v1);
+			}
+		}
+		public static void PtCntUserDogMotionList_Read(VirtualWorld.OutStream os, out PtCntUserDogMotionList v) {
+			ushort iCount = os.ReadUShort();
+			v = new PtCntUserDogMotionList();
+			for (ushort i = 0; i < iCount; i++)
+			{
+				PtCntUserDogMotionInfo v1;
+				PtCntUserDogMotionInfo_Read(os, out v1);
+				v.Add(v1);
+			}
+		}
+		public static void PtCntUserDogMotionList_Write(VirtualWorld.InStream ins, PtCntUserDogMotionList v) {
+			ins.WriteUShort((ushort)(v.Count));
+			foreach (PtCntUserDogMotionInfo v1 in v)
+			{
+				PtCntUserDogMotionInfo_Write(ins, v1);
+			}
+		}
+		public static void PtCntUserDogPatternList_Read(VirtualWorld.OutStream os, out PtCntUserDogPatternList v) {
+			ushort iCount = os.ReadUShort();
+			v = new PtCntUserDogPatternList();
+			for (ushort i = 0; i < iCount; i++)
+			{
+				PtCntUserDogPatternInfo v1;
+				PtCntUserDogPatternInfo_Read(os, out v1);
+				v.Add(v1);
+			}
+		}
+		public static void PtCntUserDogPatternList_Write(VirtualWorld.InStream ins, PtCntUserDogPatternList v) {
+			ins.WriteUShort((ushort)(v.Count));
+			foreach (PtCntUserDogPatternInfo v1 in v)
+			{
+				PtCntUserDogPatternInfo_Write(ins, v1);
+			}
+		}
+		public static void PtCntUserGoodsList_Read(VirtualWorld.OutStream os, out PtCntUserGoodsList v) {
+			ushort iCount = os.ReadUShort();
+			v = new PtCntUserGoodsList();
+			for (ushort i = 0; i < iCount; i++)
+			{
+				PtCntUserGoodsInfo v1;
+				PtCntUserGoodsInfo_Read(os, out v1);
+				v.Add(v1);
+			}
+		}
+		public static void PtCntUserRoomSetList_Read(VirtualWorld.OutStream os, out PtCntUserRoomSetList v) {
+			ushort iCount = os.ReadUShort();
+			v = new PtCntUserRoomSetList();
+			for (ushort i = 0; i < iCount; i++)
+			{
+				PtCntUserRoomSetInfo v1;
+				PtCntUserRoomSetInfo_Read(os, out v1);
+				v.Add(v1);
+			}
+		}
+		public static void PtCntUserRoomSetList_Write(VirtualWorld.InStream ins, PtCntUserRoomSetList v) {
+			ins.WriteUShort((ushort)(v.Count));
+			foreach (PtCntUserRoomSetInfo v1 in v)
+			{
+				PtCntUserRoomSetInfo_Write(ins, v1);
+			}
+		}
+		public static void PtCntUserTaskCondList_Read(VirtualWorld.OutStream os, out PtCntUserTaskCondList v) {
+			ushort iCount = os.ReadUShort();
+			v = new PtCntUserTaskCondList();
+			for (ushort i = 0; i < iCount; i++)
+			{
+				PtCntUserTaskCondInfo v1;
+				PtCntUserTaskCondInfo_Read(os, out v1);
+				v.Add(v1);
+			}
+		}
+		public static void PtCntUserTaskCondList_Write(VirtualWorld.InStream ins, PtCntUserTaskCondList v) {
+			ins.WriteUShort((ushort)(v.Count));
+			foreach (PtCntUserTaskCondInfo v1 in v)
+			{
+				PtCntUserTaskCondInfo_Write(ins, v1);
+			}
+		}
+		public static void PtCntUserTaskInfo_Read(VirtualWorld.OutStream os, out PtCntUserTaskInfo v) {
+			v = new PtCntUserTaskInfo();
+			v.TaskID = os.ReadInt();
+			v.State = os.ReadByte();
+			PtCntUserTaskCondList_Read(os, out v.CondList);
+		}
+		public static void PtCntUserTaskList_Read(VirtualWorld.OutStream os, out PtCntUserTaskList v) {
+			ushort iCount = os.ReadUShort();
+			v = new PtCntUserTaskList();
+			for (ushort i = 0; i < iCount; i++)
+			{
+				PtCntUserTaskInfo v1;
+				PtCntUserTaskInfo_Read(os, out v1);
+				v.Add(v1);
+			}
+		}
+		public static void PtGuildJoinApplyList_Read(VirtualWorld.OutStream os, out PtGuildJoinApplyList v) {
+			ushort iCount = os.ReadUShort();
+			v = new PtGuildJoinApplyList();
+			for (ushort i = 0; i < iCount; i++)
+			{
+				PtGuildJoinApplyInfo v1;
+				PtGuildJoinApplyInfo_Read(os, out v1);
+				v.Add(v1);
+			}
+		}
+		public static void PtGuildList_Read(VirtualWorld.OutStream os, out PtGuildList v) {
+			ushort iCount = os.ReadUShort();
+			v = new PtGuildList();
+			for (ushort i = 0; i < iCount; i++)
+			{
+				PtGuildInfo v1;
+				PtGuildInfo_Read(os, out v1);
+				v.Add(v1);
+			}
+		}
+		public static void PtGuildMemberList_Read(VirtualWorld.OutStream os, out PtGuildMemberList v) {
+			ushort iCount = os.ReadUShort();
+			v = new PtGuildMemberList();
+			for (ushort i = 0; i < iCount; i++)
+			{
+				PtGuildMemberInfo v1;
+				PtGuildMemberInfo_Read(os, out v1);
+				v.Add(v1);
+			}
+		}
+		public static void PtSpointContributeList_Read(VirtualWorld.OutStream os, out PtSpointContributeList v) {
+			ushort iCount = os.ReadUShort();
+			v = new PtSpointContributeList();
+			for (ushort i = 0; i < iCount; i++)
+			{
+				PtSpointContributeInfo v1;
+				PtSpointContributeInfo_Read(os, out v1);
+				v.Add(v1);
+			}
+		}
+		public static void PtSpointOccupyGuildList_Read(VirtualWorld.OutStream os, out PtSpointOccupyGuildList v) {
+			ushort iCount = os.ReadUShort();
+			v = new PtSpointOccupyGuildList();
+			for (ushort i = 0; i < iCount; i++)
+			{
+				PtSpointOccupyGuildInfo v1;
+				PtSpointOccupyGuildInfo_Read(os, out v1);
+				v.Add(v1);
+			}
+		}
+		public static void PtSpointOccupyGuildList_Write(VirtualWorld.InStream ins, PtSpointOccupyGuildList v) {
+			ins.WriteUShort((ushort)(v.Count));
+			foreach (PtSpointOccupyGuildInfo v1 in v)
+			{
+				PtSpointOccupyGuildInfo_Write(ins, v1);
+			}
+		}
+		public static void PtSpointOccupyGuildMemberList_Read(VirtualWorld.OutStream os, out PtSpointOccupyGuildMemberList v) {
+			ushort iCount = os.ReadUShort();
+			v = new PtSpointOccupyGuildMemberList();
+			for (ushort i = 0; i < iCount; i++)
+			{
+				PtSpointOccupyGuildMemberInfo v1;
+				PtSpointOccupyGuildMemberInfo_Read(os, out v1);
+				v.Add(v1);
+			}
+		}
+		public static void PtSpointOccupyGuildMemberList_Write(VirtualWorld.InStream ins, PtSpointOccupyGuildMemberList v) {
+			ins.WriteUShort((ushort)(v.Count));
+			foreach (PtSpointOccupyGuildMemberInfo v1 in v)
+			{
+				PtSpointOccupyGuildMemberInfo_Write(ins, v1);
+			}
+		}
+		public static void PtSpointVieList_Read(VirtualWorld.OutStream os, out PtSpointVieList v) {
+			ushort iCount = os.ReadUShort();
+			v = new PtSpointVieList();
+			for (ushort i = 0; i < iCount; i++)
+			{
+				PtSpointVieInfo v1;
+				PtSpointVieInfo_Read(os, out v1);
+				v.Add(v1);
+			}
+		}
+	}
+
+
 }

@@ -4,7 +4,6 @@ using System.Linq;
 
 using protocol;
 using protocol.FriendProto.ClientRequest;
-using Debuger = Pet.Debuger;
 
 public class NetFriend : protocol.FriendProto.ClientRequest.IReceiveRequest
 {

@@ -955,5 +955,440 @@ namespace protocol
 			}
 		}
 
+
+		public static void PtUserAddBuffInfo_Read ( VirtualWorld.OutStream os, out PtUserAddBuffInfo v )
+		{
+			v = new PtUserAddBuffInfo();
+			v.UserID = os.ReadInt();
+			v.AddBuffType = os.ReadInt();
+			v.TargetDogID = os.ReadInt();
+			v.ExpireTime = os.ReadString();
+		}
+
+		public static void PtUserAddBuffInfo_Write ( VirtualWorld.InStream ins, PtUserAddBuffInfo v )
+		{
+			ins.WriteInt(v.UserID);
+			ins.WriteInt(v.AddBuffType);
+			ins.WriteInt(v.TargetDogID);
+			ins.WriteString(v.ExpireTime);
+		}
+
+		public static void PtUserDogEquipInfo_Read ( VirtualWorld.OutStream os, out PtUserDogEquipInfo v )
+		{
+			v = new PtUserDogEquipInfo();
+			v.UserID = os.ReadInt();
+			v.EquipID = os.ReadInt();
+			v.UniqueID = os.ReadString();
+			v.ExpireTime = os.ReadString();
+		}
+
+		public static void PtUserDogEquipInfo_Write ( VirtualWorld.InStream ins, PtUserDogEquipInfo v )
+		{
+			ins.WriteInt(v.UserID);
+			ins.WriteInt(v.EquipID);
+			ins.WriteString(v.UniqueID);
+			ins.WriteString(v.ExpireTime);
+		}
+
+		public static void PtUserDogInfo_Read ( VirtualWorld.OutStream os, out PtUserDogInfo v )
+		{
+			v = new PtUserDogInfo();
+			v.UserID = os.ReadInt();
+			v.UserDogID = os.ReadInt();
+			v.DogItemID = os.ReadInt();
+			v.Generations = os.ReadInt();
+			v.NoFullBlood = os.ReadByte();
+			v.GetTime = os.ReadString();
+			v.NickName = os.ReadString();
+			v.Gender = os.ReadByte();
+			v.Traits1 = os.ReadByte();
+			v.DogQuality = os.ReadByte();
+			v.BornMotion = os.ReadShort();
+			v.Color = os.ReadInt();
+			v.State = os.ReadByte();
+			v.Level = os.ReadByte();
+			v.Exp = os.ReadInt();
+			v.Maturity = os.ReadInt();
+			v.Health = os.ReadByte();
+			v.Illness = os.ReadInt();
+			v.GetIllnessTime = os.ReadString();
+			v.Bones = os.ReadShort();
+			v.LastBonesCalcTime = os.ReadString();
+			v.Obedience = os.ReadByte();
+			v.RobFatigue = os.ReadByte();
+			v.Food = os.ReadByte();
+			v.Water = os.ReadByte();
+			v.Clean = os.ReadByte();
+			v.Intimacy = os.ReadByte();
+			v.FightOrd = os.ReadByte();
+			v.PraisedTimes = os.ReadInt();
+			v.DogScore = os.ReadInt();
+			v.PremierWinNum = os.ReadInt();
+			v.MarryState = os.ReadByte();
+			v.MateUserID = os.ReadInt();
+			v.MateUserDogID = os.ReadInt();
+			v.LastMarryTime = os.ReadString();
+			v.MarryTimes = os.ReadByte();
+			v.LastDivorceTime = os.ReadString();
+			v.LastCopulationTime = os.ReadString();
+			v.LastFetationTime = os.ReadString();
+			v.FetationTimes = os.ReadByte();
+			v.FetationHealth = os.ReadByte();
+			v.LastParturitionTime = os.ReadString();
+			v.ParturitionTimes = os.ReadByte();
+			PtUserDogEquipList_Read(os, out v.EquipList);
+			PtUserDogPatternList_Read(os, out v.PatternList);
+			PtUserDogMotionList_Read(os, out v.MotionList);
+		}
+
+		public static void PtUserDogInfo_Write ( VirtualWorld.InStream ins, PtUserDogInfo v )
+		{
+			ins.WriteInt(v.UserID);
+			ins.WriteInt(v.UserDogID);
+			ins.WriteInt(v.DogItemID);
+			ins.WriteInt(v.Generations);
+			ins.WriteByte(v.NoFullBlood);
+			ins.WriteString(v.GetTime);
+			ins.WriteString(v.NickName);
+			ins.WriteByte(v.Gender);
+			ins.WriteByte(v.Traits1);
+			ins.WriteByte(v.DogQuality);
+			ins.WriteShort(v.BornMotion);
+			ins.WriteInt(v.Color);
+			ins.WriteByte(v.State);
+			ins.WriteByte(v.Level);
+			ins.WriteInt(v.Exp);
+			ins.WriteInt(v.Maturity);
+			ins.WriteByte(v.Health);
+			ins.WriteInt(v.Illness);
+			ins.WriteString(v.GetIllnessTime);
+			ins.WriteShort(v.Bones);
+			ins.WriteString(v.LastBonesCalcTime);
+			ins.WriteByte(v.Obedience);
+			ins.WriteByte(v.RobFatigue);
+			ins.WriteByte(v.Food);
+			ins.WriteByte(v.Water);
+			ins.WriteByte(v.Clean);
+			ins.WriteByte(v.Intimacy);
+			ins.WriteByte(v.FightOrd);
+			ins.WriteInt(v.PraisedTimes);
+			ins.WriteInt(v.DogScore);
+			ins.WriteInt(v.PremierWinNum);
+			ins.WriteByte(v.MarryState);
+			ins.WriteInt(v.MateUserID);
+			ins.WriteInt(v.MateUserDogID);
+			ins.WriteString(v.LastMarryTime);
+			ins.WriteByte(v.MarryTimes);
+			ins.WriteString(v.LastDivorceTime);
+			ins.WriteString(v.LastCopulationTime);
+			ins.WriteString(v.LastFetationTime);
+			ins.WriteByte(v.FetationTimes);
+			ins.WriteByte(v.FetationHealth);
+			ins.WriteString(v.LastParturitionTime);
+			ins.WriteByte(v.ParturitionTimes);
+			PtUserDogEquipList_Write(ins, v.EquipList);
+			PtUserDogPatternList_Write(ins, v.PatternList);
+			PtUserDogMotionList_Write(ins, v.MotionList);
+		}
+
+		public static void PtUserDogMotionInfo_Read ( VirtualWorld.OutStream os, out PtUserDogMotionInfo v )
+		{
+			v = new PtUserDogMotionInfo();
+			v.UserID = os.ReadInt();
+			v.MotionID = os.ReadShort();
+			v.Level = os.ReadByte();
+			v.SkillExp = os.ReadInt();
+			v.UpgradeTime = os.ReadString();
+			v.StrengthLevel = os.ReadByte();
+			v.StrengthTime = os.ReadString();
+		}
+
+		public static void PtUserDogMotionInfo_Write ( VirtualWorld.InStream ins, PtUserDogMotionInfo v )
+		{
+			ins.WriteInt(v.UserID);
+			ins.WriteShort(v.MotionID);
+			ins.WriteByte(v.Level);
+			ins.WriteInt(v.SkillExp);
+			ins.WriteString(v.UpgradeTime);
+			ins.WriteByte(v.StrengthLevel);
+			ins.WriteString(v.StrengthTime);
+		}
+
+		public static void PtUserDogPatternInfo_Read ( VirtualWorld.OutStream os, out PtUserDogPatternInfo v )
+		{
+			v = new PtUserDogPatternInfo();
+			v.UserID = os.ReadInt();
+			v.PatternID = os.ReadInt();
+			v.PatternPos = os.ReadString();
+			v.BornPattern = os.ReadByte();
+			v.ExpireTime = os.ReadString();
+			v.DrawTime = os.ReadString();
+		}
+
+		public static void PtUserDogPatternInfo_Write ( VirtualWorld.InStream ins, PtUserDogPatternInfo v )
+		{
+			ins.WriteInt(v.UserID);
+			ins.WriteInt(v.PatternID);
+			ins.WriteString(v.PatternPos);
+			ins.WriteByte(v.BornPattern);
+			ins.WriteString(v.ExpireTime);
+			ins.WriteString(v.DrawTime);
+		}
+
+		public static void PtUserGameLogInfo_Read ( VirtualWorld.OutStream os, out PtUserGameLogInfo v )
+		{
+			v = new PtUserGameLogInfo();
+			v.UserID = os.ReadInt();
+			EnumGameLogType_Read(os, out v.LogType);
+			v.RelatedUserID = os.ReadInt();
+			v.RelatedRoleName = os.ReadString();
+			v.RelatedGender = os.ReadByte();
+			v.RelatedIcon = os.ReadString();
+			v.RelatedLevel = os.ReadByte();
+			v.LogTime = os.ReadString();
+			EnumGameLogContext_Read(os, out v.LogContext);
+			v.LogParam = os.ReadString();
+			v.CommentID = os.ReadShort();
+			v.CommentMsg = os.ReadString();
+			v.FriendAudited = os.ReadByte();
+		}
+
+		public static void PtUserGameLogInfo_Write ( VirtualWorld.InStream ins, PtUserGameLogInfo v )
+		{
+			ins.WriteInt(v.UserID);
+			EnumGameLogType_Write(ins, v.LogType);
+			ins.WriteInt(v.RelatedUserID);
+			ins.WriteString(v.RelatedRoleName);
+			ins.WriteByte(v.RelatedGender);
+			ins.WriteString(v.RelatedIcon);
+			ins.WriteByte(v.RelatedLevel);
+			ins.WriteString(v.LogTime);
+			EnumGameLogContext_Write(ins, v.LogContext);
+			ins.WriteString(v.LogParam);
+			ins.WriteShort(v.CommentID);
+			ins.WriteString(v.CommentMsg);
+			ins.WriteByte(v.FriendAudited);
+		}
+
+		public static void PtUserGameScoreInfo_Read ( VirtualWorld.OutStream os, out PtUserGameScoreInfo v )
+		{
+			v = new PtUserGameScoreInfo();
+			v.UserID = os.ReadInt();
+			v.UserDogID = os.ReadInt();
+			v.GameID = os.ReadShort();
+			v.GameMode = os.ReadByte();
+			v.Score = os.ReadInt();
+			v.RecTime = os.ReadString();
+			v.UpdateTimes = os.ReadInt();
+		}
+
+		public static void PtUserGameScoreInfo_Write ( VirtualWorld.InStream ins, PtUserGameScoreInfo v )
+		{
+			ins.WriteInt(v.UserID);
+			ins.WriteInt(v.UserDogID);
+			ins.WriteShort(v.GameID);
+			ins.WriteByte(v.GameMode);
+			ins.WriteInt(v.Score);
+			ins.WriteString(v.RecTime);
+			ins.WriteInt(v.UpdateTimes);
+		}
+
+		public static void PtUserGatherInfo_Read ( VirtualWorld.OutStream os, out PtUserGatherInfo v )
+		{
+			v = new PtUserGatherInfo();
+			v.UserID = os.ReadInt();
+			v.GatherItemID = os.ReadInt();
+			v.GatherNum = os.ReadInt();
+			v.LastGatherTime = os.ReadString();
+			v.HomeTakeNum = os.ReadInt();
+			v.LastHomeTakeTime = os.ReadString();
+		}
+
+		public static void PtUserGatherInfo_Write ( VirtualWorld.InStream ins, PtUserGatherInfo v )
+		{
+			ins.WriteInt(v.UserID);
+			ins.WriteInt(v.GatherItemID);
+			ins.WriteInt(v.GatherNum);
+			ins.WriteString(v.LastGatherTime);
+			ins.WriteInt(v.HomeTakeNum);
+			ins.WriteString(v.LastHomeTakeTime);
+		}
+
+		public static void PtUserGoodsInfo_Read ( VirtualWorld.OutStream os, out PtUserGoodsInfo v )
+		{
+			v = new PtUserGoodsInfo();
+			v.UserID = os.ReadInt();
+			v.GoodsID = os.ReadInt();
+			v.UniqueID = os.ReadString();
+			v.Num = os.ReadInt();
+			v.ExpireTime = os.ReadString();
+		}
+
+		public static void PtUserGoodsInfo_Write ( VirtualWorld.InStream ins, PtUserGoodsInfo v )
+		{
+			ins.WriteInt(v.UserID);
+			ins.WriteInt(v.GoodsID);
+			ins.WriteString(v.UniqueID);
+			ins.WriteInt(v.Num);
+			ins.WriteString(v.ExpireTime);
+		}
+
+		public static void PtUserInfo_Read ( VirtualWorld.OutStream os, out PtUserInfo v )
+		{
+			v = new PtUserInfo();
+			v.UserID = os.ReadInt();
+			v.LoginName = os.ReadString();
+			v.PlatKey = os.ReadString();
+			v.RegTime = os.ReadString();
+			v.EMail = os.ReadString();
+			v.IdentityCard = os.ReadString();
+			v.Cash = os.ReadInt();
+		}
+
+		public static void PtUserInfo_Write ( VirtualWorld.InStream ins, PtUserInfo v )
+		{
+			ins.WriteInt(v.UserID);
+			ins.WriteString(v.LoginName);
+			ins.WriteString(v.PlatKey);
+			ins.WriteString(v.RegTime);
+			ins.WriteString(v.EMail);
+			ins.WriteString(v.IdentityCard);
+			ins.WriteInt(v.Cash);
+		}
+
+		public static void PtUserOperActInfo_Read ( VirtualWorld.OutStream os, out PtUserOperActInfo v )
+		{
+			v = new PtUserOperActInfo();
+			v.UserID = os.ReadInt();
+			EnumRoleActState_Read(os, out v.ActState);
+			v.ActTime = os.ReadString();
+		}
+
+		public static void PtUserOperActInfo_Write ( VirtualWorld.InStream ins, PtUserOperActInfo v )
+		{
+			ins.WriteInt(v.UserID);
+			EnumRoleActState_Write(ins, v.ActState);
+			ins.WriteString(v.ActTime);
+		}
+
+		public static void PtUserRoomInfo_Read ( VirtualWorld.OutStream os, out PtUserRoomInfo v )
+		{
+			v = new PtUserRoomInfo();
+			v.UserID = os.ReadInt();
+			v.RoomID = os.ReadShort();
+			v.RoomName = os.ReadString();
+			v.RoomTheme = os.ReadShort();
+			v.BaseComfort = os.ReadInt();
+			v.BaseWorth = os.ReadInt();
+			PtUserRoomSetList_Read(os, out v.RoomSet);
+		}
+
+		public static void PtUserRoomInfo_Write ( VirtualWorld.InStream ins, PtUserRoomInfo v )
+		{
+			ins.WriteInt(v.UserID);
+			ins.WriteShort(v.RoomID);
+			ins.WriteString(v.RoomName);
+			ins.WriteShort(v.RoomTheme);
+			ins.WriteInt(v.BaseComfort);
+			ins.WriteInt(v.BaseWorth);
+			PtUserRoomSetList_Write(ins, v.RoomSet);
+		}
+
+		public static void PtUserRoomSetInfo_Read ( VirtualWorld.OutStream os, out PtUserRoomSetInfo v )
+		{
+			v = new PtUserRoomSetInfo();
+			v.UserID = os.ReadInt();
+			v.FurnitureID = os.ReadInt();
+			v.UniqueID = os.ReadString();
+			v.ExpireTime = os.ReadString();
+			v.PosX = os.ReadInt();
+			v.PosY = os.ReadInt();
+			v.PosZ = os.ReadInt();
+			v.PosForward = os.ReadByte();
+			v.Data1 = os.ReadString();
+		}
+
+		public static void PtUserRoomSetInfo_Write ( VirtualWorld.InStream ins, PtUserRoomSetInfo v )
+		{
+			ins.WriteInt(v.UserID);
+			ins.WriteInt(v.FurnitureID);
+			ins.WriteString(v.UniqueID);
+			ins.WriteString(v.ExpireTime);
+			ins.WriteInt(v.PosX);
+			ins.WriteInt(v.PosY);
+			ins.WriteInt(v.PosZ);
+			ins.WriteByte(v.PosForward);
+			ins.WriteString(v.Data1);
+		}
+
+		public static void PtUserStreetFightInfo_Read ( VirtualWorld.OutStream os, out PtUserStreetFightInfo v )
+		{
+			v = new PtUserStreetFightInfo();
+			v.UserID = os.ReadInt();
+			v.PremierID = os.ReadLong();
+			v.DstUserID = os.ReadInt();
+			v.PremierResult = os.ReadByte();
+			v.FightEvaluate = os.ReadByte();
+			v.AwardScore = os.ReadInt();
+			v.FightTime = os.ReadString();
+		}
+
+		public static void PtUserStreetFightInfo_Write ( VirtualWorld.InStream ins, PtUserStreetFightInfo v )
+		{
+			ins.WriteInt(v.UserID);
+			ins.WriteLong(v.PremierID);
+			ins.WriteInt(v.DstUserID);
+			ins.WriteByte(v.PremierResult);
+			ins.WriteByte(v.FightEvaluate);
+			ins.WriteInt(v.AwardScore);
+			ins.WriteString(v.FightTime);
+		}
+
+		public static void PtUserTaskCondInfo_Read ( VirtualWorld.OutStream os, out PtUserTaskCondInfo v )
+		{
+			v = new PtUserTaskCondInfo();
+			v.UserID = os.ReadInt();
+			v.CondID = os.ReadByte();
+			v.DataWhenCreate = os.ReadString();
+		}
+
+		public static void PtUserTaskCondInfo_Write ( VirtualWorld.InStream ins, PtUserTaskCondInfo v )
+		{
+			ins.WriteInt(v.UserID);
+			ins.WriteByte(v.CondID);
+			ins.WriteString(v.DataWhenCreate);
+		}
+
+		public static void PtUserTaskInfo_Read ( VirtualWorld.OutStream os, out PtUserTaskInfo v )
+		{
+			v = new PtUserTaskInfo();
+			v.UserID = os.ReadInt();
+			v.TaskID = os.ReadInt();
+			v.State = os.ReadByte();
+			PtUserTaskCondList_Read(os, out v.CondList);
+		}
+
+		public static void PtUserTaskInfo_Write ( VirtualWorld.InStream ins, PtUserTaskInfo v )
+		{
+			ins.WriteInt(v.UserID);
+			ins.WriteInt(v.TaskID);
+			ins.WriteByte(v.State);
+			PtUserTaskCondList_Write(ins, v.CondList);
+		}
+
+		public static void PtUserVisitedLogInfo_Read ( VirtualWorld.OutStream os, out PtUserVisitedLogInfo v )
+		{
+			v = new PtUserVisitedLogInfo();
+			v.UserID = os.ReadInt();
+			v.VisitUserID = os.ReadInt();
+			v.RoleName = os.ReadString();
+		}
+
+		public static void PtUserVisitedLogInfo_Write ( VirtualWorld.InStream ins, PtUserVisitedLogInfo v )
+		{
+			ins.WriteInt(v.UserID);
+			ins.WriteInt(v.VisitUserID);
+			ins.WriteString(v.RoleName);
+		}
 	}
 }

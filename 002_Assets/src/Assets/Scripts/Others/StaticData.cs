@@ -216,6 +216,8 @@ public enum FURNI_INTERACT_STATE
 {
     UnStart = 0,    //没开始
     Start,          //开始交互
+    PutOn = Start,      //打开交互
+    PutOff = UnStart,   //关闭交互
 }
 
 /// <summary>
@@ -280,6 +282,12 @@ public enum VISIT_BEHAVIOUR
     Friend_BackYard,    //朋友的后院
     NotFriend_House,    //别人的房间
     NotFriend_BackYard, //别人的后院
+    nothing = Friend_House,             //通常状态
+    Visit_Friend = Friend_House,        //拜访朋友的房间
+    Visit_Guest = NotFriend_House,      //拜访别人的房间
+    Guest_Backyard = NotFriend_BackYard,//拜访别人的后院
+    VB_VIEW_FRIEND = Friend_House,      //查看朋友
+    VB_VIEW_PLAYER = NotFriend_House,   //查看别人
 }
 
 /* 空选项 在游戏中的购买面板 */

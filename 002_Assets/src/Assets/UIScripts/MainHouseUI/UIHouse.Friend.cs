@@ -922,7 +922,7 @@ public partial class UIHouse : UIBase
 
         NetControl.instance.VisitFriendUser(
             newGameMain.instance.selectDogManager.dog_id
-            , tar_user);
+            , tar_user, 0, 0);
     }
 
     /// <summary>
@@ -952,7 +952,7 @@ public partial class UIHouse : UIBase
 
         NetControl.instance.VisitFriendUser(
             newGameMain.instance.selectDogManager.dog_id
-            , tar_user);
+            , tar_user, 0, 0);
     }
 
     #endregion

@@ -403,6 +403,11 @@ public class MyExceptionManager : MPackMonoBehaviour
 
         return result;
     }
+
+    public bool CheckAccountNum(uint gold_num, int cash_num)
+    {
+        return CheckAccountNum((int)gold_num, cash_num);
+    }
     #endregion
 
 
@@ -1013,7 +1018,7 @@ public class MyExceptionManager : MPackMonoBehaviour
         }
     }
 
-    public void OPCloseConectingWaiting(bool isshow)
+    public void OPCloseConectingWaiting(bool isshow = false)
     {
         if (isshow)
         {

@@ -1,7 +1,6 @@
 using System.Net.Sockets;
 
 using VirtualWorld;
-using VirtualWorld.Utility;
 
 namespace protocol.InteractionProto.ClientRequest
 {

@@ -1,6 +1,5 @@
 using System.Net.Sockets;
 using VirtualWorld;
-using VirtualWorld.Utility;
 
 namespace protocol.MailProto.ClientRequest
 {

@@ -2,7 +2,7 @@ using protocol;
 using protocol.GameLogProto;
 using UnityEngine;
 
-public class NetGameLog : ClientRequest.IReceiveRequest
+public class NetGameLog : protocol.GameLogProto.ClientRequest.IReceiveRequest
 {
     private static NetGameLog sInstance = null;
 

@@ -2,7 +2,7 @@ using protocol;
 using protocol.GatherProto;
 using UnityEngine;
 
-public class NetGather : ClientRequest.IReceiveRequest
+public class NetGather : protocol.GatherProto.ClientRequest.IReceiveRequest
 {
     private static NetGather sInstance = null;
 

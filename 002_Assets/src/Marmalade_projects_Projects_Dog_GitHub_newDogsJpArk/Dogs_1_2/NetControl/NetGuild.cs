@@ -3,7 +3,7 @@ using protocol;
 using protocol.GuildProto;
 using UnityEngine;
 
-public class NetGuild : ClientRequest.IReceiveRequest
+public class NetGuild : protocol.GuildProto.ClientRequest.IReceiveRequest
 {
     public NetGuild() { }
 

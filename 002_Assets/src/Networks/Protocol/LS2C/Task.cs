@@ -1,8 +1,8 @@
 using System;
 using VirtualWorld;
-using protocol.Types;
+using protocol;
 using
-METHODS=protocol.Methods;
+METHODS=protocol.METHODS;
 namespace  protocol.TaskProto.ClientRequest
 {
 public sealed class ReceiveRequest

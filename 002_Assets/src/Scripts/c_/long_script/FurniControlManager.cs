@@ -3,10 +3,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using DogsSDK;
 using protocol;
-using GameObjectPool;
-using AI;
 
 public partial class FurniControlManager : MonoBehaviour
 {
@@ -820,6 +817,49 @@ public partial class FurniControlManager : MonoBehaviour
 				Furni_Map[i, j] = 1;
 			}
 		}
+	}
+
+	//按服务器的房间数据摆放家具 墙 地板 地毯 房屋(自己家或者正在访问的好友家)
+	private void HouseFurnitureInit()
+	{
+		PtCntUserRoleInfo roleinfo = newGameMain.instance.curScene == newGameMain.GameScene._FRIENDSHOUSE ? 
+			GameData.instance.VisitUserRoleInfo : GameData.instance.RoleInfo;
+		if (roleinfo == null || roleinfo.RoomList == null || roleinfo.RoomList.Count == 0) { return; }
+		PtCntUserRoomInfo roomdata = (PtCntUserRoomInfo)roleinfo.RoomList[0];
+		foreach (PtCntUserRoomSetInfo furni_data in roomdata.RoomSet)
+		{
+			switch (furni_data.C_GoodsClass)
+			{
+				case EnumGoodsClass.EGC_Wallpaper: ChangeHouseWall(furni_data.FurnitureID, furni_data.UniqueID); break;
+				case EnumGoodsClass.EGC_Floor: ChangeHouseFloor(furni_data.FurnitureID, furni_data.UniqueID); break;
+				case EnumGoodsClass.EGC_Carpet: ChangeHouseCarpet(furni_data.FurnitureID, furni_data.UniqueID); break;
+				case EnumGoodsClass.EGC_House: ChangeHouse(furni_data.FurnitureID, furni_data.UniqueID); break;
+				default:
+					string furniname = "01_GameObject/furnitureModel/furniture/" + GoodsManager.instance.Furni_GetDictInfo(furni_data.FurnitureID).GoodsName;
+					GameObject furni_obj = HelperTool.NewGameObject(furniname);
+					furni_obj.name = furni_data.UniqueID + "_" + furni_data.FurnitureID.ToString();
+					furni_obj.transform.parent = FurniContaner;
+					FurniControl fc = furni_obj.GetComponent<FurniControl>();
+					if (fc == null) { fc = furni_obj.AddComponent<FurniControl>(); }
+					fc.SetFurniPosition(furni_data.PosX, furni_data.PosY, furni_data.PosZ, furni_data.PosForward);
+					fc.PutInOrPutOutFurni(true);
+					SCENE_FURNI scene_furni = furni_list[furni_list.Count - 1];
+					if (!string.IsNullOrEmpty(furni_data.C_NextFurnitureDropTime))
+					{
+						scene_furni.furni_drop_time = DateTime.Parse(furni_data.C_NextFurnitureDropTime);
+					}
+					scene_furni.HasBeenStolen = furni_data.C_HasBeenStolen;
+					fc.hasbeenstolen = furni_data.C_HasBeenStolen;
+					if (fc.cur_furni_croord.isOut() == false) { fc.cur_furni_croord.Revise(); HasUnCorrectFurni = true; }
+					break;
+			}
+		}
+		//服务器上的数据即为已保存的数据
+		part_house_Wall_id = house_Wall_id; part_house_Wall_unique = house_Wall_unique;
+		part_house_floor_id = house_floor_id; part_house_floor_unique = house_floor_unique;
+		part_house_carpet_id = house_carpet_id; part_house_carpet_unique = house_carpet_unique;
+		part_house_id = house_id; part_house_unique = house_unique;
+		StartCoroutine(FurniCorrectInit());
 	}
 
 	#region 保存到服务器

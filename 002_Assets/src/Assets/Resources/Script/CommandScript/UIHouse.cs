@@ -115,7 +115,7 @@ public partial class UIHouse : UIBase
 		if ( curMainDogInfo.MateUserDogID == curSelectDogInfo.UserDogID && curMainDogInfo.MateUserID == GameData.instance.VisitUserRoleInfo.UserID )
 		{	
 			lvl5Btn.transform.localScale = new Vector3 ( 0, 0, 0 );
-			if ( curMainDogInfo.MarryState == ( int ) MateState.Pregnant || ( curMainDogInfo.MarryState == ( int ) MateState.Married && curMainDogInfo.Gender == 2 ) )
+			if ( curMainDogInfo.MarryState == ( int ) MarriageState.Pregnant || ( curMainDogInfo.MarryState == ( int ) MarriageState.Married && curMainDogInfo.Gender == 2 ) )
 			{
 				lvl5leaveBtn = HelperTool.NewGameObject ( "UI/Button/BreedInteractBt" );
 				lvl5leaveBtn.name = "BreedInteractBtName";
@@ -126,7 +126,7 @@ public partial class UIHouse : UIBase
 				breedBtn.methodToInvoke = "DoInteractMakeDog";
 				lvl5leaveBtn.GetComponentInChildren<SpriteText> ().text = DogsGameDefines.PROPOSE_MAKE_DOG;
 			}
-			if ( curMainDogInfo.MarryState == ( int ) MateState.Married && curMainDogInfo.Gender == 1 && curMainDogInfo.MateUserDogID == curSelectDogInfo.UserDogID )
+			if ( curMainDogInfo.MarryState == ( int ) MarriageState.Married && curMainDogInfo.Gender == 1 && curMainDogInfo.MateUserDogID == curSelectDogInfo.UserDogID )
 			{
 				GameObject.DestroyImmediate ( lvl5leaveBtn );
 				lvl5leaveBtn = HelperTool.NewGameObject ( "UI/Button/CareInteractBt" );
@@ -147,7 +147,7 @@ public partial class UIHouse : UIBase
 			GameObject.Destroy ( breedBtnName );
 			GameObject.Destroy ( TakeCareName );
 			GameObject.Destroy ( PropsoeFetationName );
-			if ( curMainDogInfo.MarryState == ( int ) MateState.Single )
+			if ( curMainDogInfo.MarryState == ( int ) MarriageState.Single )
 			{
 				lvl5Btn.transform.localScale = new Vector3 ( 1, 1, 1 );
 				if ( lvl5leaveBtn != null )
@@ -157,7 +157,7 @@ public partial class UIHouse : UIBase
 				}
 			}
 		}
-		if ( curMainDogInfo.Gender == curSelectDogInfo.Gender || curMainDogInfo.MarryState != ( int ) MateState.Single || curSelectDogInfo.MarryState != ( int ) MateState.Single || relationShip < 0 || !hasPracticalTube )
+		if ( curMainDogInfo.Gender == curSelectDogInfo.Gender || curMainDogInfo.MarryState != ( int ) MarriageState.Single || curSelectDogInfo.MarryState != ( int ) MarriageState.Single || relationShip < 0 || !hasPracticalTube )
 		{
 			lvl5_dark.Hide ( false );
 		}
@@ -321,7 +321,7 @@ public partial class UIHouse : UIBase
 		int count = 0;
 		foreach(PtCntUserDogInfo dog in GameData.instance.RoleInfo.DogList)
 		{
-			if(dog.MarryState == (int)MateState.Married)
+			if(dog.MarryState == (int)MarriageState.Married)
 				count++;
 			if(count >= UINursery.MAXCOUNT)
 			{
@@ -330,7 +330,7 @@ public partial class UIHouse : UIBase
 			}
 		}
 		
-		if ( curMainDogInfo.MarryState != ( int ) MateState.Married && isCanMate)
+		if ( curMainDogInfo.MarryState != ( int ) MarriageState.Married && isCanMate)
 		{
 			DateTime currentTime =GameTimeManager.instance.Local_Time;
 			
@@ -356,7 +356,7 @@ public partial class UIHouse : UIBase
 			{
 				ExceptionWindowShow ( DogsGameDefines.HAS_OTHER_DOG_BABYHOUSE, true );
 			}
-			if ( curMainDogInfo.MarryState == ( int ) MateState.Married )
+			if ( curMainDogInfo.MarryState == ( int ) MarriageState.Married )
 			{	
 				ExceptionWindowShow ( DogsGameDefines.NOT_IN_MAKE_DOG_STATE, true );
 			}
@@ -567,7 +567,7 @@ public partial class UIHouse : UIBase
 			GameData.instance.isLogin = false;
 			foreach ( PtCntUserDogInfo dog in GameData.instance.RoleInfo.DogList )
 			{
-				if ( dog.Gender == 2 && dog.MarryState == ( int ) MateState.Married && dog.FetationHealth < 70 )
+				if ( dog.Gender == 2 && dog.MarryState == ( int ) MarriageState.Married && dog.FetationHealth < 70 )
 				{
 					MyExceptionManager.instance.ShowOneMessageToScreenAtSceneStart ( DogsGameDefines.FetationHealth_NOTE );
 					break;

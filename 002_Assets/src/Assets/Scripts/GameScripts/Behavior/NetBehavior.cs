@@ -3,7 +3,7 @@ using LitJson;
 using System;
 
 using protocol;
-public class NetBehavior:BehaviorProto.ClientRequest.IReceiveRequest {
+public class NetBehavior:protocol.BehaviorProto.ClientRequest.IReceiveRequest {
 
     private static NetBehavior sInstance = null;
     public static NetBehavior instance{
@@ -503,6 +503,20 @@ public class NetBehavior:BehaviorProto.ClientRequest.IReceiveRequest {
                 }
             }
         }
+    }
+
+    //通知宠物成熟度满的奖励
+    public void On_LS2C_NotifyMaturityFullAward(int userdogid, int awardexp, PtCntUserGoodsList awardgoodslist, int sessionID)
+    {
+        Debuger.Log("On_LS2C_NotifyMaturityFullAward " + userdogid + " " + awardexp);
+        UINoteWindow lWindow = new UINoteWindow();
+        foreach (PtCntUserGoodsInfo goodsinfo in awardgoodslist)
+        {
+            lWindow.AddAnItemToNoteList(goodsinfo.GoodsID, goodsinfo.Num);
+        }
+
+        lWindow.UINoteWindowShowingDele = UINoteWindow.instance.StarEffectInCostDiamontWindowShow;
+        UINoteWindow.instance.AddOneShowToNoteList(lWindow);
     }
 
     public void On_LS2C_UseDogUpgradeGoodsFail(PtKeyValueInfo errinfo, int targetuserid, int targetuserdogid, int dogupgradegoodsid, string dogupgradegoodsuniqueid, int sessionID)

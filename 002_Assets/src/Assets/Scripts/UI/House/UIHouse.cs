@@ -223,6 +223,7 @@ public partial class UIHouse : UIBase
         TaskDetail_State, 
         /// <summary>  任务完成界面 </summary>
         TaskFinish_State,
+        OnTask_State,
     }
 
     class TaskInterInfo
@@ -265,6 +266,7 @@ public partial class UIHouse : UIBase
         TWO = 40,
         THREE = 80,
         FOUR = 100,
+        XXOO,
     }
 
     enum RELATION_STATE

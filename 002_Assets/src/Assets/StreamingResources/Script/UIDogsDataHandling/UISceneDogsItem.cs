@@ -1,5 +1,3 @@
-using Equilibrium.ScenesNSprites;
-using Equilibrium.Uis.UiScrollList;
 using protocol;
 using UnityEngine;
 

@@ -1,4 +1,3 @@
-using Equilibrium.ComponetScript.ComplexObject;
 using protocol;
 using System.Collections.Generic;
 using System.Collections;
@@ -121,7 +120,7 @@ public class UISelectDonationDog : UIPlayerDonationItem
                 posit = new Vector3(-DogsListDistance, -80, -5);
             }
 
-            CreatCard(DogList[DogsList_Index], pagelist[DogsList_Index / 6], posit);
+            CreatCard((protocol.PtCntUserDogInfo)DogList[DogsList_Index], pagelist[DogsList_Index / 6], posit);
 
 
             posit.x += DogsListDistance;
@@ -185,7 +184,7 @@ public class UISelectDonationDog : UIPlayerDonationItem
                 posit = new Vector3(-DogsListDistance, -80, -5);
             }
 
-            CreatCard(DogList[DogsList_Index], pagelist, posit);
+            CreatCard((protocol.PtCntUserDogInfo)DogList[DogsList_Index], pagelist, posit);
 
             posit.x += DogsListDistance;
             DogsList_Index++;

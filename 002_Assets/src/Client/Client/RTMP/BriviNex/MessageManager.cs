@@ -23,6 +23,7 @@ namespace BriviNex
 			this._socketService = socketService; 
 
 			this._sendThread = new Thread(new ThreadStart(SendThreadRun));
+			this._sendThread.IsBackground = true;
 			this._sendThread.Start();
 		}
 

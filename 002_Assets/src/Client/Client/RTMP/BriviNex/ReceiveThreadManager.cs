@@ -25,6 +25,7 @@ namespace BriviNex
 			this._recvList = new SocketData[maxManagerNum];
 
 			this._receiveThread = new Thread(new ThreadStart(ReceiveThread));
+			this._receiveThread.IsBackground = true;
 			this._receiveThread.Start();
 		}
 

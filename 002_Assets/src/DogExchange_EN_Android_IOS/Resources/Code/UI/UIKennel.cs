@@ -898,7 +898,7 @@ public class UIKennel : UIBase
         ConnectProtectWindow = FindPanel("ConnectProtect Window");
         UI_loadingroll = GameObject.Find("UI_loadingroll");
     }
-    public void OPCloseConectingWaiting(bool isshow, bool isnneedprotect)
+    public void OPCloseConectingWaiting(bool isshow = false, bool isnneedprotect = false)
     {
 
         if (isshow)

@@ -7,7 +7,6 @@ using UnityEngine;
 using CalneTia.MiniJSON;
 using protocol;
 
-using Debuger = Pet.Debuger;
 
 public class NetControl : MonoBehaviour
 {

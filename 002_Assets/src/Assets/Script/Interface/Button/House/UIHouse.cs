@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using ProtoBuf;
 using System;
 using protocol;
-using net.usocket;
 
 
 public partial class UIHouse:UIBase
@@ -25,7 +24,7 @@ public partial class UIHouse:UIBase
     {
         for (int i = 0; i < GameData.instance.RoleInfo.DogList.Count; i++)
         {
-            PtCntUserDogInfo info = GameData.instance.RoleInfo.DogList[i];
+            PtCntUserDogInfo info = (PtCntUserDogInfo)GameData.instance.RoleInfo.DogList[i];
             if (info.State == 0 && info.Illness > 0)
             {
                 MyExceptionManager.instance.ShowOneMessageToScreen(DogsGameDefines.NoteDogIll);

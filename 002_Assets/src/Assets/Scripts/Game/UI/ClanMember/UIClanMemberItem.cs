@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using DataContractPacket;
 using protocol;
 
 public class UIClanMemberItem : BaseMyListDateItem<GuildMemberData> {

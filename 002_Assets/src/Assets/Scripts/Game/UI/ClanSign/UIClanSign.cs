@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using DogsGameClient.Packets;
-using DataContractPacket;
 using System;
 using protocol;
 

@@ -1,7 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using DataContractPacket;
-using DogsGameClient.Packets;
 using protocol;
 using System.Collections.Generic;
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 using protocol;
-using DataContractPacket;
 
 public class UITrophyRankItem : BaseMyListDateItem<PtUserRankInfo> {
 

@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using DataContractPacket;
-using DogsGameClient.Packets;
 using protocol;
 
 public class UIFeedQuery : BaseUIContent {

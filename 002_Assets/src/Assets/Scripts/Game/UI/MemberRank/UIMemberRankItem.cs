@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using DataContractPacket;
 using protocol;
 
 public class UIMemberRankItem : BaseMyListDateItem<PtSpointContributeInfo> {

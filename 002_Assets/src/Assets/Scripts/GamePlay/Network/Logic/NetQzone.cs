@@ -2,7 +2,7 @@ using protocol;
 using UnityEngine;
 
 
-public class NetQzone : QzoneProto.ClientRequest.IReceiveRequest
+public class NetQzone : protocol.QzoneProto.ClientRequest.IReceiveRequest
 {
     private static NetQzone sInstance;
 
@@ -50,7 +50,7 @@ public class NetQzone : QzoneProto.ClientRequest.IReceiveRequest
 	{
 	}
 	
-	public void On_BS2C_MobimonGetTokenResult(string callfor, string facebookUid, PtKeyValueInfo result, int token, int sessionID)
+	public void On_BS2C_DorsatixGetTokenResult(string callfor, string facebookUid, PtKeyValueInfo result, int token, int sessionID)
 	{
 	}
 	

@@ -1,9 +1,8 @@
 using protocol;
 
 using System;
-using strings;
 
-public class NetRank: RankProto.ClientRequest.IReceiveRequest
+public class NetRank: protocol.RankProto.ClientRequest.IReceiveRequest
 {
     private static NetRank sInstance;
     public static NetRank instance

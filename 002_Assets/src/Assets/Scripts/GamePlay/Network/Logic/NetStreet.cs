@@ -2,8 +2,7 @@ using protocol;
 
 using UnityEngine;
 
-using strings;
-public class NetStreet : StreetProto.ClientRequest.IReceiveRequest
+public class NetStreet : protocol.StreetProto.ClientRequest.IReceiveRequest
 {
 	public NetStreet()
 	{
@@ -395,7 +394,7 @@ public class NetStreet : StreetProto.ClientRequest.IReceiveRequest
             UIContest.instance.ObtainHeartExp = awardexp;
             if (awardmaturitylist.Count > 0)
             {
-                UIContest.instance.ObtainMaturityNum = awardmaturitylist[0].Value;
+                UIContest.instance.ObtainMaturityNum = ((PtIntKeyValueInfo)awardmaturitylist[0]).Value;
             }
 
             UIContest.instance.ReturnSceneType = 2;

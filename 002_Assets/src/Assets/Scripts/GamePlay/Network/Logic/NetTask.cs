@@ -2,7 +2,7 @@ using protocol;
 using UnityEngine;
 
 
-public class NetTask : TaskProto.ClientRequest.IReceiveRequest
+public class NetTask : protocol.TaskProto.ClientRequest.IReceiveRequest
 {
     private static NetTask sInstance;
     public static NetTask instance

@@ -1,6 +1,6 @@
 using VirtualWorld;
-using protocol.Types;
-using METHODS=protocol.Methods;
+using protocol;
+using METHODS=protocol.METHODS;
 namespace  protocol.StreetProto.ClientCallback
 {
 public class SendCallback

@@ -1,8 +1,8 @@
 using System;
 using VirtualWorld;
-using protocol.Types;
+using protocol;
 using
-METHODS=protocol.Methods;
+METHODS=protocol.METHODS;
 namespace  protocol.StreetProto.ClientRequest
 {
 public sealed class ReceiveRequest

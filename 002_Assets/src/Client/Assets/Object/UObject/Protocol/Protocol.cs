@@ -1962,5 +1962,2084 @@ namespace protocol
             }
         }
         #endregion
+
+        #region Class PtActiveCardInfo
+
+        #region 读类PtActiveCardInfo类型参数的方法
+        /// <summary>
+        /// 读类PtActiveCardInfo类型参数
+        /// </summary>
+        /// <param name="os">输出流</param>
+        /// <param name="v">待读出值</param>
+        public static void PtActiveCardInfo_Read(VirtualWorld.OutStream os, out PtActiveCardInfo v)
+        {
+            v = new PtActiveCardInfo();
+            v.ActiveID = os.ReadInt();
+            v.CardName = os.ReadString();
+            v.CodeCapacity = os.ReadInt();
+            v.UseLimit = os.ReadByte();
+            v.PresentGoodsID = os.ReadInt();
+            v.PresentNum = os.ReadInt();
+            v.AddTime = os.ReadString();
+            v.StartTime = os.ReadString();
+            v.EndTime = os.ReadString();
+            v.State = os.ReadByte();
+            v.LastModTime = os.ReadString();
+        }
+
+        #endregion
+
+        #region 写类PtActiveCardInfo类型参数的方法
+        /// <summary>
+        /// 写类PtActiveCardInfo类型参数
+        /// </summary>
+        /// <param name="ins">输入流</param>
+        /// <param name="v">待写入值</param>
+        public static void PtActiveCardInfo_Write(VirtualWorld.InStream ins, PtActiveCardInfo v)
+        {
+            ins.WriteInt(v.ActiveID);
+            ins.WriteString(v.CardName);
+            ins.WriteInt(v.CodeCapacity);
+            ins.WriteByte(v.UseLimit);
+            ins.WriteInt(v.PresentGoodsID);
+            ins.WriteInt(v.PresentNum);
+            ins.WriteString(v.AddTime);
+            ins.WriteString(v.StartTime);
+            ins.WriteString(v.EndTime);
+            ins.WriteByte(v.State);
+            ins.WriteString(v.LastModTime);
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Class PtCashLogInfo
+
+        #region 读类PtCashLogInfo类型参数的方法
+        /// <summary>
+        /// 读类PtCashLogInfo类型参数
+        /// </summary>
+        /// <param name="os">输出流</param>
+        /// <param name="v">待读出值</param>
+        public static void PtCashLogInfo_Read(VirtualWorld.OutStream os, out PtCashLogInfo v)
+        {
+            v = new PtCashLogInfo();
+            v.ID = os.ReadLong();
+            v.UserID = os.ReadInt();
+            v.RoleName = os.ReadString();
+            v.OperType = os.ReadByte();
+            v.MoneyChanged = os.ReadInt();
+            v.MoneyLeft = os.ReadInt();
+            v.Remark = os.ReadString();
+            v.LogTime = os.ReadString();
+        }
+
+        #endregion
+
+        #region 写类PtCashLogInfo类型参数的方法
+        /// <summary>
+        /// 写类PtCashLogInfo类型参数
+        /// </summary>
+        /// <param name="ins">输入流</param>
+        /// <param name="v">待写入值</param>
+        public static void PtCashLogInfo_Write(VirtualWorld.InStream ins, PtCashLogInfo v)
+        {
+            ins.WriteLong(v.ID);
+            ins.WriteInt(v.UserID);
+            ins.WriteString(v.RoleName);
+            ins.WriteByte(v.OperType);
+            ins.WriteInt(v.MoneyChanged);
+            ins.WriteInt(v.MoneyLeft);
+            ins.WriteString(v.Remark);
+            ins.WriteString(v.LogTime);
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Class PtCntActivityInfo
+
+        #region 读类PtCntActivityInfo类型参数的方法
+        /// <summary>
+        /// 读类PtCntActivityInfo类型参数
+        /// </summary>
+        /// <param name="os">输出流</param>
+        /// <param name="v">待读出值</param>
+        public static void PtCntActivityInfo_Read(VirtualWorld.OutStream os, out PtCntActivityInfo v)
+        {
+            v = new PtCntActivityInfo();
+            EnumActivityType_Read(os, out v.ActivityType);
+            v.ActivityID = os.ReadInt();
+            v.ActivityName = os.ReadString();
+            v.ActivityDescribe = os.ReadString();
+            v.ActivityStartTime = os.ReadString();
+            v.ActivityEndTime = os.ReadString();
+            v.NeedVip = os.ReadByte();
+            v.NeedMember = os.ReadByte();
+            v.CondDescribe = os.ReadString();
+            v.AwardDescribe = os.ReadString();
+            v.ActiveParam = os.ReadString();
+            v.State = os.ReadByte();
+        }
+
+        #endregion
+
+        #region 写类PtCntActivityInfo类型参数的方法
+        /// <summary>
+        /// 写类PtCntActivityInfo类型参数
+        /// </summary>
+        /// <param name="ins">输入流</param>
+        /// <param name="v">待写入值</param>
+        public static void PtCntActivityInfo_Write(VirtualWorld.InStream ins, PtCntActivityInfo v)
+        {
+            EnumActivityType_Write(ins, v.ActivityType);
+            ins.WriteInt(v.ActivityID);
+            ins.WriteString(v.ActivityName);
+            ins.WriteString(v.ActivityDescribe);
+            ins.WriteString(v.ActivityStartTime);
+            ins.WriteString(v.ActivityEndTime);
+            ins.WriteByte(v.NeedVip);
+            ins.WriteByte(v.NeedMember);
+            ins.WriteString(v.CondDescribe);
+            ins.WriteString(v.AwardDescribe);
+            ins.WriteString(v.ActiveParam);
+            ins.WriteByte(v.State);
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Class PtCntLbsAddrExploreInfo
+
+        #region 读类PtCntLbsAddrExploreInfo类型参数的方法
+        /// <summary>
+        /// 读类PtCntLbsAddrExploreInfo类型参数
+        /// </summary>
+        /// <param name="os">输出流</param>
+        /// <param name="v">待读出值</param>
+        public static void PtCntLbsAddrExploreInfo_Read(VirtualWorld.OutStream os, out PtCntLbsAddrExploreInfo v)
+        {
+            v = new PtCntLbsAddrExploreInfo();
+            v.LbsAddrID = os.ReadInt();
+            v.C_Continent = os.ReadString();
+            v.C_Country = os.ReadString();
+            v.C_City = os.ReadString();
+            v.ExploredNum = os.ReadInt();
+            v.C_LbsPosLevel = os.ReadByte();
+            PtCntLbsPosUserInfo_Read(os, out v.LordUser);
+            v.LastTakeIncomeTime = os.ReadString();
+        }
+
+        #endregion
+
+        #region 写类PtCntLbsAddrExploreInfo类型参数的方法
+        /// <summary>
+        /// 写类PtCntLbsAddrExploreInfo类型参数
+        /// </summary>
+        /// <param name="ins">输入流</param>
+        /// <param name="v">待写入值</param>
+        public static void PtCntLbsAddrExploreInfo_Write(VirtualWorld.InStream ins, PtCntLbsAddrExploreInfo v)
+        {
+            ins.WriteInt(v.LbsAddrID);
+            ins.WriteString(v.C_Continent);
+            ins.WriteString(v.C_Country);
+            ins.WriteString(v.C_City);
+            ins.WriteInt(v.ExploredNum);
+            ins.WriteByte(v.C_LbsPosLevel);
+            PtCntLbsPosUserInfo_Write(ins, v.LordUser);
+            ins.WriteString(v.LastTakeIncomeTime);
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Class PtCntLbsPosUserInfo
+
+        #region 读类PtCntLbsPosUserInfo类型参数的方法
+        /// <summary>
+        /// 读类PtCntLbsPosUserInfo类型参数
+        /// </summary>
+        /// <param name="os">输出流</param>
+        /// <param name="v">待读出值</param>
+        public static void PtCntLbsPosUserInfo_Read(VirtualWorld.OutStream os, out PtCntLbsPosUserInfo v)
+        {
+            v = new PtCntLbsPosUserInfo();
+            v.UserID = os.ReadInt();
+            v.RoleName = os.ReadString();
+            v.Level = os.ReadByte();
+            v.Gender = os.ReadByte();
+            v.Icon = os.ReadString();
+            v.FollowUserDogID = os.ReadInt();
+            v.DogNickName = os.ReadString();
+            v.DogItemID = os.ReadInt();
+            v.DogLevel = os.ReadByte();
+            v.OperTime = os.ReadString();
+        }
+
+        #endregion
+
+        #region 写类PtCntLbsPosUserInfo类型参数的方法
+        /// <summary>
+        /// 写类PtCntLbsPosUserInfo类型参数
+        /// </summary>
+        /// <param name="ins">输入流</param>
+        /// <param name="v">待写入值</param>
+        public static void PtCntLbsPosUserInfo_Write(VirtualWorld.InStream ins, PtCntLbsPosUserInfo v)
+        {
+            ins.WriteInt(v.UserID);
+            ins.WriteString(v.RoleName);
+            ins.WriteByte(v.Level);
+            ins.WriteByte(v.Gender);
+            ins.WriteString(v.Icon);
+            ins.WriteInt(v.FollowUserDogID);
+            ins.WriteString(v.DogNickName);
+            ins.WriteInt(v.DogItemID);
+            ins.WriteByte(v.DogLevel);
+            ins.WriteString(v.OperTime);
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Class PtCntMailAttachSendInfo
+
+        #region 读类PtCntMailAttachSendInfo类型参数的方法
+        /// <summary>
+        /// 读类PtCntMailAttachSendInfo类型参数
+        /// </summary>
+        /// <param name="os">输出流</param>
+        /// <param name="v">待读出值</param>
+        public static void PtCntMailAttachSendInfo_Read(VirtualWorld.OutStream os, out PtCntMailAttachSendInfo v)
+        {
+            v = new PtCntMailAttachSendInfo();
+            v.GoodsID = os.ReadInt();
+            v.UniqueID = os.ReadString();
+            v.Num = os.ReadInt();
+        }
+
+        #endregion
+
+        #region 写类PtCntMailAttachSendInfo类型参数的方法
+        /// <summary>
+        /// 写类PtCntMailAttachSendInfo类型参数
+        /// </summary>
+        /// <param name="ins">输入流</param>
+        /// <param name="v">待写入值</param>
+        public static void PtCntMailAttachSendInfo_Write(VirtualWorld.InStream ins, PtCntMailAttachSendInfo v)
+        {
+            ins.WriteInt(v.GoodsID);
+            ins.WriteString(v.UniqueID);
+            ins.WriteInt(v.Num);
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Class PtCntStreetDogInfo
+
+        #region 读类PtCntStreetDogInfo类型参数的方法
+        /// <summary>
+        /// 读类PtCntStreetDogInfo类型参数
+        /// </summary>
+        /// <param name="os">输出流</param>
+        /// <param name="v">待读出值</param>
+        public static void PtCntStreetDogInfo_Read(VirtualWorld.OutStream os, out PtCntStreetDogInfo v)
+        {
+            v = new PtCntStreetDogInfo();
+            v.UserID = os.ReadInt();
+            v.HouseNo = os.ReadInt();
+            v.RoleName = os.ReadString();
+            v.Gender = os.ReadByte();
+            v.Icon = os.ReadString();
+            v.Level = os.ReadByte();
+            v.C_HouseWorth = os.ReadInt();
+            v.UserDogID = os.ReadInt();
+            v.DogItemID = os.ReadInt();
+            v.GetTime = os.ReadString();
+            v.C_DogNickName = os.ReadString();
+            v.C_DogGender = os.ReadByte();
+            v.C_DogLevel = os.ReadByte();
+            v.C_Color = os.ReadInt();
+            v.MarryState = os.ReadByte();
+            v.PraisedTimes = os.ReadInt();
+            v.DogScore = os.ReadInt();
+            v.MotionCount = os.ReadByte();
+            v.C_DogEquipWorth = os.ReadInt();
+            PtCntUserDogEquipList_Read(os, out v.EquipList);
+            PtCntUserDogPatternList_Read(os, out v.PatternList);
+        }
+
+        #endregion
+
+        #region 写类PtCntStreetDogInfo类型参数的方法
+        /// <summary>
+        /// 写类PtCntStreetDogInfo类型参数
+        /// </summary>
+        /// <param name="ins">输入流</param>
+        /// <param name="v">待写入值</param>
+        public static void PtCntStreetDogInfo_Write(VirtualWorld.InStream ins, PtCntStreetDogInfo v)
+        {
+            ins.WriteInt(v.UserID);
+            ins.WriteInt(v.HouseNo);
+            ins.WriteString(v.RoleName);
+            ins.WriteByte(v.Gender);
+            ins.WriteString(v.Icon);
+            ins.WriteByte(v.Level);
+            ins.WriteInt(v.C_HouseWorth);
+            ins.WriteInt(v.UserDogID);
+            ins.WriteInt(v.DogItemID);
+            ins.WriteString(v.GetTime);
+            ins.WriteString(v.C_DogNickName);
+            ins.WriteByte(v.C_DogGender);
+            ins.WriteByte(v.C_DogLevel);
+            ins.WriteInt(v.C_Color);
+            ins.WriteByte(v.MarryState);
+            ins.WriteInt(v.PraisedTimes);
+            ins.WriteInt(v.DogScore);
+            ins.WriteByte(v.MotionCount);
+            ins.WriteInt(v.C_DogEquipWorth);
+            PtCntUserDogEquipList_Write(ins, v.EquipList);
+            PtCntUserDogPatternList_Write(ins, v.PatternList);
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Class PtCntStreetEventInfo
+
+        #region 读类PtCntStreetEventInfo类型参数的方法
+        /// <summary>
+        /// 读类PtCntStreetEventInfo类型参数
+        /// </summary>
+        /// <param name="os">输出流</param>
+        /// <param name="v">待读出值</param>
+        public static void PtCntStreetEventInfo_Read(VirtualWorld.OutStream os, out PtCntStreetEventInfo v)
+        {
+            v = new PtCntStreetEventInfo();
+            v.HouseNo = os.ReadInt();
+            v.EventID = os.ReadInt();
+            EnumStreetEventType_Read(os, out v.EventType);
+            v.ConsumeBones = os.ReadShort();
+        }
+
+        #endregion
+
+        #region 写类PtCntStreetEventInfo类型参数的方法
+        /// <summary>
+        /// 写类PtCntStreetEventInfo类型参数
+        /// </summary>
+        /// <param name="ins">输入流</param>
+        /// <param name="v">待写入值</param>
+        public static void PtCntStreetEventInfo_Write(VirtualWorld.InStream ins, PtCntStreetEventInfo v)
+        {
+            ins.WriteInt(v.HouseNo);
+            ins.WriteInt(v.EventID);
+            EnumStreetEventType_Write(ins, v.EventType);
+            ins.WriteShort(v.ConsumeBones);
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Class PtCntStreetLodgerInfo
+
+        #region 读类PtCntStreetLodgerInfo类型参数的方法
+        /// <summary>
+        /// 读类PtCntStreetLodgerInfo类型参数
+        /// </summary>
+        /// <param name="os">输出流</param>
+        /// <param name="v">待读出值</param>
+        public static void PtCntStreetLodgerInfo_Read(VirtualWorld.OutStream os, out PtCntStreetLodgerInfo v)
+        {
+            v = new PtCntStreetLodgerInfo();
+            v.UserID = os.ReadInt();
+            v.RoleName = os.ReadString();
+            v.HouseNo = os.ReadInt();
+            v.Gender = os.ReadByte();
+            v.Birthday = os.ReadString();
+            v.C_Age = os.ReadInt();
+            v.Country = os.ReadString();
+            v.City = os.ReadString();
+            v.Icon = os.ReadString();
+            v.Level = os.ReadByte();
+            v.HouseID = os.ReadInt();
+            v.DogItemIdSet = os.ReadString();
+            v.C_IsOnline = os.ReadByte();
+        }
+
+        #endregion
+
+        #region 写类PtCntStreetLodgerInfo类型参数的方法
+        /// <summary>
+        /// 写类PtCntStreetLodgerInfo类型参数
+        /// </summary>
+        /// <param name="ins">输入流</param>
+        /// <param name="v">待写入值</param>
+        public static void PtCntStreetLodgerInfo_Write(VirtualWorld.InStream ins, PtCntStreetLodgerInfo v)
+        {
+            ins.WriteInt(v.UserID);
+            ins.WriteString(v.RoleName);
+            ins.WriteInt(v.HouseNo);
+            ins.WriteByte(v.Gender);
+            ins.WriteString(v.Birthday);
+            ins.WriteInt(v.C_Age);
+            ins.WriteString(v.Country);
+            ins.WriteString(v.City);
+            ins.WriteString(v.Icon);
+            ins.WriteByte(v.Level);
+            ins.WriteInt(v.HouseID);
+            ins.WriteString(v.DogItemIdSet);
+            ins.WriteByte(v.C_IsOnline);
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Class PtCntUserAttentToInfo
+
+        #region 读类PtCntUserAttentToInfo类型参数的方法
+        /// <summary>
+        /// 读类PtCntUserAttentToInfo类型参数
+        /// </summary>
+        /// <param name="os">输出流</param>
+        /// <param name="v">待读出值</param>
+        public static void PtCntUserAttentToInfo_Read(VirtualWorld.OutStream os, out PtCntUserAttentToInfo v)
+        {
+            v = new PtCntUserAttentToInfo();
+            v.AttentToUserID = os.ReadInt();
+            v.AddTime = os.ReadString();
+            v.Explain = os.ReadString();
+            v.RoleName = os.ReadString();
+            v.HouseNo = os.ReadInt();
+            v.Gender = os.ReadByte();
+            v.Birthday = os.ReadString();
+            v.C_Age = os.ReadInt();
+            v.Country = os.ReadString();
+            v.City = os.ReadString();
+            v.Icon = os.ReadString();
+            v.Level = os.ReadByte();
+            v.DogItemIdSet = os.ReadString();
+            v.C_IsOnline = os.ReadByte();
+        }
+
+        #endregion
+
+        #region 写类PtCntUserAttentToInfo类型参数的方法
+        /// <summary>
+        /// 写类PtCntUserAttentToInfo类型参数
+        /// </summary>
+        /// <param name="ins">输入流</param>
+        /// <param name="v">待写入值</param>
+        public static void PtCntUserAttentToInfo_Write(VirtualWorld.InStream ins, PtCntUserAttentToInfo v)
+        {
+            ins.WriteInt(v.AttentToUserID);
+            ins.WriteString(v.AddTime);
+            ins.WriteString(v.Explain);
+            ins.WriteString(v.RoleName);
+            ins.WriteInt(v.HouseNo);
+            ins.WriteByte(v.Gender);
+            ins.WriteString(v.Birthday);
+            ins.WriteInt(v.C_Age);
+            ins.WriteString(v.Country);
+            ins.WriteString(v.City);
+            ins.WriteString(v.Icon);
+            ins.WriteByte(v.Level);
+            ins.WriteString(v.DogItemIdSet);
+            ins.WriteByte(v.C_IsOnline);
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Class PtCntUserBroadCommentInfo
+
+        #region 读类PtCntUserBroadCommentInfo类型参数的方法
+        /// <summary>
+        /// 读类PtCntUserBroadCommentInfo类型参数
+        /// </summary>
+        /// <param name="os">输出流</param>
+        /// <param name="v">待读出值</param>
+        public static void PtCntUserBroadCommentInfo_Read(VirtualWorld.OutStream os, out PtCntUserBroadCommentInfo v)
+        {
+            v = new PtCntUserBroadCommentInfo();
+            v.BroadID = os.ReadLong();
+            v.CommentID = os.ReadInt();
+            v.SendUserID = os.ReadInt();
+            v.SendRoleName = os.ReadString();
+            v.SendIsVip = os.ReadByte();
+            v.SendMemberExpireTime = os.ReadString();
+            v.SendGender = os.ReadByte();
+            v.SendIcon = os.ReadString();
+            v.SendLevel = os.ReadByte();
+            v.CommentContext = os.ReadString();
+            v.SendTime = os.ReadString();
+            v.State = os.ReadByte();
+        }
+
+        #endregion
+
+        #region 写类PtCntUserBroadCommentInfo类型参数的方法
+        /// <summary>
+        /// 写类PtCntUserBroadCommentInfo类型参数
+        /// </summary>
+        /// <param name="ins">输入流</param>
+        /// <param name="v">待写入值</param>
+        public static void PtCntUserBroadCommentInfo_Write(VirtualWorld.InStream ins, PtCntUserBroadCommentInfo v)
+        {
+            ins.WriteLong(v.BroadID);
+            ins.WriteInt(v.CommentID);
+            ins.WriteInt(v.SendUserID);
+            ins.WriteString(v.SendRoleName);
+            ins.WriteByte(v.SendIsVip);
+            ins.WriteString(v.SendMemberExpireTime);
+            ins.WriteByte(v.SendGender);
+            ins.WriteString(v.SendIcon);
+            ins.WriteByte(v.SendLevel);
+            ins.WriteString(v.CommentContext);
+            ins.WriteString(v.SendTime);
+            ins.WriteByte(v.State);
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Class PtCntUserBroadInfo
+
+        #region 读类PtCntUserBroadInfo类型参数的方法
+        /// <summary>
+        /// 读类PtCntUserBroadInfo类型参数
+        /// </summary>
+        /// <param name="os">输出流</param>
+        /// <param name="v">待读出值</param>
+        public static void PtCntUserBroadInfo_Read(VirtualWorld.OutStream os, out PtCntUserBroadInfo v)
+        {
+            v = new PtCntUserBroadInfo();
+            v.BroadID = os.ReadLong();
+            v.LangType = os.ReadString();
+            v.SendUserID = os.ReadInt();
+            v.SendRoleName = os.ReadString();
+            v.SendIsVip = os.ReadByte();
+            v.SendMemberExpireTime = os.ReadString();
+            v.SendGender = os.ReadByte();
+            v.SendIcon = os.ReadString();
+            v.SendLevel = os.ReadByte();
+            v.BroadContext = os.ReadString();
+            v.SendTime = os.ReadString();
+            v.State = os.ReadByte();
+            v.StateChangeTime = os.ReadString();
+            v.SetTop = os.ReadByte();
+            v.SetTopTime = os.ReadString();
+            v.C_CommentCount = os.ReadInt();
+        }
+
+        #endregion
+
+        #region 写类PtCntUserBroadInfo类型参数的方法
+        /// <summary>
+        /// 写类PtCntUserBroadInfo类型参数
+        /// </summary>
+        /// <param name="ins">输入流</param>
+        /// <param name="v">待写入值</param>
+        public static void PtCntUserBroadInfo_Write(VirtualWorld.InStream ins, PtCntUserBroadInfo v)
+        {
+            ins.WriteLong(v.BroadID);
+            ins.WriteString(v.LangType);
+            ins.WriteInt(v.SendUserID);
+            ins.WriteString(v.SendRoleName);
+            ins.WriteByte(v.SendIsVip);
+            ins.WriteString(v.SendMemberExpireTime);
+            ins.WriteByte(v.SendGender);
+            ins.WriteString(v.SendIcon);
+            ins.WriteByte(v.SendLevel);
+            ins.WriteString(v.BroadContext);
+            ins.WriteString(v.SendTime);
+            ins.WriteByte(v.State);
+            ins.WriteString(v.StateChangeTime);
+            ins.WriteByte(v.SetTop);
+            ins.WriteString(v.SetTopTime);
+            ins.WriteInt(v.C_CommentCount);
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Class PtCntUserFansInfo
+
+        #region 读类PtCntUserFansInfo类型参数的方法
+        /// <summary>
+        /// 读类PtCntUserFansInfo类型参数
+        /// </summary>
+        /// <param name="os">输出流</param>
+        /// <param name="v">待读出值</param>
+        public static void PtCntUserFansInfo_Read(VirtualWorld.OutStream os, out PtCntUserFansInfo v)
+        {
+            v = new PtCntUserFansInfo();
+            v.FansUserID = os.ReadInt();
+            v.AddTime = os.ReadString();
+            v.RoleName = os.ReadString();
+            v.HouseNo = os.ReadInt();
+            v.Gender = os.ReadByte();
+            v.Birthday = os.ReadString();
+            v.C_Age = os.ReadInt();
+            v.Country = os.ReadString();
+            v.City = os.ReadString();
+            v.Icon = os.ReadString();
+            v.Level = os.ReadByte();
+            v.DogItemIdSet = os.ReadString();
+            v.C_IsOnline = os.ReadByte();
+        }
+
+        #endregion
+
+        #region 写类PtCntUserFansInfo类型参数的方法
+        /// <summary>
+        /// 写类PtCntUserFansInfo类型参数
+        /// </summary>
+        /// <param name="ins">输入流</param>
+        /// <param name="v">待写入值</param>
+        public static void PtCntUserFansInfo_Write(VirtualWorld.InStream ins, PtCntUserFansInfo v)
+        {
+            ins.WriteInt(v.FansUserID);
+            ins.WriteString(v.AddTime);
+            ins.WriteString(v.RoleName);
+            ins.WriteInt(v.HouseNo);
+            ins.WriteByte(v.Gender);
+            ins.WriteString(v.Birthday);
+            ins.WriteInt(v.C_Age);
+            ins.WriteString(v.Country);
+            ins.WriteString(v.City);
+            ins.WriteString(v.Icon);
+            ins.WriteByte(v.Level);
+            ins.WriteString(v.DogItemIdSet);
+            ins.WriteByte(v.C_IsOnline);
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Class PtCntUserFriendInfo
+
+        #region 读类PtCntUserFriendInfo类型参数的方法
+        /// <summary>
+        /// 读类PtCntUserFriendInfo类型参数
+        /// </summary>
+        /// <param name="os">输出流</param>
+        /// <param name="v">待读出值</param>
+        public static void PtCntUserFriendInfo_Read(VirtualWorld.OutStream os, out PtCntUserFriendInfo v)
+        {
+            v = new PtCntUserFriendInfo();
+            v.FriendUserID = os.ReadInt();
+            v.AddTime = os.ReadString();
+            v.AddSource = os.ReadString();
+            v.RelationShip = os.ReadInt();
+            v.C_TodayInteractiveAddRelationShipTimes = os.ReadByte();
+            v.C_RelationShipLevel = os.ReadByte();
+            v.C_RelationShipName = os.ReadString();
+            v.RoleName = os.ReadString();
+            v.IsVip = os.ReadByte();
+            v.MemberExpireTime = os.ReadString();
+            v.HouseNo = os.ReadInt();
+            v.Gender = os.ReadByte();
+            v.Birthday = os.ReadString();
+            v.C_Age = os.ReadInt();
+            v.Country = os.ReadString();
+            v.City = os.ReadString();
+            v.Icon = os.ReadString();
+            v.Level = os.ReadByte();
+            v.DogItemIdSet = os.ReadString();
+            v.RelationShipToMe = os.ReadInt();
+            v.C_RelationShipToMeLevel = os.ReadByte();
+            v.C_RelationShipToMeName = os.ReadString();
+            v.C_IsOnline = os.ReadByte();
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Class PtCntUserGameLogInfo
+
+        #region 读类PtCntUserGameLogInfo类型参数的方法
+        /// <summary>
+        /// 读类PtCntUserGameLogInfo类型参数
+        /// </summary>
+        /// <param name="os">输出流</param>
+        /// <param name="v">待读出值</param>
+        public static void PtCntUserGameLogInfo_Read(VirtualWorld.OutStream os, out PtCntUserGameLogInfo v)
+        {
+            v = new PtCntUserGameLogInfo();
+            EnumGameLogType_Read(os, out v.LogType);
+            v.RelatedUserID = os.ReadInt();
+            v.RelatedRoleName = os.ReadString();
+            v.RelatedGender = os.ReadByte();
+            v.RelatedIcon = os.ReadString();
+            v.RelatedLevel = os.ReadByte();
+            v.LogTime = os.ReadString();
+            EnumGameLogContext_Read(os, out v.LogContext);
+            v.LogParam = os.ReadString();
+            v.CommentID = os.ReadShort();
+            v.CommentMsg = os.ReadString();
+            v.FriendAudited = os.ReadByte();
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Class PtCntUserGameLogList
+
+        #region 读类PtCntUserGameLogList类型参数的方法
+        /// <summary>
+        /// 读类PtCntUserGameLogList类型参数
+        /// </summary>
+        /// <param name="os">输出流</param>
+        /// <param name="v">待读出值</param>
+        public static void PtCntUserGameLogList_Read(VirtualWorld.OutStream os, out PtCntUserGameLogList v)
+        {
+            ushort iCount = os.ReadUShort();
+            v = new PtCntUserGameLogList();
+            for (ushort i = 0; i < iCount; i++)
+            {
+                PtCntUserGameLogInfo v1;
+                PtCntUserGameLogInfo_Read(os, out v1);
+                v.Add(v1);
+            }
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Class PtCntUserGatherInfo
+
+        #region 读类PtCntUserGatherInfo类型参数的方法
+        /// <summary>
+        /// 读类PtCntUserGatherInfo类型参数
+        /// </summary>
+        /// <param name="os">输出流</param>
+        /// <param name="v">待读出值</param>
+        public static void PtCntUserGatherInfo_Read(VirtualWorld.OutStream os, out PtCntUserGatherInfo v)
+        {
+            v = new PtCntUserGatherInfo();
+            v.GatherItemID = os.ReadInt();
+            v.GatherNum = os.ReadInt();
+            v.LastGatherTime = os.ReadString();
+            v.HomeTakeNum = os.ReadInt();
+            v.LastHomeTakeTime = os.ReadString();
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Class PtCntUserGatherList
+
+        #region 读类PtCntUserGatherList类型参数的方法
+        /// <summary>
+        /// 读类PtCntUserGatherList类型参数
+        /// </summary>
+        /// <param name="os">输出流</param>
+        /// <param name="v">待读出值</param>
+        public static void PtCntUserGatherList_Read(VirtualWorld.OutStream os, out PtCntUserGatherList v)
+        {
+            ushort iCount = os.ReadUShort();
+            v = new PtCntUserGatherList();
+            for (ushort i = 0; i < iCount; i++)
+            {
+                PtCntUserGatherInfo v1;
+                PtCntUserGatherInfo_Read(os, out v1);
+                v.Add(v1);
+            }
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Class PtCntUserInfo
+
+        #region 读类PtCntUserInfo类型参数的方法
+        /// <summary>
+        /// 读类PtCntUserInfo类型参数
+        /// </summary>
+        /// <param name="os">输出流</param>
+        /// <param name="v">待读出值</param>
+        public static void PtCntUserInfo_Read(VirtualWorld.OutStream os, out PtCntUserInfo v)
+        {
+            v = new PtCntUserInfo();
+            v.UserID = os.ReadInt();
+            v.LoginName = os.ReadString();
+            v.PlatKey = os.ReadString();
+            v.RegTime = os.ReadString();
+            v.EMail = os.ReadString();
+            v.IdentityCard = os.ReadString();
+            v.Cash = os.ReadInt();
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Class PtCntUserMailAttachInfo
+
+        #region 读类PtCntUserMailAttachInfo类型参数的方法
+        /// <summary>
+        /// 读类PtCntUserMailAttachInfo类型参数
+        /// </summary>
+        /// <param name="os">输出流</param>
+        /// <param name="v">待读出值</param>
+        public static void PtCntUserMailAttachInfo_Read(VirtualWorld.OutStream os, out PtCntUserMailAttachInfo v)
+        {
+            v = new PtCntUserMailAttachInfo();
+            v.AttachID = os.ReadByte();
+            v.GoodsID = os.ReadInt();
+            v.UniqueID = os.ReadString();
+            v.Num = os.ReadInt();
+            v.ExpireTime = os.ReadString();
+            v.IsTaked = os.ReadByte();
+        }
+
+        #endregion
+
+        #region 写类PtCntUserMailAttachInfo类型参数的方法
+        /// <summary>
+        /// 写类PtCntUserMailAttachInfo类型参数
+        /// </summary>
+        /// <param name="ins">输入流</param>
+        /// <param name="v">待写入值</param>
+        public static void PtCntUserMailAttachInfo_Write(VirtualWorld.InStream ins, PtCntUserMailAttachInfo v)
+        {
+            ins.WriteByte(v.AttachID);
+            ins.WriteInt(v.GoodsID);
+            ins.WriteString(v.UniqueID);
+            ins.WriteInt(v.Num);
+            ins.WriteString(v.ExpireTime);
+            ins.WriteByte(v.IsTaked);
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Class PtCntUserMailInfo
+
+        #region 读类PtCntUserMailInfo类型参数的方法
+        /// <summary>
+        /// 读类PtCntUserMailInfo类型参数
+        /// </summary>
+        /// <param name="os">输出流</param>
+        /// <param name="v">待读出值</param>
+        public static void PtCntUserMailInfo_Read(VirtualWorld.OutStream os, out PtCntUserMailInfo v)
+        {
+            v = new PtCntUserMailInfo();
+            v.MailID = os.ReadLong();
+            v.SendUserID = os.ReadInt();
+            v.SendRoleName = os.ReadString();
+            v.SendGender = os.ReadByte();
+            v.SendIcon = os.ReadString();
+            v.Title = os.ReadString();
+            v.Context = os.ReadString();
+            v.HasAttach = os.ReadByte();
+            v.SendTime = os.ReadString();
+            v.IsReaded = os.ReadByte();
+            v.IsHolded = os.ReadByte();
+            PtCntUserMailAttachList_Read(os, out v.AttachList);
+        }
+
+        #endregion
+
+        #region 写类PtCntUserMailInfo类型参数的方法
+        /// <summary>
+        /// 写类PtCntUserMailInfo类型参数
+        /// </summary>
+        /// <param name="ins">输入流</param>
+        /// <param name="v">待写入值</param>
+        public static void PtCntUserMailInfo_Write(VirtualWorld.InStream ins, PtCntUserMailInfo v)
+        {
+            ins.WriteLong(v.MailID);
+            ins.WriteInt(v.SendUserID);
+            ins.WriteString(v.SendRoleName);
+            ins.WriteByte(v.SendGender);
+            ins.WriteString(v.SendIcon);
+            ins.WriteString(v.Title);
+            ins.WriteString(v.Context);
+            ins.WriteByte(v.HasAttach);
+            ins.WriteString(v.SendTime);
+            ins.WriteByte(v.IsReaded);
+            ins.WriteByte(v.IsHolded);
+            PtCntUserMailAttachList_Write(ins, v.AttachList);
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Class PtCntUserMessageInfo
+
+        #region 读类PtCntUserMessageInfo类型参数的方法
+        /// <summary>
+        /// 读类PtCntUserMessageInfo类型参数
+        /// </summary>
+        /// <param name="os">输出流</param>
+        /// <param name="v">待读出值</param>
+        public static void PtCntUserMessageInfo_Read(VirtualWorld.OutStream os, out PtCntUserMessageInfo v)
+        {
+            v = new PtCntUserMessageInfo();
+            v.MessageID = os.ReadLong();
+            v.SendUserID = os.ReadInt();
+            v.SendRoleName = os.ReadString();
+            v.SendGender = os.ReadByte();
+            v.SendIcon = os.ReadString();
+            v.Context = os.ReadString();
+            v.SendTime = os.ReadString();
+            v.IsReaded = os.ReadByte();
+            v.IsHolded = os.ReadByte();
+        }
+
+        #endregion
+
+        #region 写类PtCntUserMessageInfo类型参数的方法
+        /// <summary>
+        /// 写类PtCntUserMessageInfo类型参数
+        /// </summary>
+        /// <param name="ins">输入流</param>
+        /// <param name="v">待写入值</param>
+        public static void PtCntUserMessageInfo_Write(VirtualWorld.InStream ins, PtCntUserMessageInfo v)
+        {
+            ins.WriteLong(v.MessageID);
+            ins.WriteInt(v.SendUserID);
+            ins.WriteString(v.SendRoleName);
+            ins.WriteByte(v.SendGender);
+            ins.WriteString(v.SendIcon);
+            ins.WriteString(v.Context);
+            ins.WriteString(v.SendTime);
+            ins.WriteByte(v.IsReaded);
+            ins.WriteByte(v.IsHolded);
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Class PtCntUserVisitedLogInfo
+
+        #region 读类PtCntUserVisitedLogInfo类型参数的方法
+        /// <summary>
+        /// 读类PtCntUserVisitedLogInfo类型参数
+        /// </summary>
+        /// <param name="os">输出流</param>
+        /// <param name="v">待读出值</param>
+        public static void PtCntUserVisitedLogInfo_Read(VirtualWorld.OutStream os, out PtCntUserVisitedLogInfo v)
+        {
+            v = new PtCntUserVisitedLogInfo();
+            v.VisitUserID = os.ReadInt();
+            v.RoleName = os.ReadString();
+        }
+
+        #endregion
+
+        #region 写类PtCntUserVisitedLogInfo类型参数的方法
+        /// <summary>
+        /// 写类PtCntUserVisitedLogInfo类型参数
+        /// </summary>
+        /// <param name="ins">输入流</param>
+        /// <param name="v">待写入值</param>
+        public static void PtCntUserVisitedLogInfo_Write(VirtualWorld.InStream ins, PtCntUserVisitedLogInfo v)
+        {
+            ins.WriteInt(v.VisitUserID);
+            ins.WriteString(v.RoleName);
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Class PtCntUserVisitedLogList
+
+        #region 读类PtCntUserVisitedLogList类型参数的方法
+        /// <summary>
+        /// 读类PtCntUserVisitedLogList类型参数
+        /// </summary>
+        /// <param name="os">输出流</param>
+        /// <param name="v">待读出值</param>
+        public static void PtCntUserVisitedLogList_Read(VirtualWorld.OutStream os, out PtCntUserVisitedLogList v)
+        {
+            ushort iCount = os.ReadUShort();
+            v = new PtCntUserVisitedLogList();
+            for (ushort i = 0; i < iCount; i++)
+            {
+                PtCntUserVisitedLogInfo v1;
+                PtCntUserVisitedLogInfo_Read(os, out v1);
+                v.Add(v1);
+            }
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Class PtDogPropChangeInfo
+
+        #region 读类PtDogPropChangeInfo类型参数的方法
+        /// <summary>
+        /// 读类PtDogPropChangeInfo类型参数
+        /// </summary>
+        /// <param name="os">输出流</param>
+        /// <param name="v">待读出值</param>
+        public static void PtDogPropChangeInfo_Read(VirtualWorld.OutStream os, out PtDogPropChangeInfo v)
+        {
+            v = new PtDogPropChangeInfo();
+            EnumDogProp_Read(os, out v.DogProp);
+            v.AddedVal = os.ReadInt();
+        }
+
+        #endregion
+
+        #region 写类PtDogPropChangeInfo类型参数的方法
+        /// <summary>
+        /// 写类PtDogPropChangeInfo类型参数
+        /// </summary>
+        /// <param name="ins">输入流</param>
+        /// <param name="v">待写入值</param>
+        public static void PtDogPropChangeInfo_Write(VirtualWorld.InStream ins, PtDogPropChangeInfo v)
+        {
+            EnumDogProp_Write(ins, v.DogProp);
+            ins.WriteInt(v.AddedVal);
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Class PtExposeLogInfo
+
+        #region 读类PtExposeLogInfo类型参数的方法
+        /// <summary>
+        /// 读类PtExposeLogInfo类型参数
+        /// </summary>
+        /// <param name="os">输出流</param>
+        /// <param name="v">待读出值</param>
+        public static void PtExposeLogInfo_Read(VirtualWorld.OutStream os, out PtExposeLogInfo v)
+        {
+            v = new PtExposeLogInfo();
+            v.ID = os.ReadLong();
+            v.UserID = os.ReadInt();
+            v.RoleName = os.ReadString();
+            v.LogTime = os.ReadString();
+            v.DealValue = os.ReadByte();
+            v.DealUserID = os.ReadInt();
+            v.DealTime = os.ReadString();
+            v.DealAdminUser = os.ReadString();
+            v.Remark = os.ReadString();
+        }
+
+        #endregion
+
+        #region 写类PtExposeLogInfo类型参数的方法
+        /// <summary>
+        /// 写类PtExposeLogInfo类型参数
+        /// </summary>
+        /// <param name="ins">输入流</param>
+        /// <param name="v">待写入值</param>
+        public static void PtExposeLogInfo_Write(VirtualWorld.InStream ins, PtExposeLogInfo v)
+        {
+            ins.WriteLong(v.ID);
+            ins.WriteInt(v.UserID);
+            ins.WriteString(v.RoleName);
+            ins.WriteString(v.LogTime);
+            ins.WriteByte(v.DealValue);
+            ins.WriteInt(v.DealUserID);
+            ins.WriteString(v.DealTime);
+            ins.WriteString(v.DealAdminUser);
+            ins.WriteString(v.Remark);
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Class PtFreshCowryLogInfo
+
+        #region 读类PtFreshCowryLogInfo类型参数的方法
+        /// <summary>
+        /// 读类PtFreshCowryLogInfo类型参数
+        /// </summary>
+        /// <param name="os">输出流</param>
+        /// <param name="v">待读出值</param>
+        public static void PtFreshCowryLogInfo_Read(VirtualWorld.OutStream os, out PtFreshCowryLogInfo v)
+        {
+            v = new PtFreshCowryLogInfo();
+            v.ID = os.ReadLong();
+            v.UserID = os.ReadInt();
+            v.RoleName = os.ReadString();
+            v.OperType = os.ReadByte();
+            v.MoneyChanged = os.ReadInt();
+            v.MoneyLeft = os.ReadInt();
+            v.Remark = os.ReadString();
+            v.LogTime = os.ReadString();
+        }
+
+        #endregion
+
+        #region 写类PtFreshCowryLogInfo类型参数的方法
+        /// <summary>
+        /// 写类PtFreshCowryLogInfo类型参数
+        /// </summary>
+        /// <param name="ins">输入流</param>
+        /// <param name="v">待写入值</param>
+        public static void PtFreshCowryLogInfo_Write(VirtualWorld.InStream ins, PtFreshCowryLogInfo v)
+        {
+            ins.WriteLong(v.ID);
+            ins.WriteInt(v.UserID);
+            ins.WriteString(v.RoleName);
+            ins.WriteByte(v.OperType);
+            ins.WriteInt(v.MoneyChanged);
+            ins.WriteInt(v.MoneyLeft);
+            ins.WriteString(v.Remark);
+            ins.WriteString(v.LogTime);
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Class PtGameRankInfo
+
+        #region 读类PtGameRankInfo类型参数的方法
+        /// <summary>
+        /// 读类PtGameRankInfo类型参数
+        /// </summary>
+        /// <param name="os">输出流</param>
+        /// <param name="v">待读出值</param>
+        public static void PtGameRankInfo_Read(VirtualWorld.OutStream os, out PtGameRankInfo v)
+        {
+            v = new PtGameRankInfo();
+            v.RankIdx = os.ReadInt();
+            v.UserID = os.ReadInt();
+            v.RoleName = os.ReadString();
+            v.HouseNo = os.ReadInt();
+            v.Gender = os.ReadByte();
+            v.Icon = os.ReadString();
+            v.Level = os.ReadByte();
+            v.Score = os.ReadInt();
+        }
+
+        #endregion
+
+        #region 写类PtGameRankInfo类型参数的方法
+        /// <summary>
+        /// 写类PtGameRankInfo类型参数
+        /// </summary>
+        /// <param name="ins">输入流</param>
+        /// <param name="v">待写入值</param>
+        public static void PtGameRankInfo_Write(VirtualWorld.InStream ins, PtGameRankInfo v)
+        {
+            ins.WriteInt(v.RankIdx);
+            ins.WriteInt(v.UserID);
+            ins.WriteString(v.RoleName);
+            ins.WriteInt(v.HouseNo);
+            ins.WriteByte(v.Gender);
+            ins.WriteString(v.Icon);
+            ins.WriteByte(v.Level);
+            ins.WriteInt(v.Score);
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Class PtGmUserAddBuffInfo
+
+        #region 读类PtGmUserAddBuffInfo类型参数的方法
+        /// <summary>
+        /// 读类PtGmUserAddBuffInfo类型参数
+        /// </summary>
+        /// <param name="os">输出流</param>
+        /// <param name="v">待读出值</param>
+        public static void PtGmUserAddBuffInfo_Read(VirtualWorld.OutStream os, out PtGmUserAddBuffInfo v)
+        {
+            v = new PtGmUserAddBuffInfo();
+            v.UserID = os.ReadInt();
+            v.AddBuffType = os.ReadInt();
+            v.TargetDogID = os.ReadInt();
+            v.ExpireTime = os.ReadString();
+        }
+
+        #endregion
+
+        #region 写类PtGmUserAddBuffInfo类型参数的方法
+        /// <summary>
+        /// 写类PtGmUserAddBuffInfo类型参数
+        /// </summary>
+        /// <param name="ins">输入流</param>
+        /// <param name="v">待写入值</param>
+        public static void PtGmUserAddBuffInfo_Write(VirtualWorld.InStream ins, PtGmUserAddBuffInfo v)
+        {
+            ins.WriteInt(v.UserID);
+            ins.WriteInt(v.AddBuffType);
+            ins.WriteInt(v.TargetDogID);
+            ins.WriteString(v.ExpireTime);
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Class PtGmUserDogEquipInfo
+
+        #region 读类PtGmUserDogEquipInfo类型参数的方法
+        /// <summary>
+        /// 读类PtGmUserDogEquipInfo类型参数
+        /// </summary>
+        /// <param name="os">输出流</param>
+        /// <param name="v">待读出值</param>
+        public static void PtGmUserDogEquipInfo_Read(VirtualWorld.OutStream os, out PtGmUserDogEquipInfo v)
+        {
+            v = new PtGmUserDogEquipInfo();
+            v.UserID = os.ReadInt();
+            v.EquipID = os.ReadInt();
+            v.UniqueID = os.ReadString();
+            v.ExpireTime = os.ReadString();
+        }
+
+        #endregion
+
+        #region 写类PtGmUserDogEquipInfo类型参数的方法
+        /// <summary>
+        /// 写类PtGmUserDogEquipInfo类型参数
+        /// </summary>
+        /// <param name="ins">输入流</param>
+        /// <param name="v">待写入值</param>
+        public static void PtGmUserDogEquipInfo_Write(VirtualWorld.InStream ins, PtGmUserDogEquipInfo v)
+        {
+            ins.WriteInt(v.UserID);
+            ins.WriteInt(v.EquipID);
+            ins.WriteString(v.UniqueID);
+            ins.WriteString(v.ExpireTime);
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Class PtGmUserDogInfo
+
+        #region 读类PtGmUserDogInfo类型参数的方法
+        /// <summary>
+        /// 读类PtGmUserDogInfo类型参数
+        /// </summary>
+        /// <param name="os">输出流</param>
+        /// <param name="v">待读出值</param>
+        public static void PtGmUserDogInfo_Read(VirtualWorld.OutStream os, out PtGmUserDogInfo v)
+        {
+            v = new PtGmUserDogInfo();
+            v.UserID = os.ReadInt();
+            v.UserDogID = os.ReadInt();
+            v.DogItemID = os.ReadInt();
+            v.Generations = os.ReadInt();
+            v.NoFullBlood = os.ReadByte();
+            v.GetTime = os.ReadString();
+            v.NickName = os.ReadString();
+            v.Gender = os.ReadByte();
+            v.Traits1 = os.ReadByte();
+            v.DogQuality = os.ReadByte();
+            v.BornMotion = os.ReadShort();
+            v.Color = os.ReadInt();
+            v.State = os.ReadByte();
+            v.Level = os.ReadByte();
+            v.Exp = os.ReadInt();
+            v.Maturity = os.ReadInt();
+            v.Health = os.ReadByte();
+            v.Illness = os.ReadInt();
+            v.GetIllnessTime = os.ReadString();
+            v.Bones = os.ReadShort();
+            v.LastBonesCalcTime = os.ReadString();
+            v.Obedience = os.ReadByte();
+            v.RobFatigue = os.ReadByte();
+            v.Food = os.ReadByte();
+            v.Water = os.ReadByte();
+            v.Clean = os.ReadByte();
+            v.Intimacy = os.ReadByte();
+            v.FightOrd = os.ReadByte();
+            v.PraisedTimes = os.ReadInt();
+            v.DogScore = os.ReadInt();
+            v.PremierWinNum = os.ReadInt();
+            v.MarryState = os.ReadByte();
+            v.MateUserID = os.ReadInt();
+            v.MateUserDogID = os.ReadInt();
+            v.LastMarryTime = os.ReadString();
+            v.MarryTimes = os.ReadByte();
+            v.LastDivorceTime = os.ReadString();
+            v.LastCopulationTime = os.ReadString();
+            v.LastFetationTime = os.ReadString();
+            v.FetationTimes = os.ReadByte();
+            v.FetationHealth = os.ReadByte();
+            v.LastParturitionTime = os.ReadString();
+            v.ParturitionTimes = os.ReadByte();
+            PtGmUserDogEquipList_Read(os, out v.EquipList);
+            PtGmUserDogPatternList_Read(os, out v.PatternList);
+            PtGmUserDogMotionList_Read(os, out v.MotionList);
+        }
+
+        #endregion
+
+        #region 写类PtGmUserDogInfo类型参数的方法
+        /// <summary>
+        /// 写类PtGmUserDogInfo类型参数
+        /// </summary>
+        /// <param name="ins">输入流</param>
+        /// <param name="v">待写入值</param>
+        public static void PtGmUserDogInfo_Write(VirtualWorld.InStream ins, PtGmUserDogInfo v)
+        {
+            ins.WriteInt(v.UserID);
+            ins.WriteInt(v.UserDogID);
+            ins.WriteInt(v.DogItemID);
+            ins.WriteInt(v.Generations);
+            ins.WriteByte(v.NoFullBlood);
+            ins.WriteString(v.GetTime);
+            ins.WriteString(v.NickName);
+            ins.WriteByte(v.Gender);
+            ins.WriteByte(v.Traits1);
+            ins.WriteByte(v.DogQuality);
+            ins.WriteShort(v.BornMotion);
+            ins.WriteInt(v.Color);
+            ins.WriteByte(v.State);
+            ins.WriteByte(v.Level);
+            ins.WriteInt(v.Exp);
+            ins.WriteInt(v.Maturity);
+            ins.WriteByte(v.Health);
+            ins.WriteInt(v.Illness);
+            ins.WriteString(v.GetIllnessTime);
+            ins.WriteShort(v.Bones);
+            ins.WriteString(v.LastBonesCalcTime);
+            ins.WriteByte(v.Obedience);
+            ins.WriteByte(v.RobFatigue);
+            ins.WriteByte(v.Food);
+            ins.WriteByte(v.Water);
+            ins.WriteByte(v.Clean);
+            ins.WriteByte(v.Intimacy);
+            ins.WriteByte(v.FightOrd);
+            ins.WriteInt(v.PraisedTimes);
+            ins.WriteInt(v.DogScore);
+            ins.WriteInt(v.PremierWinNum);
+            ins.WriteByte(v.MarryState);
+            ins.WriteInt(v.MateUserID);
+            ins.WriteInt(v.MateUserDogID);
+            ins.WriteString(v.LastMarryTime);
+            ins.WriteByte(v.MarryTimes);
+            ins.WriteString(v.LastDivorceTime);
+            ins.WriteString(v.LastCopulationTime);
+            ins.WriteString(v.LastFetationTime);
+            ins.WriteByte(v.FetationTimes);
+            ins.WriteByte(v.FetationHealth);
+            ins.WriteString(v.LastParturitionTime);
+            ins.WriteByte(v.ParturitionTimes);
+            PtGmUserDogEquipList_Write(ins, v.EquipList);
+            PtGmUserDogPatternList_Write(ins, v.PatternList);
+            PtGmUserDogMotionList_Write(ins, v.MotionList);
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Class PtGmUserDogMotionInfo
+
+        #region 读类PtGmUserDogMotionInfo类型参数的方法
+        /// <summary>
+        /// 读类PtGmUserDogMotionInfo类型参数
+        /// </summary>
+        /// <param name="os">输出流</param>
+        /// <param name="v">待读出值</param>
+        public static void PtGmUserDogMotionInfo_Read(VirtualWorld.OutStream os, out PtGmUserDogMotionInfo v)
+        {
+            v = new PtGmUserDogMotionInfo();
+            v.UserID = os.ReadInt();
+            v.MotionID = os.ReadShort();
+            v.Level = os.ReadByte();
+            v.SkillExp = os.ReadInt();
+            v.UpgradeTime = os.ReadString();
+            v.StrengthLevel = os.ReadByte();
+            v.StrengthTime = os.ReadString();
+        }
+
+        #endregion
+
+        #region 写类PtGmUserDogMotionInfo类型参数的方法
+        /// <summary>
+        /// 写类PtGmUserDogMotionInfo类型参数
+        /// </summary>
+        /// <param name="ins">输入流</param>
+        /// <param name="v">待写入值</param>
+        public static void PtGmUserDogMotionInfo_Write(VirtualWorld.InStream ins, PtGmUserDogMotionInfo v)
+        {
+            ins.WriteInt(v.UserID);
+            ins.WriteShort(v.MotionID);
+            ins.WriteByte(v.Level);
+            ins.WriteInt(v.SkillExp);
+            ins.WriteString(v.UpgradeTime);
+            ins.WriteByte(v.StrengthLevel);
+            ins.WriteString(v.StrengthTime);
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Class PtGmUserDogPatternInfo
+
+        #region 读类PtGmUserDogPatternInfo类型参数的方法
+        /// <summary>
+        /// 读类PtGmUserDogPatternInfo类型参数
+        /// </summary>
+        /// <param name="os">输出流</param>
+        /// <param name="v">待读出值</param>
+        public static void PtGmUserDogPatternInfo_Read(VirtualWorld.OutStream os, out PtGmUserDogPatternInfo v)
+        {
+            v = new PtGmUserDogPatternInfo();
+            v.UserID = os.ReadInt();
+            v.PatternID = os.ReadInt();
+            v.PatternPos = os.ReadString();
+            v.BornPattern = os.ReadByte();
+            v.ExpireTime = os.ReadString();
+            v.DrawTime = os.ReadString();
+        }
+
+        #endregion
+
+        #region 写类PtGmUserDogPatternInfo类型参数的方法
+        /// <summary>
+        /// 写类PtGmUserDogPatternInfo类型参数
+        /// </summary>
+        /// <param name="ins">输入流</param>
+        /// <param name="v">待写入值</param>
+        public static void PtGmUserDogPatternInfo_Write(VirtualWorld.InStream ins, PtGmUserDogPatternInfo v)
+        {
+            ins.WriteInt(v.UserID);
+            ins.WriteInt(v.PatternID);
+            ins.WriteString(v.PatternPos);
+            ins.WriteByte(v.BornPattern);
+            ins.WriteString(v.ExpireTime);
+            ins.WriteString(v.DrawTime);
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Class PtGmUserGoodsInfo
+
+        #region 读类PtGmUserGoodsInfo类型参数的方法
+        /// <summary>
+        /// 读类PtGmUserGoodsInfo类型参数
+        /// </summary>
+        /// <param name="os">输出流</param>
+        /// <param name="v">待读出值</param>
+        public static void PtGmUserGoodsInfo_Read(VirtualWorld.OutStream os, out PtGmUserGoodsInfo v)
+        {
+            v = new PtGmUserGoodsInfo();
+            v.UserID = os.ReadInt();
+            v.GoodsID = os.ReadInt();
+            v.UniqueID = os.ReadString();
+            v.Num = os.ReadInt();
+            v.ExpireTime = os.ReadString();
+        }
+
+        #endregion
+
+        #region 写类PtGmUserGoodsInfo类型参数的方法
+        /// <summary>
+        /// 写类PtGmUserGoodsInfo类型参数
+        /// </summary>
+        /// <param name="ins">输入流</param>
+        /// <param name="v">待写入值</param>
+        public static void PtGmUserGoodsInfo_Write(VirtualWorld.InStream ins, PtGmUserGoodsInfo v)
+        {
+            ins.WriteInt(v.UserID);
+            ins.WriteInt(v.GoodsID);
+            ins.WriteString(v.UniqueID);
+            ins.WriteInt(v.Num);
+            ins.WriteString(v.ExpireTime);
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Class PtGmUserRoleInfo
+
+        #region 读类PtGmUserRoleInfo类型参数的方法
+        /// <summary>
+        /// 读类PtGmUserRoleInfo类型参数
+        /// </summary>
+        /// <param name="os">输出流</param>
+        /// <param name="v">待读出值</param>
+        public static void PtGmUserRoleInfo_Read(VirtualWorld.OutStream os, out PtGmUserRoleInfo v)
+        {
+            v = new PtGmUserRoleInfo();
+            v.UserID = os.ReadInt();
+            v.RoleName = os.ReadString();
+            v.Gender = os.ReadByte();
+            v.Icon = os.ReadString();
+            v.Birthday = os.ReadString();
+            v.Country = os.ReadString();
+            v.City = os.ReadString();
+            v.Signature = os.ReadString();
+            v.Level = os.ReadByte();
+            v.Exp = os.ReadInt();
+            v.MemberExpireTime = os.ReadString();
+            v.Gold = os.ReadInt();
+            v.GoldBag = os.ReadInt();
+            v.GoldBagLvl = os.ReadByte();
+            v.TakeGoldBagTime = os.ReadString();
+            v.PremierCup = os.ReadInt();
+            v.HouseID = os.ReadInt();
+            v.HouseNo = os.ReadInt();
+            v.HouseUniqueID = os.ReadString();
+            v.HouseExpireTime = os.ReadString();
+            v.HousePraisedTimes = os.ReadInt();
+            v.ProtectEndTime = os.ReadString();
+            v.InGuildID = os.ReadInt();
+            v.InGuildName = os.ReadString();
+            v.GuildScore = os.ReadInt();
+            v.OnceHasDogBreeds = os.ReadString();
+        }
+
+        #endregion
+
+        #region 写类PtGmUserRoleInfo类型参数的方法
+        /// <summary>
+        /// 写类PtGmUserRoleInfo类型参数
+        /// </summary>
+        /// <param name="ins">输入流</param>
+        /// <param name="v">待写入值</param>
+        public static void PtGmUserRoleInfo_Write(VirtualWorld.InStream ins, PtGmUserRoleInfo v)
+        {
+            ins.WriteInt(v.UserID);
+            ins.WriteString(v.RoleName);
+            ins.WriteByte(v.Gender);
+            ins.WriteString(v.Icon);
+            ins.WriteString(v.Birthday);
+            ins.WriteString(v.Country);
+            ins.WriteString(v.City);
+            ins.WriteString(v.Signature);
+            ins.WriteByte(v.Level);
+            ins.WriteInt(v.Exp);
+            ins.WriteString(v.MemberExpireTime);
+            ins.WriteInt(v.Gold);
+            ins.WriteInt(v.GoldBag);
+            ins.WriteByte(v.GoldBagLvl);
+            ins.WriteString(v.TakeGoldBagTime);
+            ins.WriteInt(v.PremierCup);
+            ins.WriteInt(v.HouseID);
+            ins.WriteInt(v.HouseNo);
+            ins.WriteString(v.HouseUniqueID);
+            ins.WriteString(v.HouseExpireTime);
+            ins.WriteInt(v.HousePraisedTimes);
+            ins.WriteString(v.ProtectEndTime);
+            ins.WriteInt(v.InGuildID);
+            ins.WriteString(v.InGuildName);
+            ins.WriteInt(v.GuildScore);
+            ins.WriteString(v.OnceHasDogBreeds);
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Class PtGmUserRoomInfo
+
+        #region 读类PtGmUserRoomInfo类型参数的方法
+        /// <summary>
+        /// 读类PtGmUserRoomInfo类型参数
+        /// </summary>
+        /// <param name="os">输出流</param>
+        /// <param name="v">待读出值</param>
+        public static void PtGmUserRoomInfo_Read(VirtualWorld.OutStream os, out PtGmUserRoomInfo v)
+        {
+            v = new PtGmUserRoomInfo();
+            v.UserID = os.ReadInt();
+            v.RoomID = os.ReadShort();
+            v.RoomName = os.ReadString();
+            v.RoomTheme = os.ReadShort();
+            v.BaseComfort = os.ReadInt();
+            v.BaseWorth = os.ReadInt();
+            PtGmUserRoomSetList_Read(os, out v.RoomSet);
+        }
+
+        #endregion
+
+        #region 写类PtGmUserRoomInfo类型参数的方法
+        /// <summary>
+        /// 写类PtGmUserRoomInfo类型参数
+        /// </summary>
+        /// <param name="ins">输入流</param>
+        /// <param name="v">待写入值</param>
+        public static void PtGmUserRoomInfo_Write(VirtualWorld.InStream ins, PtGmUserRoomInfo v)
+        {
+            ins.WriteInt(v.UserID);
+            ins.WriteShort(v.RoomID);
+            ins.WriteString(v.RoomName);
+            ins.WriteShort(v.RoomTheme);
+            ins.WriteInt(v.BaseComfort);
+            ins.WriteInt(v.BaseWorth);
+            PtGmUserRoomSetList_Write(ins, v.RoomSet);
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Class PtGmUserRoomSetInfo
+
+        #region 读类PtGmUserRoomSetInfo类型参数的方法
+        /// <summary>
+        /// 读类PtGmUserRoomSetInfo类型参数
+        /// </summary>
+        /// <param name="os">输出流</param>
+        /// <param name="v">待读出值</param>
+        public static void PtGmUserRoomSetInfo_Read(VirtualWorld.OutStream os, out PtGmUserRoomSetInfo v)
+        {
+            v = new PtGmUserRoomSetInfo();
+            v.UserID = os.ReadInt();
+            v.FurnitureID = os.ReadInt();
+            v.UniqueID = os.ReadString();
+            v.ExpireTime = os.ReadString();
+            v.PosX = os.ReadInt();
+            v.PosY = os.ReadInt();
+            v.PosZ = os.ReadInt();
+            v.PosForward = os.ReadByte();
+            v.Data1 = os.ReadString();
+        }
+
+        #endregion
+
+        #region 写类PtGmUserRoomSetInfo类型参数的方法
+        /// <summary>
+        /// 写类PtGmUserRoomSetInfo类型参数
+        /// </summary>
+        /// <param name="ins">输入流</param>
+        /// <param name="v">待写入值</param>
+        public static void PtGmUserRoomSetInfo_Write(VirtualWorld.InStream ins, PtGmUserRoomSetInfo v)
+        {
+            ins.WriteInt(v.UserID);
+            ins.WriteInt(v.FurnitureID);
+            ins.WriteString(v.UniqueID);
+            ins.WriteString(v.ExpireTime);
+            ins.WriteInt(v.PosX);
+            ins.WriteInt(v.PosY);
+            ins.WriteInt(v.PosZ);
+            ins.WriteByte(v.PosForward);
+            ins.WriteString(v.Data1);
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Class PtGmUserTaskCondInfo
+
+        #region 读类PtGmUserTaskCondInfo类型参数的方法
+        /// <summary>
+        /// 读类PtGmUserTaskCondInfo类型参数
+        /// </summary>
+        /// <param name="os">输出流</param>
+        /// <param name="v">待读出值</param>
+        public static void PtGmUserTaskCondInfo_Read(VirtualWorld.OutStream os, out PtGmUserTaskCondInfo v)
+        {
+            v = new PtGmUserTaskCondInfo();
+            v.UserID = os.ReadInt();
+            v.CondID = os.ReadByte();
+            v.DataWhenCreate = os.ReadString();
+        }
+
+        #endregion
+
+        #region 写类PtGmUserTaskCondInfo类型参数的方法
+        /// <summary>
+        /// 写类PtGmUserTaskCondInfo类型参数
+        /// </summary>
+        /// <param name="ins">输入流</param>
+        /// <param name="v">待写入值</param>
+        public static void PtGmUserTaskCondInfo_Write(VirtualWorld.InStream ins, PtGmUserTaskCondInfo v)
+        {
+            ins.WriteInt(v.UserID);
+            ins.WriteByte(v.CondID);
+            ins.WriteString(v.DataWhenCreate);
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Class PtGmUserTaskInfo
+
+        #region 读类PtGmUserTaskInfo类型参数的方法
+        /// <summary>
+        /// 读类PtGmUserTaskInfo类型参数
+        /// </summary>
+        /// <param name="os">输出流</param>
+        /// <param name="v">待读出值</param>
+        public static void PtGmUserTaskInfo_Read(VirtualWorld.OutStream os, out PtGmUserTaskInfo v)
+        {
+            v = new PtGmUserTaskInfo();
+            v.UserID = os.ReadInt();
+            v.TaskID = os.ReadInt();
+            v.State = os.ReadByte();
+            PtGmUserTaskCondList_Read(os, out v.CondList);
+        }
+
+        #endregion
+
+        #region 写类PtGmUserTaskInfo类型参数的方法
+        /// <summary>
+        /// 写类PtGmUserTaskInfo类型参数
+        /// </summary>
+        /// <param name="ins">输入流</param>
+        /// <param name="v">待写入值</param>
+        public static void PtGmUserTaskInfo_Write(VirtualWorld.InStream ins, PtGmUserTaskInfo v)
+        {
+            ins.WriteInt(v.UserID);
+            ins.WriteInt(v.TaskID);
+            ins.WriteByte(v.State);
+            PtGmUserTaskCondList_Write(ins, v.CondList);
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Class PtOnlineUserInfo
+
+        #region 读类PtOnlineUserInfo类型参数的方法
+        /// <summary>
+        /// 读类PtOnlineUserInfo类型参数
+        /// </summary>
+        /// <param name="os">输出流</param>
+        /// <param name="v">待读出值</param>
+        public static void PtOnlineUserInfo_Read(VirtualWorld.OutStream os, out PtOnlineUserInfo v)
+        {
+            v = new PtOnlineUserInfo();
+            v.UserID = os.ReadInt();
+            v.RoleName = os.ReadString();
+            v.Gender = os.ReadByte();
+        }
+
+        #endregion
+
+        #region 写类PtOnlineUserInfo类型参数的方法
+        /// <summary>
+        /// 写类PtOnlineUserInfo类型参数
+        /// </summary>
+        /// <param name="ins">输入流</param>
+        /// <param name="v">待写入值</param>
+        public static void PtOnlineUserInfo_Write(VirtualWorld.InStream ins, PtOnlineUserInfo v)
+        {
+            ins.WriteInt(v.UserID);
+            ins.WriteString(v.RoleName);
+            ins.WriteByte(v.Gender);
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Class PtPushNotifyInfo
+
+        #region 读类PtPushNotifyInfo类型参数的方法
+        /// <summary>
+        /// 读类PtPushNotifyInfo类型参数
+        /// </summary>
+        /// <param name="os">输出流</param>
+        /// <param name="v">待读出值</param>
+        public static void PtPushNotifyInfo_Read(VirtualWorld.OutStream os, out PtPushNotifyInfo v)
+        {
+            v = new PtPushNotifyInfo();
+            v.ActType = os.ReadByte();
+            v.Title = os.ReadString();
+            v.Text = os.ReadString();
+            v.Platform = os.ReadString();
+            v.NotifyIdList = os.ReadString();
+            v.ExtraInfo = os.ReadString();
+        }
+
+        #endregion
+
+        #region 写类PtPushNotifyInfo类型参数的方法
+        /// <summary>
+        /// 写类PtPushNotifyInfo类型参数
+        /// </summary>
+        /// <param name="ins">输入流</param>
+        /// <param name="v">待写入值</param>
+        public static void PtPushNotifyInfo_Write(VirtualWorld.InStream ins, PtPushNotifyInfo v)
+        {
+            ins.WriteByte(v.ActType);
+            ins.WriteString(v.Title);
+            ins.WriteString(v.Text);
+            ins.WriteString(v.Platform);
+            ins.WriteString(v.NotifyIdList);
+            ins.WriteString(v.ExtraInfo);
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Class PtRolePropChangeInfo
+
+        #region 读类PtRolePropChangeInfo类型参数的方法
+        /// <summary>
+        /// 读类PtRolePropChangeInfo类型参数
+        /// </summary>
+        /// <param name="os">输出流</param>
+        /// <param name="v">待读出值</param>
+        public static void PtRolePropChangeInfo_Read(VirtualWorld.OutStream os, out PtRolePropChangeInfo v)
+        {
+            v = new PtRolePropChangeInfo();
+            EnumRoleProp_Read(os, out v.RoleProp);
+            v.AddedVal = os.ReadInt();
+        }
+
+        #endregion
+
+        #region 写类PtRolePropChangeInfo类型参数的方法
+        /// <summary>
+        /// 写类PtRolePropChangeInfo类型参数
+        /// </summary>
+        /// <param name="ins">输入流</param>
+        /// <param name="v">待写入值</param>
+        public static void PtRolePropChangeInfo_Write(VirtualWorld.InStream ins, PtRolePropChangeInfo v)
+        {
+            EnumRoleProp_Write(ins, v.RoleProp);
+            ins.WriteInt(v.AddedVal);
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Class PtRoomSetChangeInfo
+
+        #region 读类PtRoomSetChangeInfo类型参数的方法
+        /// <summary>
+        /// 读类PtRoomSetChangeInfo类型参数
+        /// </summary>
+        /// <param name="os">输出流</param>
+        /// <param name="v">待读出值</param>
+        public static void PtRoomSetChangeInfo_Read(VirtualWorld.OutStream os, out PtRoomSetChangeInfo v)
+        {
+            v = new PtRoomSetChangeInfo();
+            v.furnitureid = os.ReadInt();
+            v.furnitureuniqueid = os.ReadString();
+            v.posx = os.ReadInt();
+            v.posy = os.ReadInt();
+            v.posz = os.ReadByte();
+            v.posforward = os.ReadByte();
+        }
+
+        #endregion
+
+        #region 写类PtRoomSetChangeInfo类型参数的方法
+        /// <summary>
+        /// 写类PtRoomSetChangeInfo类型参数
+        /// </summary>
+        /// <param name="ins">输入流</param>
+        /// <param name="v">待写入值</param>
+        public static void PtRoomSetChangeInfo_Write(VirtualWorld.InStream ins, PtRoomSetChangeInfo v)
+        {
+            ins.WriteInt(v.furnitureid);
+            ins.WriteString(v.furnitureuniqueid);
+            ins.WriteInt(v.posx);
+            ins.WriteInt(v.posy);
+            ins.WriteByte(v.posz);
+            ins.WriteByte(v.posforward);
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Class PtSearchedUserInfo
+
+        #region 读类PtSearchedUserInfo类型参数的方法
+        /// <summary>
+        /// 读类PtSearchedUserInfo类型参数
+        /// </summary>
+        /// <param name="os">输出流</param>
+        /// <param name="v">待读出值</param>
+        public static void PtSearchedUserInfo_Read(VirtualWorld.OutStream os, out PtSearchedUserInfo v)
+        {
+            v = new PtSearchedUserInfo();
+            v.UserID = os.ReadInt();
+            v.RoleName = os.ReadString();
+            v.Gender = os.ReadByte();
+            v.C_Age = os.ReadInt();
+            v.Icon = os.ReadString();
+            v.Level = os.ReadByte();
+        }
+
+        #endregion
+
+        #region 写类PtSearchedUserInfo类型参数的方法
+        /// <summary>
+        /// 写类PtSearchedUserInfo类型参数
+        /// </summary>
+        /// <param name="ins">输入流</param>
+        /// <param name="v">待写入值</param>
+        public static void PtSearchedUserInfo_Write(VirtualWorld.InStream ins, PtSearchedUserInfo v)
+        {
+            ins.WriteInt(v.UserID);
+            ins.WriteString(v.RoleName);
+            ins.WriteByte(v.Gender);
+            ins.WriteInt(v.C_Age);
+            ins.WriteString(v.Icon);
+            ins.WriteByte(v.Level);
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Class PtStreetFightRankInfo
+
+        #region 读类PtStreetFightRankInfo类型参数的方法
+        /// <summary>
+        /// 读类PtStreetFightRankInfo类型参数
+        /// </summary>
+        /// <param name="os">输出流</param>
+        /// <param name="v">待读出值</param>
+        public static void PtStreetFightRankInfo_Read(VirtualWorld.OutStream os, out PtStreetFightRankInfo v)
+        {
+            v = new PtStreetFightRankInfo();
+            v.RankIdx = os.ReadInt();
+            v.UserID = os.ReadInt();
+            v.RoleName = os.ReadString();
+            v.HouseNo = os.ReadInt();
+            v.Gender = os.ReadByte();
+            v.Icon = os.ReadString();
+            v.Level = os.ReadByte();
+            v.Score = os.ReadInt();
+        }
+
+        #endregion
+
+        #region 写类PtStreetFightRankInfo类型参数的方法
+        /// <summary>
+        /// 写类PtStreetFightRankInfo类型参数
+        /// </summary>
+        /// <param name="ins">输入流</param>
+        /// <param name="v">待写入值</param>
+        public static void PtStreetFightRankInfo_Write(VirtualWorld.InStream ins, PtStreetFightRankInfo v)
+        {
+            ins.WriteInt(v.RankIdx);
+            ins.WriteInt(v.UserID);
+            ins.WriteString(v.RoleName);
+            ins.WriteInt(v.HouseNo);
+            ins.WriteByte(v.Gender);
+            ins.WriteString(v.Icon);
+            ins.WriteByte(v.Level);
+            ins.WriteInt(v.Score);
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Class PtUserRankInfo
+
+        #region 读类PtUserRankInfo类型参数的方法
+        /// <summary>
+        /// 读类PtUserRankInfo类型参数
+        /// </summary>
+        /// <param name="os">输出流</param>
+        /// <param name="v">待读出值</param>
+        public static void PtUserRankInfo_Read(VirtualWorld.OutStream os, out PtUserRankInfo v)
+        {
+            v = new PtUserRankInfo();
+            v.RankNo = os.ReadInt();
+            v.UserID = os.ReadInt();
+            v.RoleName = os.ReadString();
+            v.HouseNo = os.ReadInt();
+            v.Gender = os.ReadByte();
+            v.Icon = os.ReadString();
+            v.Level = os.ReadByte();
+            v.RankInt = os.ReadInt();
+        }
+
+        #endregion
+
+        #region 写类PtUserRankInfo类型参数的方法
+        /// <summary>
+        /// 写类PtUserRankInfo类型参数
+        /// </summary>
+        /// <param name="ins">输入流</param>
+        /// <param name="v">待写入值</param>
+        public static void PtUserRankInfo_Write(VirtualWorld.InStream ins, PtUserRankInfo v)
+        {
+            ins.WriteInt(v.RankNo);
+            ins.WriteInt(v.UserID);
+            ins.WriteString(v.RoleName);
+            ins.WriteInt(v.HouseNo);
+            ins.WriteByte(v.Gender);
+            ins.WriteString(v.Icon);
+            ins.WriteByte(v.Level);
+            ins.WriteInt(v.RankInt);
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Class PtVisitUserInfo
+
+        #region 读类PtVisitUserInfo类型参数的方法
+        /// <summary>
+        /// 读类PtVisitUserInfo类型参数
+        /// </summary>
+        /// <param name="os">输出流</param>
+        /// <param name="v">待读出值</param>
+        public static void PtVisitUserInfo_Read(VirtualWorld.OutStream os, out PtVisitUserInfo v)
+        {
+            v = new PtVisitUserInfo();
+            v.UserID = os.ReadInt();
+            v.RoleName = os.ReadString();
+            v.Gender = os.ReadByte();
+            v.Icon = os.ReadString();
+            v.Level = os.ReadByte();
+        }
+
+        #endregion
+
+        #region 写类PtVisitUserInfo类型参数的方法
+        /// <summary>
+        /// 写类PtVisitUserInfo类型参数
+        /// </summary>
+        /// <param name="ins">输入流</param>
+        /// <param name="v">待写入值</param>
+        public static void PtVisitUserInfo_Write(VirtualWorld.InStream ins, PtVisitUserInfo v)
+        {
+            ins.WriteInt(v.UserID);
+            ins.WriteString(v.RoleName);
+            ins.WriteByte(v.Gender);
+            ins.WriteString(v.Icon);
+            ins.WriteByte(v.Level);
+        }
+
+        #endregion
+
+        #endregion
     }
 }

@@ -1,4 +1,3 @@
-using prtotal;
 
 namespace protocol.GmProto.ClientCallback
 {

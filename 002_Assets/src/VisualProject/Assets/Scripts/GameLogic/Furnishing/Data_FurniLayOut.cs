@@ -3,7 +3,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using protocol;
-using Att_Data;
 
 public class INTERACT_TYPE_1
 {

@@ -2861,13 +2861,13 @@ public class NetBase : HtNetLinkWork, protocol.MallProto.ClientRequest.IReceiveR
 	//请求公告列表
 	public void GetMyBroadList(byte pageno)
 	{
-		byte[] msg = protocol.BroadProto.ClientCallback.SendCallback.C2RS_GetUserBroadList((sbyte)LocalizationManager.ChatChannelSign(), 0, pageno);
+		byte[] msg = protocol.BroadProto.ClientCallback.SendCallback.C2RS_GetUserBroadList(LocalizationManager.ChatChannelSign(), 0, pageno);
 		SendMsg(m_asSid, msg);
 	}
 	//发表公告
 	public void SendMyBroad(string broadContext)
 	{
-		byte[] msg = protocol.BroadProto.ClientCallback.SendCallback.C2RS_SendUserBroad((sbyte)LocalizationManager.ChatChannelSign(), broadContext);
+		byte[] msg = protocol.BroadProto.ClientCallback.SendCallback.C2RS_SendUserBroad(LocalizationManager.ChatChannelSign(), broadContext);
 		SendMsg(m_asSid, msg);
 	}
 	//评论

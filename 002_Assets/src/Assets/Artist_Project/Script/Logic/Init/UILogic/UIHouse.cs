@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using System;
-using AssemblyCSharp;
 using protocol;
 
 public partial class UIHouse:UIBase 
@@ -13,14 +12,6 @@ public partial class UIHouse:UIBase
 		Practice_State
 	};
 
-	#region Discover
-	enum DISCOVER_STATE
-	{
-		 Empty_State,
-		 DiscoverList_State,
-		 GetChest_State  
-	};
-	#endregion
 
 	#region Exchange && Discover
 	public void RefleshExchangeAfterServer(int target_id)
@@ -259,9 +250,9 @@ public partial class UIHouse:UIBase
 	{
 		for(int i = 0 ,imax = GameData.instance.RoleInfo.GoodsBag.Count ;i <imax ;i++)
 		{
-			if(GameData.instance.RoleInfo.GoodsBag[i].GoodsID == goodid)
+			if(((protocol.PtCntUserGoodsInfo)GameData.instance.RoleInfo.GoodsBag[i]).GoodsID == goodid)
 			{
-				return GameData.instance.RoleInfo.GoodsBag[i].Num;
+				return ((protocol.PtCntUserGoodsInfo)GameData.instance.RoleInfo.GoodsBag[i]).Num;
 			}
 		}
 		return 0;

@@ -1,6 +1,4 @@
 using System;
-using CSProtocol;
-using Debuger;
 
 namespace protocol.GuildProto.ClientRequest
 {

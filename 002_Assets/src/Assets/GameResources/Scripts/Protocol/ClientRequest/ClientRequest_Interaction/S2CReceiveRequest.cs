@@ -1,5 +1,3 @@
-using CSProtocol;
-using Debuger;
 
 namespace protocol.InteractionProto.ClientRequest
 {

@@ -2,8 +2,6 @@ using UnityEngine;
 using System.Collections;
 using System;
 using System.Collections.Generic;
-using protocol.game;
-using PaymentInfo;
 using protocol;
 public class GetDropManager : MonoBehaviour {
 
@@ -397,7 +395,7 @@ public class GetDropManager : MonoBehaviour {
 		}
 	}
 
-	public void PutOnOffSendToServer(bool isAllow){
+	public void PutOnOffSendToServer(bool isAllow = true){
 		if (isAllow){
 			AllowSendToServer = true;
 			SendDropMessage(cur_house_user_id);

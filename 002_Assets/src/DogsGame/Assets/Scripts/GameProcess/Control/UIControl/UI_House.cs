@@ -29,7 +29,7 @@ public partial class UIHouse : UIBase
 			GameData.instance.StreetFristFlag = UITutorial.instance.CheckCurTaskAndUnFinished(1015) 
 												||UITutorial.instance.CheckCurTaskAndUnFinished(1016);
 			NetControl.instance.netbase.WalkDog(newGameMain.instance.selectDogManager.dog_id);
-			NetControl.instance.netbase.GetStreetLodgerList(GameData.instance.RoleInfo.HouseNo);
+			NetControl.instance.netbase.GetStreetLodgerList(GameData.instance.RoleInfo.HouseNo, 0);
 			GameData.instance.ResetStreetData();
 			NetControl.instance.netbase.RefreshStreetEvent(Math.Max(GameData.instance.RoleInfo.HouseNo - 4,1),
 														GameData.instance.RoleInfo.HouseNo + 5);
@@ -229,7 +229,7 @@ public partial class UIHouse : UIBase
 							GameData.instance.StreetFristFlag = UITutorial.instance.CheckCurTaskAndUnFinished(1015) 
 															|| UITutorial.instance.CheckCurTaskAndUnFinished(1016);
 							NetControl.instance.netbase.WalkDog(newGameMain.instance.selectDogManager.dog_id);
-							NetControl.instance.netbase.GetStreetLodgerList(GameData.instance.RoleInfo.HouseNo);
+							NetControl.instance.netbase.GetStreetLodgerList(GameData.instance.RoleInfo.HouseNo, 0);
 							GameData.instance.ResetStreetData();
 							NetControl.instance.netbase.RefreshStreetEvent(Math.Max(GameData.instance.RoleInfo.HouseNo - 4,1),
 														GameData.instance.RoleInfo.HouseNo + 5);
@@ -239,7 +239,7 @@ public partial class UIHouse : UIBase
 							GameData.instance.StreetFristFlag = UITutorial.instance.CheckCurTaskAndUnFinished(1015);
 							NetControl.instance.netbase.WalkDog(newGameMain.instance.selectDogManager.dog_id);
 							GameData.instance.StreetStartHouseNO = GameData.instance.VisitUserRoleInfo.HouseNo; 
-							NetControl.instance.netbase.GetStreetLodgerList( GameData.instance.VisitUserRoleInfo.HouseNo);
+							NetControl.instance.netbase.GetStreetLodgerList( GameData.instance.VisitUserRoleInfo.HouseNo, 0);
 							GameData.instance.ResetStreetData();
 							NetControl.instance.netbase.RefreshStreetEvent(Math.Max(GameData.instance.VisitUserRoleInfo.HouseNo - 4,1), 
 														GameData.instance.VisitUserRoleInfo.HouseNo + 5);

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Debuger = DogsNetwork.Debuger;
 
 public class MyShowBar : MonoBehaviour {
     //*   功能 控制条模块  *//

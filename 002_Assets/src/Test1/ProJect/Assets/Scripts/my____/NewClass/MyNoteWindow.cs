@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using Object = UnityEngine.Object;
-using Debuger = DogsNetwork.Debuger;
 
 public class MyNoteWindow : MonoBehaviour
 {

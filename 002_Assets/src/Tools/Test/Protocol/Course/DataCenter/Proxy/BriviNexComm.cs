@@ -47,6 +47,9 @@ namespace protocol
         EABT_AutoTakeMoney = 2,
         EABT_AutoCaptureSmallAnimal = 3,
         EABT_HideRob = 4,
+        EAddBuffType_AutoTreadStep = EABT_AutoFeed,
+        EAddBuffType_AutoCollect = EABT_AutoTakeMoney,
+        EAddBuffType_AutoGetAnimal = EABT_AutoCaptureSmallAnimal,
     }
     /// <summary>
     /// 狗属性枚举定义
@@ -195,6 +198,7 @@ namespace protocol
         EGLT_FriendApply = 5,
         EGLT_RelationShip = 6,
         EGLT_Count = 7,
+        EGLT_Null = EGLT_Unknown,
     }
     /// <summary>
     /// 采集物品类型
@@ -552,18 +556,6 @@ namespace protocol
         public PtStringList matching_requirements;
     }
     /// <summary>
-    /// 广告应得积分信息
-    /// </summary>
-    public struct PtAdScoreInfo
-    {
-        public string AdID;
-        public int LeftAdScore;
-        public int TodayAddCash;
-        public string LastGetTime;
-        public int InitConvertRate;
-        public int ConvertRate;
-    }
-    /// <summary>
     /// 狗祼修炼增益信息
     /// </summary>
     public struct PtAddBuffInfo
@@ -607,34 +599,6 @@ namespace protocol
         public byte State;
     }
     /// <summary>
-    /// 缓存的狗商城列表信息
-    /// </summary>
-    public struct PtCntDogMallInfo
-    {
-        public int DogItemID;
-        public int CurrCashPrice;
-        public int CurrGoldPrice;
-        public int CurrGemPrice;
-    }
-    /// <summary>
-    /// 缓存的商品商城列表信息
-    /// </summary>
-    public struct PtCntGoodsMallInfo
-    {
-        public string ViewClass;
-        public int GoodsID;
-        public byte NeedMallLevel;
-        public int CurrCashPrice;
-        public int OldCashPrice;
-        public int CurrGoldPrice;
-        public int OldGoldPrice;
-        public int CurrGemPrice;
-        public int OldGemPrice;
-        public byte IsDiscount;
-        public byte IsHotSell;
-        public byte IsNewSell;
-    }
-    /// <summary>
     /// 缓存的地理位置探险场简要信息
     /// </summary>
     public struct PtCntLbsAddrExploreInfo
@@ -672,15 +636,6 @@ namespace protocol
         public int GoodsID;
         public string UniqueID;
         public int Num;
-    }
-    /// <summary>
-    /// 缓存的狗花纹商城列表信息
-    /// </summary>
-    public struct PtCntPatternMallInfo
-    {
-        public int PatternID;
-        public int CurrCashPrice;
-        public int CurrGoldPrice;
     }
     /// <summary>
     /// 缓存的街头遛狗信息
@@ -737,15 +692,6 @@ namespace protocol
         public int HouseID;
         public string DogItemIdSet;
         public byte C_IsOnline;
-    }
-    /// <summary>
-    /// 缓存的用户狗修炼增益列表信息
-    /// </summary>
-    public struct PtCntUserAddBuffInfo
-    {
-        public int AddBuffType;
-        public int TargetDogID;
-        public string ExpireTime;
     }
     /// <summary>
     /// 缓存的用户关注列表信息
@@ -806,117 +752,6 @@ namespace protocol
         public byte SetTop;
         public string SetTopTime;
         public int C_CommentCount;
-    }
-    /// <summary>
-    /// 缓存的用户狗装备列表信息
-    /// </summary>
-    public struct PtCntUserDogEquipInfo
-    {
-        public int EquipID;
-        public string UniqueID;
-        public string ExpireTime;
-        public string C_EquipName;
-        public EnumEquipPart C_EquipPart;
-    }
-    /// <summary>
-    /// 缓存的用户狗列表信息
-    /// </summary>
-    public struct PtCntUserDogInfo
-    {
-        public int UserDogID;
-        public int DogItemID;
-        public string C_DogName;
-        public byte C_Breed;
-        public string C_Icon;
-        public int Generations;
-        public byte NoFullBlood;
-        public string GetTime;
-        public string NickName;
-        public byte Gender;
-        public byte Traits1;
-        public byte DogQuality;
-        public short BornMotion;
-        public int Color;
-        public byte State;
-        public byte Level;
-        public int Exp;
-        public int C_UpgradeExp;
-        public int Maturity;
-        public int C_MaxMaturity;
-        public byte C_Luck;
-        public byte Health;
-        public EnumHealthType C_HealthType;
-        public byte C_RateForIllness;
-        public int Illness;
-        public string GetIllnessTime;
-        public int C_Comfort;
-        public short C_MaxBones;
-        public short Bones;
-        public string LastBonesCalcTime;
-        public byte Obedience;
-        public byte RobFatigue;
-        public byte Food;
-        public byte C_FoodDuceSpeed;
-        public byte Water;
-        public byte C_WaterDuceSpeed;
-        public byte Clean;
-        public byte C_CleanDuceSpeed;
-        public byte Intimacy;
-        public byte C_IntimacyDuceSpeed;
-        public short C_Speed;
-        public short C_BaseStamina;
-        public short C_Stamina;
-        public short C_BaseAgile;
-        public short C_Agile;
-        public int C_BaseCharm;
-        public int C_Charm;
-        public byte FightOrd;
-        public int PraisedTimes;
-        public int DogScore;
-        public int PremierWinNum;
-        public byte MarryState;
-        public int MateUserID;
-        public int MateUserDogID;
-        public string LastMarryTime;
-        public byte MarryTimes;
-        public string LastDivorceTime;
-        public string LastCopulationTime;
-        public byte C_TodayLeftCopulationNum;
-        public string LastFetationTime;
-        public byte FetationTimes;
-        public byte FetationHealth;
-        public string LastParturitionTime;
-        public byte ParturitionTimes;
-        public PtCntUserDogEquipList EquipList;
-        public PtCntUserDogPatternList PatternList;
-        public PtCntUserDogMotionList MotionList;
-    }
-    /// <summary>
-    /// 缓存的用户狗技能列表信息
-    /// </summary>
-    public struct PtCntUserDogMotionInfo
-    {
-        public short MotionID;
-        public string C_MotionName;
-        public byte Level;
-        public int SkillExp;
-        public int C_SkillExpLimit;
-        public string UpgradeTime;
-        public byte StrengthLevel;
-        public string StrengthTime;
-    }
-    /// <summary>
-    /// 缓存的用户狗花纹列表信息
-    /// </summary>
-    public struct PtCntUserDogPatternInfo
-    {
-        public int PatternID;
-        public string C_PatternName;
-        public byte C_PatternType;
-        public string PatternPos;
-        public byte BornPattern;
-        public string ExpireTime;
-        public string DrawTime;
     }
     /// <summary>
     /// 缓存的用户粉丝信息
@@ -996,20 +831,6 @@ namespace protocol
         public string LastHomeTakeTime;
     }
     /// <summary>
-    /// 缓存的用户背包物品列表信息
-    /// </summary>
-    public struct PtCntUserGoodsInfo
-    {
-        public int GoodsID;
-        public string UniqueID;
-        public int Num;
-        public string ExpireTime;
-        public string C_GoodsName;
-        public EnumGoodsClass C_GoodsClass;
-        public int C_SortOrder;
-        public byte C_HasExpired;
-    }
-    /// <summary>
     /// 缓存的用户账户信息
     /// </summary>
     public struct PtCntUserInfo
@@ -1066,5 +887,1181 @@ namespace protocol
         public string SendTime;
         public byte IsReaded;
         public byte IsHolded;
+    }
+    /// <summary>
+    /// 缓存的用户被访问日志信息
+    /// </summary>
+    public struct PtCntUserVisitedLogInfo
+    {
+        public int VisitUserID;
+        public string RoleName;
+    }
+    /// <summary>
+    /// 连续登陆奖励表
+    /// </summary>
+    public struct PtContinuousLoginAwardInfo
+    {
+        public byte ContinuousDay;
+        public int AwardCash;
+        public int AwardGold;
+        public int AwardGem;
+        public string AwardGoodsID;
+    }
+    /// <summary>
+    /// 犬种兑换表
+    /// </summary>
+    public struct PtDogExchangeInfo
+    {
+        public int TargetDogID;
+        public byte ExchangeWay;
+        public byte CanUseCash;
+        public int UseGoodsID1;
+        public int UseGoodsNum1;
+        public int UseGoodsID2;
+        public int UseGoodsNum2;
+        public int UseGoodsID3;
+        public int UseGoodsNum3;
+        public int UseGoodsID4;
+        public int UseGoodsNum4;
+    }
+    /// <summary>
+    /// 公犬饲养值表
+    /// </summary>
+    public struct PtDogInfo
+    {
+        public int DogItemID;
+        public string DogName;
+        public byte Breed;
+        public string Icon;
+        public byte Quality;
+        public EnumPhysiqueType Physique;
+        public byte Hair;
+        public int DftColor;
+        public string AvaTraitsList1;
+        public int CashPrice;
+        public int GoldPrice;
+        public int GemPrice;
+        public byte AvailableForCreateRole;
+        public byte NeedRoleLevel;
+        public int UnlockNeedCash;
+        public string Describe;
+        public int BornProbability;
+        public byte BuyFlag;
+        public byte kennel;
+        public byte GiveDogSoul;
+        public byte InitHealth;
+        public short InitMaxBones;
+        public byte FoodDuceSpeed;
+        public byte WaterDuceSpeed;
+        public byte CleanDuceSpeed;
+        public byte IntimacyDuceSpeed;
+        public short InitSpeed;
+        public byte LevelUpAddSpeed;
+        public short InitStamina;
+        public byte LevelUpAddStamina;
+        public short InitAgile;
+        public byte LevelUpAddAgile;
+        public short InitCharm;
+        public string InitMotionSet;
+        public int MaturityFullAwardRoleExp;
+        public int MaturityFullInteractDropID;
+        public int MaturityFullInteractDropRateBase;
+        public int MaturityFullInteractDropRate;
+        public int DogInteractDropID;
+        public int DogInteractDropRateBase;
+        public int DogInteractDropRate;
+    }
+    /// <summary>
+    /// 公犬动作等级学习表
+    /// </summary>
+    public struct PtDogMotionInfo
+    {
+        public short MotionID;
+        public string MotionName;
+        public string Describe;
+        public byte NeedDogLevel;
+        public short PreMotionID;
+        public byte PreMotionLevel;
+        public int SkillUpLimit;
+        public byte TrainNeedBones;
+        public byte StrengthLevelLimit;
+        public byte AddAttackPreStrengthLevel;
+        public byte StrengthNeedDogSoul;
+    }
+    /// <summary>
+    /// 公犬动作等级
+    /// </summary>
+    public struct PtDogMotionLevelInfo
+    {
+        public short MotionID;
+        public byte Level;
+        public int NeedMaturity;
+        public int Score;
+    }
+    /// <summary>
+    /// 狗属性变化信息
+    /// </summary>
+    public struct PtDogPropChangeInfo
+    {
+        public EnumDogProp DogProp;
+        public int AddedVal;
+    }
+    /// <summary>
+    /// 亲密度等级表
+    /// </summary>
+    public struct PtDogRelationShipLevelCfgInfo
+    {
+        public byte RelationShipLevel;
+        public string RelationShipName;
+        public int RelationShipFrom;
+        public int RelationShipTo;
+        public short ConsumeBones;
+        public int AwardMaturity;
+        public int AwardRoleExp;
+    }
+    /// <summary>
+    /// 举报日志信息
+    /// </summary>
+    public struct PtExposeLogInfo
+    {
+        public long ID;
+        public int UserID;
+        public string RoleName;
+        public string LogTime;
+        public byte DealValue;
+        public int DealUserID;
+        public string DealTime;
+        public string DealAdminUser;
+        public string Remark;
+    }
+    /// <summary>
+    /// 贝壳变动日志信息
+    /// </summary>
+    public struct PtFreshCowryLogInfo
+    {
+        public long ID;
+        public int UserID;
+        public string RoleName;
+        public byte OperType;
+        public int MoneyChanged;
+        public int MoneyLeft;
+        public string Remark;
+        public string LogTime;
+    }
+    /// <summary>
+    /// 小游戏排行信息
+    /// </summary>
+    public struct PtGameRankInfo
+    {
+        public int RankIdx;
+        public int UserID;
+        public string RoleName;
+        public int HouseNo;
+        public byte Gender;
+        public string Icon;
+        public byte Level;
+        public int Score;
+    }
+    /// <summary>
+    /// 采集物表
+    /// </summary>
+    public struct PtGatherItemInfo
+    {
+        public int GatherItemID;
+        public string GatherItemName;
+        public EnumGatherItemType GatherItemType;
+        public int ParkGatherAppearRate;
+        public int HomeTakeAwardGold;
+        public int HomeTakeAwardGoodsID;
+        public int HomeTakeAwardGoodsRate;
+        public int HomeTakeAppearRate;
+        public byte HomeTakeUnitTimes;
+    }
+    /// <summary>
+    /// PtGmUserAddBuffInfo（PtCntUserAddBuffInfo 的服务器端记录）
+    /// </summary>
+    public struct PtGmUserAddBuffInfo
+    {
+        public int UserID;
+        public int AddBuffType;
+        public int TargetDogID;
+        public string ExpireTime;
+    }
+    /// <summary>
+    /// PtGmUserDogEquipInfo（PtCntUserDogEquipInfo 的服务器端记录）
+    /// </summary>
+    public struct PtGmUserDogEquipInfo
+    {
+        public int UserID;
+        public int EquipID;
+        public string UniqueID;
+        public string ExpireTime;
+    }
+    /// <summary>
+    /// PtGmUserDogInfo（PtCntUserDogInfo 的服务器端记录）
+    /// </summary>
+    public struct PtGmUserDogInfo
+    {
+        public int UserID;
+        public int UserDogID;
+        public int DogItemID;
+        public int Generations;
+        public byte NoFullBlood;
+        public string GetTime;
+        public string NickName;
+        public byte Gender;
+        public byte Traits1;
+        public byte DogQuality;
+        public short BornMotion;
+        public int Color;
+        public byte State;
+        public byte Level;
+        public int Exp;
+        public int Maturity;
+        public byte Health;
+        public int Illness;
+        public string GetIllnessTime;
+        public short Bones;
+        public string LastBonesCalcTime;
+        public byte Obedience;
+        public byte RobFatigue;
+        public byte Food;
+        public byte Water;
+        public byte Clean;
+        public byte Intimacy;
+        public byte FightOrd;
+        public int PraisedTimes;
+        public int DogScore;
+        public int PremierWinNum;
+        public byte MarryState;
+        public int MateUserID;
+        public int MateUserDogID;
+        public string LastMarryTime;
+        public byte MarryTimes;
+        public string LastDivorceTime;
+        public string LastCopulationTime;
+        public string LastFetationTime;
+        public byte FetationTimes;
+        public byte FetationHealth;
+        public string LastParturitionTime;
+        public byte ParturitionTimes;
+        public PtGmUserDogEquipList EquipList;
+        public PtGmUserDogPatternList PatternList;
+        public PtGmUserDogMotionList MotionList;
+    }
+    /// <summary>
+    /// PtGmUserDogMotionInfo（PtCntUserDogMotionInfo 的服务器端记录）
+    /// </summary>
+    public struct PtGmUserDogMotionInfo
+    {
+        public int UserID;
+        public short MotionID;
+        public byte Level;
+        public int SkillExp;
+        public string UpgradeTime;
+        public byte StrengthLevel;
+        public string StrengthTime;
+    }
+    /// <summary>
+    /// PtGmUserDogPatternInfo（PtCntUserDogPatternInfo 的服务器端记录）
+    /// </summary>
+    public struct PtGmUserDogPatternInfo
+    {
+        public int UserID;
+        public int PatternID;
+        public string PatternPos;
+        public byte BornPattern;
+        public string ExpireTime;
+        public string DrawTime;
+    }
+    /// <summary>
+    /// PtGmUserGoodsInfo（PtCntUserGoodsInfo 的服务器端记录）
+    /// </summary>
+    public struct PtGmUserGoodsInfo
+    {
+        public int UserID;
+        public int GoodsID;
+        public string UniqueID;
+        public int Num;
+        public string ExpireTime;
+    }
+    /// <summary>
+    /// PtGmUserRoleInfo（PtCntUserRoleInfo 的服务器端记录）
+    /// </summary>
+    public struct PtGmUserRoleInfo
+    {
+        public int UserID;
+        public string RoleName;
+        public byte Gender;
+        public string Icon;
+        public string Birthday;
+        public string Country;
+        public string City;
+        public string Signature;
+        public byte Level;
+        public int Exp;
+        public string MemberExpireTime;
+        public int Gold;
+        public int GoldBag;
+        public byte GoldBagLvl;
+        public string TakeGoldBagTime;
+        public int PremierCup;
+        public int HouseID;
+        public int HouseNo;
+        public string HouseUniqueID;
+        public string HouseExpireTime;
+        public int HousePraisedTimes;
+        public string ProtectEndTime;
+        public int InGuildID;
+        public string InGuildName;
+        public int GuildScore;
+        public string OnceHasDogBreeds;
+    }
+    /// <summary>
+    /// PtGmUserRoomInfo（PtCntUserRoomInfo 的服务器端记录）
+    /// </summary>
+    public struct PtGmUserRoomInfo
+    {
+        public int UserID;
+        public short RoomID;
+        public string RoomName;
+        public short RoomTheme;
+        public int BaseComfort;
+        public int BaseWorth;
+        public PtGmUserRoomSetList RoomSet;
+    }
+    /// <summary>
+    /// PtGmUserRoomSetInfo（PtCntUserRoomSetInfo 的服务器端记录）
+    /// </summary>
+    public struct PtGmUserRoomSetInfo
+    {
+        public int UserID;
+        public int FurnitureID;
+        public string UniqueID;
+        public string ExpireTime;
+        public int PosX;
+        public int PosY;
+        public int PosZ;
+        public byte PosForward;
+        public string Data1;
+    }
+    /// <summary>
+    /// PtGmUserTaskCondInfo（PtCntUserTaskCondInfo 的服务器端记录）
+    /// </summary>
+    public struct PtGmUserTaskCondInfo
+    {
+        public int UserID;
+        public byte CondID;
+        public string DataWhenCreate;
+    }
+    /// <summary>
+    /// PtGmUserTaskInfo（PtCntUserTaskInfo 的服务器端记录）
+    /// </summary>
+    public struct PtGmUserTaskInfo
+    {
+        public int UserID;
+        public int TaskID;
+        public byte State;
+        public PtGmUserTaskCondList CondList;
+    }
+    /// <summary>
+    /// 金币商城
+    /// </summary>
+    public struct PtGoldMallInfo
+    {
+        public int GoldNum;
+        public int CashPrice;
+    }
+    /// <summary>
+    /// 固定兑换表
+    /// </summary>
+    public struct PtGoodsExchangeInfo
+    {
+        public int TargetGoodsID;
+        public byte ExchangeWay;
+        public byte CanUseCash;
+        public int UseGoodsID1;
+        public int UseGoodsNum1;
+        public int UseGoodsID2;
+        public int UseGoodsNum2;
+        public int UseGoodsID3;
+        public int UseGoodsNum3;
+        public int UseGoodsID4;
+        public int UseGoodsNum4;
+    }
+    /// <summary>
+    /// PtGoodsInfo
+    /// </summary>
+    public struct PtGoodsInfo
+    {
+        public int GoodsID;
+        public string GoodsName;
+        public EnumGoodsClass GoodsClass;
+        public int SortOrder;
+        public string BagClass;
+        public string Icon;
+        public int CumulateLimit;
+        public int CashPrice;
+        public int GoldPrice;
+        public int GemPrice;
+        public byte RepairPriceRate;
+        public int SellPrice;
+        public string Describe;
+        public byte RecOperAct;
+        public byte NeedRoleLevel;
+        public int UnlockNeedCash;
+        public byte UseNeedRoleLevel;
+        public string Data01;
+        public string Data02;
+        public string Data03;
+        public string Data04;
+        public string Data05;
+        public string Data06;
+        public string Data07;
+        public string Data08;
+        public string Data09;
+        public string Data10;
+    }
+    /// <summary>
+    /// 商品表
+    /// </summary>
+    public struct PtGoodsMallInfo
+    {
+        public int MallID;
+        public string ViewClass;
+        public int GoodsID;
+        public byte NeedMallLevel;
+        public int CurrCashPrice;
+        public int CurrGoldPrice;
+        public int CurrGemPrice;
+        public byte IsHotSell;
+        public byte IsNewSell;
+    }
+    /// <summary>
+    /// 疾病表
+    /// </summary>
+    public struct PtIllnessInfo
+    {
+        public int IllnessID;
+        public string IllnessName;
+        public int GetRate;
+    }
+    /// <summary>
+    /// PtIntKeyValueInfo
+    /// </summary>
+    public struct PtIntKeyValueInfo
+    {
+        public int Key;
+        public int Value;
+    }
+    /// <summary>
+    /// 交互掉落二级物品表
+    /// </summary>
+    public struct PtInteractDropGoodsInfo
+    {
+        public int InteractDropID;
+        public string FixDropGoodsList;
+        public byte DropGoodsTimes;
+        public string DropGoodsList1;
+        public string DropGoodsList2;
+        public string DropGoodsList3;
+        public string DropGoodsList4;
+        public string DropGoodsList5;
+        public string DropGoodsList6;
+        public string DropGoodsList7;
+        public string DropGoodsList8;
+        public string DropGoodsList9;
+        public string DropGoodsList10;
+    }
+    /// <summary>
+    /// 交互掉落一级表
+    /// </summary>
+    public struct PtInteractDropInfo
+    {
+        public EnumDropInteractType DropInteractType;
+        public int InteractDropID;
+        public int OccupyRateBase;
+        public int OccupyRate;
+    }
+    /// <summary>
+    /// PtKeyValueInfo
+    /// </summary>
+    public struct PtKeyValueInfo
+    {
+        public string Key;
+        public string Value;
+    }
+    /// <summary>
+    /// 区域表
+    /// </summary>
+    public struct PtLbsAddrInfo
+    {
+        public int LbsAddrID;
+        public string Continent;
+        public string Country;
+        public string City;
+        public int InteractDropID;
+        public int OccupyRateBase;
+        public int OccupyRate;
+    }
+    /// <summary>
+    /// 基站级别表
+    /// </summary>
+    public struct PtLbsPosLevelCfgInfo
+    {
+        public byte LbsPosLevel;
+        public int NeedReachExploreNum;
+        public int OccupyIncome;
+        public string NpcRoleName;
+        public string NpcRoleLevel;
+        public string NpcDogItemID;
+        public string NpcDogName;
+        public string NpcDogLevel;
+        public string NpcAppealSet;
+        public string NpcMotionSet;
+    }
+    /// <summary>
+    /// 奖池物品表
+    /// </summary>
+    public struct PtLuckyDrawItemInfo
+    {
+        public int GroupID;
+        public int ID;
+        public int DrawItemID;
+        public int GiveNum;
+        public int PrizeRate;
+    }
+    /// <summary>
+    /// 在线用户信息
+    /// </summary>
+    public struct PtOnlineUserInfo
+    {
+        public int UserID;
+        public string RoleName;
+        public byte Gender;
+    }
+    /// <summary>
+    /// 野外地区
+    /// </summary>
+    public struct PtParkRegionInfo
+    {
+        public int RegionID;
+        public string RegionName;
+        public string GatherItems;
+        public string CaptureTools;
+    }
+    /// <summary>
+    /// 可选图案表
+    /// </summary>
+    public struct PtPatternInfo
+    {
+        public int PatternID;
+        public string PatternName;
+        public byte PatternType;
+        public int CashPrice;
+        public int GoldPrice;
+        public int OwnSeconds;
+        public int UpgradCharm;
+        public byte NeedRoleLevel;
+        public int UnlockNeedCash;
+        public byte AppearInGens;
+        public string BornPosSet;
+        public int BornAppearRate;
+    }
+    /// <summary>
+    /// 推送通知信息
+    /// </summary>
+    public struct PtPushNotifyInfo
+    {
+        public byte ActType;
+        public string Title;
+        public string Text;
+        public string Platform;
+        public string NotifyIdList;
+        public string ExtraInfo;
+    }
+    /// <summary>
+    /// 角色属性变化信息
+    /// </summary>
+    public struct PtRolePropChangeInfo
+    {
+        public EnumRoleProp RoleProp;
+        public int AddedVal;
+    }
+    /// <summary>
+    /// 房间家具摆放变化信息
+    /// </summary>
+    public struct PtRoomSetChangeInfo
+    {
+        public int furnitureid;
+        public string furnitureuniqueid;
+        public int posx;
+        public int posy;
+        public byte posz;
+        public byte posforward;
+    }
+    /// <summary>
+    /// 搜索到的用户信息
+    /// </summary>
+    public struct PtSearchedUserInfo
+    {
+        public int UserID;
+        public string RoleName;
+        public byte Gender;
+        public int C_Age;
+        public string Icon;
+        public byte Level;
+    }
+    /// <summary>
+    /// PtServerInfo
+    /// </summary>
+    public struct PtServerInfo
+    {
+        public string ServerName;
+        public short ServerType;
+        public string Address;
+        public short Port;
+        public string OutAddress;
+        public short OutPort;
+        public string LogFile;
+        public string LogName;
+        public int MaxUserConnect;
+        public int SessionID;
+        public int Pressure;
+        public string Envirment;
+    }
+    /// <summary>
+    /// 街头事件表
+    /// </summary>
+    public struct PtStreetEventInfo
+    {
+        public int EventID;
+        public EnumStreetEventType EventType;
+        public string EventDesc;
+        public int AwardMaturity;
+        public int AwardGold;
+        public int AwardExp;
+        public int AwardGoodsID;
+        public int AwardGoodsRate;
+        public int InteractDropID;
+        public int InteractDropRateBase;
+        public int InteractDropRate;
+        public int AppearRate;
+        public short ConsumeBones;
+    }
+    /// <summary>
+    /// 街头斗狗排行信息
+    /// </summary>
+    public struct PtStreetFightRankInfo
+    {
+        public int RankIdx;
+        public int UserID;
+        public string RoleName;
+        public int HouseNo;
+        public byte Gender;
+        public string Icon;
+        public byte Level;
+        public int Score;
+    }
+    /// <summary>
+    /// 任务奖励表
+    /// </summary>
+    public struct PtTaskAwardInfo
+    {
+        public int TaskID;
+        public int GoodsID;
+        public int Num;
+        public string AwardDesc;
+    }
+    /// <summary>
+    /// 任务条件表
+    /// </summary>
+    public struct PtTaskCondInfo
+    {
+        public int TaskID;
+        public byte CondID;
+        public EnumTaskCondType CondType;
+        public string Param1;
+        public string Param2;
+        public string Param3;
+        public string CondDesc;
+    }
+    /// <summary>
+    /// 任务表
+    /// </summary>
+    public struct PtTaskInfo
+    {
+        public int TaskID;
+        public string TaskName;
+        public byte TaskType;
+        public int PreTaskID;
+        public byte NeedRoleLevel;
+        public int FinishableCash;
+        public string StartDate;
+        public string EndDate;
+        public string TaskDesc;
+    }
+    /// <summary>
+    /// PtThreeElementInfo
+    /// </summary>
+    public struct PtThreeElementInfo
+    {
+        public string Element1;
+        public string Element2;
+        public string Element3;
+    }
+    /// <summary>
+    /// PtUserAddBuffInfo（PtCntUserAddBuffInfo 的服务器端记录）
+    /// </summary>
+    public struct PtUserAddBuffInfo
+    {
+        public int UserID;
+        public int AddBuffType;
+        public int TargetDogID;
+        public string ExpireTime;
+    }
+    /// <summary>
+    /// PtUserAttentToInfo
+    /// </summary>
+    public struct PtUserAttentToInfo
+    {
+        public int UserID;
+        public int AttentToUserID;
+        public string AddTime;
+        public string Explain;
+        public string RoleName;
+        public int HouseNo;
+        public byte Gender;
+        public string Birthday;
+        public string Country;
+        public string City;
+        public string Icon;
+        public byte Level;
+        public string DogItemIdSet;
+    }
+    /// <summary>
+    /// PtUserBabyDogInfo
+    /// </summary>
+    public struct PtUserBabyDogInfo
+    {
+        public long BabyDogID;
+        public int UserID;
+        public int UserDogID;
+        public int MateUserID;
+        public string MateRoleName;
+        public int MateUserDogID;
+        public string MateDogNickName;
+        public byte MateDogGender;
+        public int DogItemID;
+        public int Generations;
+        public byte NoFullBlood;
+        public byte Traits1;
+        public string BirthTime;
+        public string NickName;
+        public byte Gender;
+        public int Color;
+        public string ExchangeCode;
+        public byte HoldDays;
+        public int PatternID;
+        public string PatternPos;
+        public byte State;
+        public string StateChangeTime;
+        public int TakeUserID;
+        public int TakeUserDogID;
+    }
+    /// <summary>
+    /// PtUserBroadCommentInfo
+    /// </summary>
+    public struct PtUserBroadCommentInfo
+    {
+        public long BroadID;
+        public int CommentID;
+        public int SendUserID;
+        public string SendRoleName;
+        public byte SendIsVip;
+        public string SendMemberExpireTime;
+        public byte SendGender;
+        public string SendIcon;
+        public byte SendLevel;
+        public string CommentContext;
+        public string SendTime;
+        public byte State;
+        public string StateChangeTime;
+    }
+    /// <summary>
+    /// PtUserBroadInfo
+    /// </summary>
+    public struct PtUserBroadInfo
+    {
+        public long BroadID;
+        public string LangType;
+        public int SendUserID;
+        public string SendRoleName;
+        public byte SendIsVip;
+        public string SendMemberExpireTime;
+        public byte SendGender;
+        public string SendIcon;
+        public byte SendLevel;
+        public string BroadContext;
+        public string SendTime;
+        public byte State;
+        public string StateChangeTime;
+        public byte SetTop;
+        public string SetTopTime;
+        public PtUserBroadCommentList CommentList;
+    }
+    /// <summary>
+    /// PtUserDogEquipInfo（PtCntUserDogEquipInfo 的服务器端记录）
+    /// </summary>
+    public struct PtUserDogEquipInfo
+    {
+        public int UserID;
+        public int EquipID;
+        public string UniqueID;
+        public string ExpireTime;
+    }
+    /// <summary>
+    /// PtUserDogInfo（PtCntUserDogInfo 的服务器端记录）
+    /// </summary>
+    public struct PtUserDogInfo
+    {
+        public int UserID;
+        public int UserDogID;
+        public int DogItemID;
+        public int Generations;
+        public byte NoFullBlood;
+        public string GetTime;
+        public string NickName;
+        public byte Gender;
+        public byte Traits1;
+        public byte DogQuality;
+        public short BornMotion;
+        public int Color;
+        public byte State;
+        public byte Level;
+        public int Exp;
+        public int Maturity;
+        public byte Health;
+        public int Illness;
+        public string GetIllnessTime;
+        public short Bones;
+        public string LastBonesCalcTime;
+        public byte Obedience;
+        public byte RobFatigue;
+        public byte Food;
+        public byte Water;
+        public byte Clean;
+        public byte Intimacy;
+        public byte FightOrd;
+        public int PraisedTimes;
+        public int DogScore;
+        public int PremierWinNum;
+        public byte MarryState;
+        public int MateUserID;
+        public int MateUserDogID;
+        public string LastMarryTime;
+        public byte MarryTimes;
+        public string LastDivorceTime;
+        public string LastCopulationTime;
+        public string LastFetationTime;
+        public byte FetationTimes;
+        public byte FetationHealth;
+        public string LastParturitionTime;
+        public byte ParturitionTimes;
+        public PtUserDogEquipList EquipList;
+        public PtUserDogPatternList PatternList;
+        public PtUserDogMotionList MotionList;
+    }
+    /// <summary>
+    /// PtUserDogMotionInfo（PtCntUserDogMotionInfo 的服务器端记录）
+    /// </summary>
+    public struct PtUserDogMotionInfo
+    {
+        public int UserID;
+        public short MotionID;
+        public byte Level;
+        public int SkillExp;
+        public string UpgradeTime;
+        public byte StrengthLevel;
+        public string StrengthTime;
+    }
+    /// <summary>
+    /// PtUserDogPatternInfo（PtCntUserDogPatternInfo 的服务器端记录）
+    /// </summary>
+    public struct PtUserDogPatternInfo
+    {
+        public int UserID;
+        public int PatternID;
+        public string PatternPos;
+        public byte BornPattern;
+        public string ExpireTime;
+        public string DrawTime;
+    }
+    /// <summary>
+    /// PtUserFansInfo
+    /// </summary>
+    public struct PtUserFansInfo
+    {
+        public int UserID;
+        public int FansUserID;
+        public string AddTime;
+        public string RoleName;
+        public int HouseNo;
+        public byte Gender;
+        public string Birthday;
+        public string Country;
+        public string City;
+        public string Icon;
+        public byte Level;
+        public string DogItemIdSet;
+    }
+    /// <summary>
+    /// PtUserFriendInfo
+    /// </summary>
+    public struct PtUserFriendInfo
+    {
+        public int UserID;
+        public int FriendUserID;
+        public string AddTime;
+        public string AddSource;
+        public int RelationShip;
+        public byte TodayInteractiveAddRelationShipTimes;
+        public string LastInteractiveAddRelationShipTime;
+        public string RoleName;
+        public byte IsVip;
+        public string MemberExpireTime;
+        public int HouseNo;
+        public byte Gender;
+        public string Birthday;
+        public string Country;
+        public string City;
+        public string Icon;
+        public byte Level;
+        public string DogItemIdSet;
+        public int RelationShipToMe;
+    }
+    /// <summary>
+    /// PtUserGameLogInfo（PtCntUserGameLogInfo 的服务器端记录）
+    /// </summary>
+    public struct PtUserGameLogInfo
+    {
+        public int UserID;
+        public EnumGameLogType LogType;
+        public int RelatedUserID;
+        public string RelatedRoleName;
+        public byte RelatedGender;
+        public string RelatedIcon;
+        public byte RelatedLevel;
+        public string LogTime;
+        public EnumGameLogContext LogContext;
+        public string LogParam;
+        public short CommentID;
+        public string CommentMsg;
+        public byte FriendAudited;
+    }
+    /// <summary>
+    /// 用户小游戏成绩信息
+    /// </summary>
+    public struct PtUserGameScoreInfo
+    {
+        public int UserID;
+        public int UserDogID;
+        public short GameID;
+        public byte GameMode;
+        public int Score;
+        public string RecTime;
+        public int UpdateTimes;
+    }
+    /// <summary>
+    /// PtUserGatherInfo（PtCntUserGatherInfo 的服务器端记录）
+    /// </summary>
+    public struct PtUserGatherInfo
+    {
+        public int UserID;
+        public int GatherItemID;
+        public int GatherNum;
+        public string LastGatherTime;
+        public int HomeTakeNum;
+        public string LastHomeTakeTime;
+    }
+    /// <summary>
+    /// PtUserGoodsInfo（PtCntUserGoodsInfo 的服务器端记录）
+    /// </summary>
+    public struct PtUserGoodsInfo
+    {
+        public int UserID;
+        public int GoodsID;
+        public string UniqueID;
+        public int Num;
+        public string ExpireTime;
+    }
+    /// <summary>
+    /// PtUserInfo（PtCntUserInfo 的服务器端记录）
+    /// </summary>
+    public struct PtUserInfo
+    {
+        public int UserID;
+        public string LoginName;
+        public string PlatKey;
+        public string RegTime;
+        public string EMail;
+        public string IdentityCard;
+        public int Cash;
+    }
+    /// <summary>
+    /// PtUserMailInfo
+    /// </summary>
+    public struct PtUserMailInfo
+    {
+        public long MailID;
+        public int UserID;
+        public int SendUserID;
+        public string SendRoleName;
+        public byte SendGender;
+        public string SendIcon;
+        public string Title;
+        public string Context;
+        public byte HasAttach;
+        public string Attach;
+        public string SendTime;
+        public byte IsReaded;
+        public string ReadTime;
+        public byte IsHolded;
+        public string HoldTime;
+    }
+    /// <summary>
+    /// PtUserMessageInfo
+    /// </summary>
+    public struct PtUserMessageInfo
+    {
+        public long MessageID;
+        public int UserID;
+        public int SendUserID;
+        public string SendRoleName;
+        public byte SendGender;
+        public string SendIcon;
+        public string Context;
+        public string SendTime;
+        public byte IsReaded;
+        public string ReadTime;
+        public byte IsHolded;
+        public string HoldTime;
+    }
+    /// <summary>
+    /// 用户操作行为信息
+    /// </summary>
+    public struct PtUserOperActInfo
+    {
+        public int UserID;
+        public EnumRoleActState ActState;
+        public string ActTime;
+    }
+    /// <summary>
+    /// 用户排行信息
+    /// </summary>
+    public struct PtUserRankInfo
+    {
+        public int RankNo;
+        public int UserID;
+        public string RoleName;
+        public int HouseNo;
+        public byte Gender;
+        public string Icon;
+        public byte Level;
+        public int RankInt;
+    }
+    /// <summary>
+    /// PtUserRoomInfo（PtCntUserRoomInfo 的服务器端记录）
+    /// </summary>
+    public struct PtUserRoomInfo
+    {
+        public int UserID;
+        public short RoomID;
+        public string RoomName;
+        public short RoomTheme;
+        public int BaseComfort;
+        public int BaseWorth;
+        public PtUserRoomSetList RoomSet;
+    }
+    /// <summary>
+    /// PtUserRoomSetInfo（PtCntUserRoomSetInfo 的服务器端记录）
+    /// </summary>
+    public struct PtUserRoomSetInfo
+    {
+        public int UserID;
+        public int FurnitureID;
+        public string UniqueID;
+        public string ExpireTime;
+        public int PosX;
+        public int PosY;
+        public int PosZ;
+        public byte PosForward;
+        public string Data1;
+    }
+    /// <summary>
+    /// 用户街头斗狗信息
+    /// </summary>
+    public struct PtUserStreetFightInfo
+    {
+        public int UserID;
+        public long PremierID;
+        public int DstUserID;
+        public byte PremierResult;
+        public byte FightEvaluate;
+        public int AwardScore;
+        public string FightTime;
+    }
+    /// <summary>
+    /// PtUserSvrInfo
+    /// </summary>
+    public struct PtUserSvrInfo
+    {
+        public int UserID;
+        public string LoginName;
+        public string MacCode;
+        public byte IsGM;
+        public string LoginTime;
+        public string LoginIP;
+        public string Remark;
+        public PtKeyValueList AllocSvrList;
+    }
+    /// <summary>
+    /// PtUserTaskCondInfo（PtCntUserTaskCondInfo 的服务器端记录）
+    /// </summary>
+    public struct PtUserTaskCondInfo
+    {
+        public int UserID;
+        public byte CondID;
+        public string DataWhenCreate;
+    }
+    /// <summary>
+    /// PtUserTaskInfo（PtCntUserTaskInfo 的服务器端记录）
+    /// </summary>
+    public struct PtUserTaskInfo
+    {
+        public int UserID;
+        public int TaskID;
+        public byte State;
+        public PtUserTaskCondList CondList;
+    }
+    /// <summary>
+    /// PtUserVisitedLogInfo（PtCntUserVisitedLogInfo 的服务器端记录）
+    /// </summary>
+    public struct PtUserVisitedLogInfo
+    {
+        public int UserID;
+        public int VisitUserID;
+        public string RoleName;
+    }
+    /// <summary>
+    /// 访问用户信息
+    /// </summary>
+    public struct PtVisitUserInfo
+    {
+        public int UserID;
+        public string RoleName;
+        public byte Gender;
+        public string Icon;
+        public byte Level;
     }
 }

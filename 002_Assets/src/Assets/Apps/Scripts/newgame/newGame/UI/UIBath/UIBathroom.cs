@@ -61,7 +61,7 @@ public class UIBathroom : UIBase
         LoadingCameraRotaWindow();
         LoadingProcessBarWindow();
         UIAdaption();
-        UITutorial.instance.TutorialTrigger(Enum_tutorial_type.VISIT_CHANGE_CLEAN_AREA);
+        UITutorial.instance.TutorialTrigger((int)Enum_tutorial_type.VISIT_CHANGE_CLEAN_AREA, -1);
         TutorialArrow = GameObject.Find("BathTutorialArrow").GetComponent<UIButton>();
         TutorialArrow.Hide(true);
 

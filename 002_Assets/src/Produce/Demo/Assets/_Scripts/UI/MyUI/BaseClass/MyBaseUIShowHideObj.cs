@@ -13,7 +13,7 @@ public class MyBaseUIShowHideObj : MPackMonoBehaviour, IBaseShowHide {
             ShowHideMood(mood);
         }
     }
-    public virtual void Hide(object mood)
+    public virtual void Hide(object mood = null)
     {
         if (mood != null)
         {

@@ -1,4 +1,3 @@
-using Net.Protocol;
 using UnityEngine;
 
 

@@ -1,0 +1,7 @@
+/// <summary>
+/// 狗的状态
+/// </summary>
+public enum DogState
+{
+    FightOnScene = 0,   //在场景中
+}

@@ -1,0 +1,122 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using protocol;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests.Start
+{
+    // newGameMain and LoadingLevelControl: a scene change goes through "LoadingLevel" to the scene asked for
+    public class GameMainTests : IDisposable
+    {
+        readonly string m_prefsDir;
+
+        public GameMainTests()
+        {
+            m_prefsDir = Path.Combine(Path.GetTempPath(), "gamemain-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(m_prefsDir);
+            Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", m_prefsDir);
+            PlayerLoop.Reset();
+        }
+
+        public void Dispose()
+        {
+            PlayerLoop.Reset();
+            Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", null);
+            try { Directory.Delete(m_prefsDir, true); } catch (IOException) { }
+        }
+
+        static PtCntUserDogInfo Dog(int userdogid, int dogitemid)
+        {
+            PtCntUserDogInfo dog = new PtCntUserDogInfo();
+            dog.UserDogID = userdogid;
+            dog.DogItemID = dogitemid;
+            return dog;
+        }
+
+        // the boot objects of the first scene, as the player makes them
+        static void StartGame(params PtCntUserDogInfo[] dogs)
+        {
+            GameObject net = new GameObject("Net_Control");
+            net.AddComponent<NetControl>();
+            net.AddComponent<GameTimeManager>();
+            GameObject main = new GameObject("GameMain");
+            main.AddComponent<GameData>();
+            main.AddComponent<LoadingLevelControl>();
+            main.AddComponent<newGameMain>();
+            PtCntUserRoleInfo role = new PtCntUserRoleInfo();
+            role.UserID = 7;
+            foreach (PtCntUserDogInfo dog in dogs)
+            {
+                role.DogList.Add(dog);
+            }
+            GameData.instance.SetUserRoleList(role);
+            PlayerLoop.RunFrame(0.02f);
+        }
+
+        static List<string> RunUntilLoaded(string level)
+        {
+            List<string> seen = new List<string>();
+            for (int i = 0; i < 20 && (Application.loadedLevelName != level || LoadingLevelControl.instance.Load_State != LoadingLevelControl.STATE_IDLE); i++)
+            {
+                seen.Add(Application.loadedLevelName);
+                PlayerLoop.RunFrame(0.02f);
+            }
+            return seen;
+        }
+
+        [Fact]
+        public void ChangeGameSceneReachesTheHouseThroughLoadingKeepingNetControl()
+        {
+            PtCntUserDogInfo tied = Dog(102, 10002);
+            tied.State = 1;
+            StartGame(Dog(101, 10001), tied);
+
+            // NetBase.On_LS2C_UserEnterGameOK_SendOver
+            LoadingLevelControl.instance.StartToLoading();
+            newGameMain.instance.ChangeGameScene(newGameMain.GameScene._GAMEHOUSE);
+            List<string> seen = RunUntilLoaded("house");
+
+            Assert.Equal("house", Application.loadedLevelName);
+            Assert.Contains("LoadingLevel", seen);
+            Assert.Equal(LoadingLevelControl.STATE_IDLE, LoadingLevelControl.instance.Load_State);
+            Assert.Equal(newGameMain.GameScene._GAMEHOUSE, newGameMain.instance.curScene);
+            Assert.NotNull(GameObject.Find("Net_Control"));
+            Assert.Same(GameObject.Find("Net_Control").GetComponent<NetControl>(), NetControl.instance);
+            // the free dog stands in the house and is selected; the tied-up one does not
+            newGameMain.SceneDogs dog = Assert.Single(newGameMain.instance.dogList);
+            Assert.Equal(101, dog.dog_ID);
+            Assert.NotNull(GameObject.Find("PetControl_7_101"));
+            Assert.Equal(101, newGameMain.instance.selectDogManager.dog_id);
+            Assert.Same(dog.petModel, newGameMain.instance.selectPetModel);
+        }
+
+        [Fact]
+        public void TheSelectedDogGoesAlongToTheFriendsHouse()
+        {
+            StartGame(Dog(101, 10001), Dog(103, 10003));
+            newGameMain.instance.ChangeGameScene(newGameMain.GameScene._GAMEHOUSE);
+            RunUntilLoaded("house");
+            newGameMain.instance.SetSelectPet(103, 7);
+
+            // NetInteraction.On_LS2C_VisitFriendOK_Send1 / Send3, then the visit
+            PtCntUserRoleInfo friend = new PtCntUserRoleInfo();
+            friend.UserID = 9;
+            GameData.instance.VisitUserRoleInfo = friend;
+            PtCntUserDogList friendDogs = new PtCntUserDogList();
+            friendDogs.Add(Dog(201, 10005));
+            GameData.instance.GetVisitUserDogsList(friendDogs);
+            newGameMain.instance.ChangeGameScene(newGameMain.GameScene._FRIENDSHOUSE);
+            RunUntilLoaded("friendshouse");
+
+            Assert.Equal("friendshouse", Application.loadedLevelName);
+            Assert.Equal(103, newGameMain.instance.VisitFriendsDogID);
+            Assert.Equal(2, newGameMain.instance.dogList.Count);
+            Assert.NotNull(GameObject.Find("PetControl_7_103"));
+            Assert.NotNull(GameObject.Find("PetControl_9_201"));
+            Assert.Null(GameObject.Find("PetControl_7_101"));
+            Assert.Equal(103, newGameMain.instance.selectDogManager.dog_id);
+        }
+    }
+}

@@ -1,0 +1,219 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using protocol;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests.UI
+{
+    // the screens' base UIBase (Start -> Init, buttons wired by name) and the paged shelf lists (BaseMyShelfList)
+    public class UITests : IDisposable
+    {
+        readonly string m_prefsDir;
+
+        public UITests()
+        {
+            m_prefsDir = Path.Combine(Path.GetTempPath(), "ui-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(m_prefsDir);
+            Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", m_prefsDir);
+            PlayerLoop.Reset();
+        }
+
+        public void Dispose()
+        {
+            PlayerLoop.Reset();
+            Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", null);
+            try { Directory.Delete(m_prefsDir, true); } catch (IOException) { }
+        }
+
+        static T Child<T>(GameObject parent, string name) where T : Component
+        {
+            GameObject go = new GameObject(name);
+            go.transform.parent = parent.transform;
+            return go.AddComponent<T>();
+        }
+
+        // the park's "ChangeSceneWindow" with its "GoHomeBtn", and the park screen on the UI container
+        static UIButton ParkScene(out UIPark park)
+        {
+            GameObject window = new GameObject("ChangeSceneWindow");
+            window.AddComponent<UIPanel>();
+            UIButton gohome = Child<UIButton>(window, "GoHomeBtn");
+            park = new GameObject("UI Container").AddComponent<UIPark>();
+            return gohome;
+        }
+
+        [Fact]
+        public void StartRunsTheScreensInitWhichWiresItsButtons()
+        {
+            UIPark park;
+            UIButton gohome = ParkScene(out park);
+            Assert.Null(gohome.scriptWithMethodToInvoke);
+
+            PlayerLoop.RunFrame(0.02f);
+
+            Assert.Same(park, gohome.scriptWithMethodToInvoke);
+            Assert.Equal("GoHomeFunction", gohome.methodToInvoke);
+        }
+
+        [Fact]
+        public void ButtonNotInTheSceneIsLeftAlone()
+        {
+            GameObject window = new GameObject("ChangeSceneWindow");
+            UIButton other = Child<UIButton>(window, "OtherBtn");
+            new GameObject("UI Container").AddComponent<UIPark>();
+
+            PlayerLoop.RunFrame(0.02f);
+
+            Assert.Null(other.scriptWithMethodToInvoke);
+            Assert.Equal("", other.methodToInvoke);
+        }
+
+        [Fact]
+        public void FindPanelReturnsNullWhenTheSceneLacksIt()
+        {
+            UIPark park = new GameObject("UI Container").AddComponent<UIPark>();
+            GameObject window = new GameObject("Photo Window");
+            UIPanel panel = window.AddComponent<UIPanel>();
+
+            Assert.Null(park.FindPanel("Login Window"));
+            UIBase.Panel found = park.FindPanel("Photo Window");
+            Assert.Same(window, found.gameObject);
+            Assert.Same(panel, found.uiPanelBase);
+            Assert.Equal("Photo Window", found.panelName);
+        }
+
+        [Fact]
+        public void TappingTheWiredButtonCallsTheScreensMethod()
+        {
+            Camera main = new GameObject("Main Camera").AddComponent<Camera>();
+            Camera ezgui = new GameObject("EZGUI_Camera").AddComponent<Camera>();
+            GameObject game = new GameObject("GameMain");
+            game.AddComponent<GameData>();
+            LoadingLevelControl loading = game.AddComponent<LoadingLevelControl>();
+            game.AddComponent<newGameMain>();
+            UIPark park;
+            UIButton gohome = ParkScene(out park);
+            PlayerLoop.RunFrame(0.02f);
+
+            gohome.Tap();
+
+            // GoHomeFunction: the park's cameras switched to the loading view, and the way home started
+            Assert.Equal(1f, main.depth);
+            Assert.True(ezgui.orthographic);
+            Assert.Equal(newGameMain.GameScene._GAMEHOUSE, newGameMain.instance.curScene);
+            Assert.Equal(LoadingLevelControl.SCENE_LOAD_STATE.LoadingLevel, loading.Load_State);
+        }
+
+        // a feed-rank list as its prefab holds it: the scroll list, a shelf prefab and an item prefab (UIFeedRankItem)
+        static UIFeedRankList FeedRankList(int onepagenum)
+        {
+            GameObject listobj = new GameObject("FeedRankList");
+            UIScrollList mover = listobj.AddComponent<UIScrollList>();
+            MyScrollList scroll = listobj.AddComponent<MyScrollList>();
+            scroll.Mover_List = mover;
+            UIFeedRankList list = listobj.AddComponent<UIFeedRankList>();
+            list.MyShelfList = scroll;
+            list.OnePageNum = onepagenum;
+
+            GameObject shelf = new GameObject("Shelf");
+            shelf.AddComponent<BaseMyUIShelfObj>();
+            list.ShelfPrefab.Prefab = shelf;
+
+            GameObject itemobj = new GameObject("FeedRankItem");
+            UIFeedRankItem item = itemobj.AddComponent<UIFeedRankItem>();
+            item.rank_tx1 = Child<SpriteText>(itemobj, "rank_tx1");
+            item.rank_tx2 = Child<SpriteText>(itemobj, "rank_tx2");
+            item.rank_tx3 = Child<SpriteText>(itemobj, "rank_tx3");
+            item.rank_tx4 = Child<SpriteText>(itemobj, "rank_tx4");
+            item.ranking_icon = Child<UIStateToggleBtn>(itemobj, "ranking_icon");
+            item.ImageViewInfo = Child<UIButton>(itemobj, "ImageViewInfo");
+            list.ItemPrefab.Prefab = itemobj;
+            return list;
+        }
+
+        static List<PtSpointVieInfo> Guilds(int count)
+        {
+            List<PtSpointVieInfo> guilds = new List<PtSpointVieInfo>();
+            for (int i = 0; i < count; i++)
+            {
+                PtSpointVieInfo info = new PtSpointVieInfo();
+                info.C_GuildName = "guild" + i;
+                info.Contribution = 100 - i;
+                info.C_GuildLevel = 3;
+                guilds.Add(info);
+            }
+            return guilds;
+        }
+
+        // the guild names shown by the items on the list's shelves, in order
+        static List<string> Shown(UIFeedRankList list)
+        {
+            List<string> names = new List<string>();
+            UIScrollList mover = list.MyShelfList.Mover_List;
+            for (int i = 0; i < mover.Count; i++)
+            {
+                UIFeedRankItem item = mover.GetItem(i).gameObject.GetComponentInChildren<UIFeedRankItem>();
+                Assert.Equal(item.ShowData.Contribution.ToString(), item.rank_tx3.Text);
+                names.Add(item.rank_tx1.Text);
+            }
+            return names;
+        }
+
+        [Fact]
+        public void ShelfListShowsOnePageAndTheNextAfterPullRefresh()
+        {
+            UIFeedRankList list = FeedRankList(10);
+            PlayerLoop.RunFrame(0.02f);
+
+            list.SetListData(Guilds(25), 0);
+            list.PullRefreshForOpen(null);
+            List<string> page1 = Shown(list);
+            Assert.Equal(10, page1.Count);
+            Assert.Equal("guild0", page1[0]);
+            Assert.Equal("guild9", page1[9]);
+
+            list.ShelfPage = 3;
+            list.PullRefresh();
+            List<string> page3 = Shown(list);
+            Assert.Equal(new[] { "guild20", "guild21", "guild22", "guild23", "guild24" }, page3);
+        }
+
+        [Fact]
+        public void ShelfListOfServerPageShowsAllItsRows()
+        {
+            UIFeedRankList list = FeedRankList(10);
+            PlayerLoop.RunFrame(0.02f);
+
+            // a total page count from the server: the data is the current page, whatever its length
+            list.SetListData(Guilds(12), 4);
+            list.PullRefreshForOpen(null);
+
+            Assert.Equal(12, Shown(list).Count);
+        }
+
+        [Fact]
+        public void ShelfListOfEmptyDataShowsNoShelfAndClearShelfEmptiesIt()
+        {
+            UIFeedRankList list = FeedRankList(10);
+            PlayerLoop.RunFrame(0.02f);
+
+            list.SetListData(new List<PtSpointVieInfo>(), 0);
+            list.PullRefreshForOpen(null);
+            Assert.Equal(0, list.MyShelfList.Mover_List.Count);
+
+            list.SetListData(Guilds(3), 0);
+            list.ShelfPage = 2;
+            list.PullRefresh();
+            Assert.Equal(0, list.MyShelfList.Mover_List.Count);
+
+            list.ClearShelf();
+            Assert.Equal(1, list.ShelfPage);
+            list.PullRefresh();
+            Assert.Equal(3, list.MyShelfList.Mover_List.Count);
+            list.ClearShelf();
+            Assert.Equal(0, list.MyShelfList.Mover_List.Count);
+        }
+    }
+}
