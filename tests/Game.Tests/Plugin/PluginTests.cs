@@ -10,24 +10,11 @@ namespace Game.Tests.Plugin
 {
     // The platform glue (PluginAgent and its managers) on a player that is not on Android: no store, no share
     // plugin, no ads; answers of the Java side are sent to the managers by name, as UnitySendMessage does.
-    public class PluginTests : IDisposable
+    public class PluginTests : SceneTest
     {
-        readonly string m_prefsDir;
-
         public PluginTests()
         {
-            m_prefsDir = Path.Combine(Path.GetTempPath(), "plugin-tests-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(m_prefsDir);
-            Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", m_prefsDir);
-            PlayerLoop.Reset();
             AndroidJavaObject.Calls.Clear();
-        }
-
-        public void Dispose()
-        {
-            PlayerLoop.Reset();
-            Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", null);
-            try { Directory.Delete(m_prefsDir, true); } catch (IOException) { }
         }
 
         // the boot objects the agent leans on (net, game data, the screen messages), then the agent itself

@@ -8,25 +8,12 @@ using Xunit;
 namespace Game.Tests.Protocol
 {
     // ToyGameProto: the play request, and NetToyGame's answer to the best-score request that the toy games wait for
-    public class ToyGameProtocolTests : IDisposable
+    public class ToyGameProtocolTests : SceneTest
     {
-        readonly string m_prefsDir;
-
         public ToyGameProtocolTests()
         {
-            m_prefsDir = Path.Combine(Path.GetTempPath(), "toygame-proto-tests-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(m_prefsDir);
-            Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", m_prefsDir);
-            PlayerLoop.Reset();
             new GameObject("GameData").AddComponent<GameData>();
             GameData.instance.Game_ID = -1; // as NetBase.GetGameScore leaves it
-        }
-
-        public void Dispose()
-        {
-            PlayerLoop.Reset();
-            Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", null);
-            try { Directory.Delete(m_prefsDir, true); } catch (IOException) { }
         }
 
         [Fact]

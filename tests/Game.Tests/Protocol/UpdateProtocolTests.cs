@@ -8,25 +8,8 @@ using Xunit;
 namespace Game.Tests.Protocol
 {
     // UpdateProto: the server's pushes of changed user data, and NetUpdate's rules for the goods bag
-    public class UpdateProtocolTests : IDisposable
+    public class UpdateProtocolTests : SceneTest
     {
-        readonly string m_prefsDir;
-
-        public UpdateProtocolTests()
-        {
-            m_prefsDir = Path.Combine(Path.GetTempPath(), "update-proto-tests-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(m_prefsDir);
-            Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", m_prefsDir);
-            PlayerLoop.Reset();
-        }
-
-        public void Dispose()
-        {
-            PlayerLoop.Reset();
-            Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", null);
-            try { Directory.Delete(m_prefsDir, true); } catch (IOException) { }
-        }
-
         static PtCntUserGoodsInfo Goods(int id, string unique, int num)
         {
             PtCntUserGoodsInfo g = new PtCntUserGoodsInfo();

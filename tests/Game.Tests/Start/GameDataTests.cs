@@ -7,25 +7,8 @@ using Xunit;
 namespace Game.Tests.Start
 {
     // GameData: the account memory kept in PlayerPrefs and the role data the network handlers set
-    public class GameDataTests : IDisposable
+    public class GameDataTests : SceneTest
     {
-        readonly string m_prefsDir;
-
-        public GameDataTests()
-        {
-            m_prefsDir = Path.Combine(Path.GetTempPath(), "gamedata-tests-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(m_prefsDir);
-            Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", m_prefsDir);
-            PlayerLoop.Reset();
-        }
-
-        public void Dispose()
-        {
-            PlayerLoop.Reset();
-            Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", null);
-            try { Directory.Delete(m_prefsDir, true); } catch (IOException) { }
-        }
-
         static GameData StartGameData()
         {
             return new GameObject("GameData").AddComponent<GameData>();
@@ -35,11 +18,11 @@ namespace Game.Tests.Start
         void Restart()
         {
             PlayerLoop.Reset();
-            string other = Path.Combine(m_prefsDir, "other");
+            string other = Path.Combine(PrefsDir, "other");
             Directory.CreateDirectory(other);
             Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", other);
             PlayerPrefs.HasKey("x");
-            Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", m_prefsDir);
+            Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", PrefsDir);
         }
 
         [Fact]

@@ -8,25 +8,8 @@ using Xunit;
 namespace Game.Tests.Start
 {
     // newGameMain and LoadingLevelControl: a scene change goes through "LoadingLevel" to the scene asked for
-    public class GameMainTests : IDisposable
+    public class GameMainTests : SceneTest
     {
-        readonly string m_prefsDir;
-
-        public GameMainTests()
-        {
-            m_prefsDir = Path.Combine(Path.GetTempPath(), "gamemain-tests-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(m_prefsDir);
-            Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", m_prefsDir);
-            PlayerLoop.Reset();
-        }
-
-        public void Dispose()
-        {
-            PlayerLoop.Reset();
-            Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", null);
-            try { Directory.Delete(m_prefsDir, true); } catch (IOException) { }
-        }
-
         static PtCntUserDogInfo Dog(int userdogid, int dogitemid)
         {
             PtCntUserDogInfo dog = new PtCntUserDogInfo();

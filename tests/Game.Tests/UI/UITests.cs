@@ -8,25 +8,8 @@ using Xunit;
 namespace Game.Tests.UI
 {
     // the screens' base UIBase (Start -> Init, buttons wired by name) and the paged shelf lists (BaseMyShelfList)
-    public class UITests : IDisposable
+    public class UITests : SceneTest
     {
-        readonly string m_prefsDir;
-
-        public UITests()
-        {
-            m_prefsDir = Path.Combine(Path.GetTempPath(), "ui-tests-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(m_prefsDir);
-            Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", m_prefsDir);
-            PlayerLoop.Reset();
-        }
-
-        public void Dispose()
-        {
-            PlayerLoop.Reset();
-            Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", null);
-            try { Directory.Delete(m_prefsDir, true); } catch (IOException) { }
-        }
-
         static T Child<T>(GameObject parent, string name) where T : Component
         {
             GameObject go = new GameObject(name);
