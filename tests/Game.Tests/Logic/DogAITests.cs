@@ -119,5 +119,28 @@ namespace Game.Tests.Logic
             Assert.Equal("stand", dog.CurrentSMState);
             Assert.Equal(AllPetManager._PET_STATE.PET_STREET_IDLE, dog.curState);
         }
+
+        [Fact]
+        public void OnTheStreetTheDogRunsToItsTarget()
+        {
+            AllPetManager dog = DogInHouse();
+            newGameMain.instance.curScene = newGameMain.GameScene._GAMESTREET; // the shipped StateStreet.xml
+            PlayerLoop.RunFrame(0.02f);
+            Assert.Equal("streetstand", dog.CurrentSMState);
+
+            // StreetBehaviourManager's run along the street: the target, then the street state
+            dog.mStreetDogTargetPosi = new Vector3(3, 0, 0);
+            dog.ChangePetState(AllPetManager._PET_STATE.PET_STREETRUN);
+            Transform control = dog.transform.parent;
+            List<string> seen = new List<string>();
+            for (int i = 0; i < 200 && control.position.x < 3; i++)
+            {
+                PlayerLoop.RunFrame(0.02f);
+                seen.Add(dog.CurrentSMState);
+            }
+
+            Assert.Contains("streetwalk", seen);
+            Assert.Equal(3f, control.position.x, 3);
+        }
     }
 }

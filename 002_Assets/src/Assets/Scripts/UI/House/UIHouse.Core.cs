@@ -1088,6 +1088,7 @@ public partial class UIHouse : UIBase
 
     void PlayToy(GoodsManager.GoodItem good, string unique)
     {
+        GameData.instance.GameToy_ID = good.GoodsID;
         GameData.instance.BagUseDogGoods(GameData.instance.RoleInfo.UserID, newGameMain.instance.selectDogManager.dog_id, good.GoodsID, 1, 0, 0, 0);
     }
 

@@ -882,7 +882,7 @@ public class DogsGameDefines
     public static float FURNI_DROP_ANGLE_RANG = 30f;
     public static float FURNI_TEST_SCALE = 1f;
     public static float HD_GAME_BALL_ACC_GRADED = 1f;
-    public static float HD_GAME_BALL_SPEED_X_MAX = 2f;
+    public static float HD_GAME_BALL_SPEED_X_MAX = 4f;
     public static float HD_GAME_BALL_SPEED_X_MIN = 2f;
     public static float HD_Game_G_Force = 1f;
     public static float HD_GAME_RETURN_BALL_RANG = 1f;
@@ -953,7 +953,7 @@ public class DogsGameDefines
     public static float TC_GAME_CAMERA_FOV = 60f;
     public static float WASH_EFFECT_LOW_TO_MIDDLE = 30f;
     public static float WASH_EFFECT_MIDDLE_TO_HIGH = 60f;
-    public static float WASH_EFFECT_TO_STOP = 100f;
+    public static float WASH_EFFECT_TO_STOP = 0f;
     public static float X_SPEED = 2f;
     public static float Y_SPEED = 2f;
 

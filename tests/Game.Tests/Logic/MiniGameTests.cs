@@ -1,0 +1,297 @@
+using System;
+using System.Collections.Generic;
+using protocol;
+using protocol.ToyGameProto.ClientCallback;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests.Logic
+{
+    // The mini-games through their own managers, on the scene parts that their code looks up by name;
+    // each result is read off what the game hands to NetControl's NetBase for the server.
+    public class MiniGameTests : SceneTest
+    {
+        const int ToyID = 41001;
+        readonly SentMessages m_net;
+
+        // NetBase keeps every message it sends (before the socket layer); the link encodes the body past the
+        // two-byte id with 0x35 0x6d 0xb6 in turn, undone here to compare with what the SendCallback made
+        sealed class SentMessages : NetBase
+        {
+            public readonly List<string> Sent = new List<string>();
+
+            public override void CacheSendedMsg(int sessionid, long cntmsgno, byte[] msgdata)
+            {
+                byte[] key = { 0x35, 0x6d, 0xb6 };
+                byte[] msg = (byte[])msgdata.Clone();
+                for (int i = 2; i < msg.Length; i++)
+                {
+                    msg[i] ^= key[(i - 2) % 3];
+                }
+                Sent.Add(BitConverter.ToString(msg));
+            }
+        }
+
+        public MiniGameTests()
+        {
+            new GameObject("Net_Control").AddComponent<NetControl>();
+            GameObject main = new GameObject("GameMain");
+            main.AddComponent<GameData>();
+            main.AddComponent<newGameMain>();
+            PtCntUserRoleInfo role = new PtCntUserRoleInfo();
+            role.UserID = 7;
+            GameData.instance.SetUserRoleList(role);
+            PlayerLoop.RunFrame(0.02f);
+            NetControl.instance.netbase.Destroy();
+            NetControl.instance.netbase = m_net = new SentMessages();
+        }
+
+        public override void Dispose()
+        {
+            m_net.Destroy();
+            base.Dispose();
+        }
+
+        // the selected dog as newGameMain keeps it: "PetControl" (a rigid body) holding the model with AllPetManager
+        static AllPetManager Dog(newGameMain.GameScene scene)
+        {
+            newGameMain.instance.curScene = scene;
+            GameObject control = new GameObject("PetControl_7_101");
+            control.AddComponent<Rigidbody>();
+            GameObject model = new GameObject("golden");
+            model.transform.parent = control.transform;
+            model.AddComponent<Animation>();
+            AllPetManager dog = model.AddComponent<AllPetManager>();
+            dog.dog_id = 101;
+            dog.user_id = 7;
+            newGameMain.instance.selectPetControl = control;
+            newGameMain.instance.selectPetModel = model;
+            newGameMain.instance.selectDogManager = dog;
+            return dog;
+        }
+
+        static void Cameras()
+        {
+            GameObject camera = new GameObject("Main Camera");
+            camera.tag = "MainCamera";
+            camera.AddComponent<Camera>();
+            new GameObject("EZGUI_Camera").AddComponent<Camera>();
+        }
+
+        // the house's UI as UIHouse.Init finds it: the EZ GUI camera's "UI Container" and the waiting windows
+        // that NetBase's Play*Game requests open
+        static void HouseUI()
+        {
+            Cameras();
+            new GameObject("UI Container").transform.parent = GameObject.Find("EZGUI_Camera").transform;
+            new GameObject("WaitConectingWindow").AddComponent<UIPanel>();
+            new GameObject("ConnectProtect Window").AddComponent<UIPanel>();
+            new GameObject("UI_loadingroll");
+            new GameObject("UIHouse").AddComponent<UIHouse>();
+            PlayerLoop.RunFrame(0.02f);
+        }
+
+        // the art: a prefab that HelperTool.NewGameObject copies
+        static Transform Prefab(string path)
+        {
+            return ((GameObject)Resources.Load(path)).transform;
+        }
+
+        static T Widget<T>(Transform parent, string name) where T : Component
+        {
+            GameObject go = new GameObject(name);
+            go.transform.parent = parent;
+            return go.AddComponent<T>();
+        }
+
+        static void Labels(Transform parent, params string[] names)
+        {
+            foreach (string name in names)
+            {
+                Widget<SpriteText>(parent, name);
+            }
+        }
+
+        static string Text(string name)
+        {
+            return GameObject.Find(name).GetComponent<SpriteText>().Text;
+        }
+
+        static string Hex(byte[] msg)
+        {
+            return BitConverter.ToString(msg);
+        }
+
+        void RunUntilSent(int frames, float dt)
+        {
+            for (int i = 0; i < frames && m_net.Sent.Count == 0; i++)
+            {
+                PlayerLoop.RunFrame(dt);
+            }
+        }
+
+        [Fact]
+        public void HeadBall_ABallThePlayerDoesNotReturnEndsTheGameWithItsScore()
+        {
+            Dog(newGameMain.GameScene._GAMEHOUSE);
+            HouseUI();
+            Transform window = Prefab("New Prefab/MainHouseUI/HeadBall Window");
+            Widget<UIPanel>(window, "HB_PropPanel");
+            Labels(window, "HB_Prop", "HB_Score", "HB_TopScore", "HB_TopScoreIcon", "HB_ScoreIcon", "HB_GameProp");
+            GameData.instance.GameToy_ID = ToyID; // as UIHouse.PlayToy leaves it
+            new GameObject("object_toy_ball").AddComponent<HeadBallManager>();
+
+            // count-down 3, 2, 1, start; the dog serves and nobody heads the ball back before it lands
+            RunUntilSent(600, 0.1f);
+
+            Assert.Equal(new[] { Hex(SendCallback.C2LS_PlayHeadBallGame(101, ToyID, 0)) }, m_net.Sent);
+            Assert.Equal("0", Text("HB_Score"));
+        }
+
+        [Fact]
+        public void PushBall_ACoinTheDogReachesScoresAndLeavingSendsTheScore()
+        {
+            Dog(newGameMain.GameScene._GAMEHOUSE);
+            HouseUI();
+            Transform window = Prefab("New Prefab/MainHouseUI/PushBall Window");
+            Widget<UIButton>(window, "PushBallReturnBtn");
+            Widget<UIPanel>(window, "PB_PropPanel");
+            Labels(window, "PB_Prop", "PB_Score", "PB_TopScore", "PB_TopScoreIcon", "PB_ScoreIcon", "PB_GameProp");
+            Widget<ParticleSystem>(Prefab("01_GameObject/Object/Tool/object_tool_arrow"), "Shockwave");
+            GameData.instance.GameToy_ID = ToyID;
+            new GameObject("object_toy_pushball").AddComponent<PushBallManager>();
+
+            // a coin shows up on the floor after 3 s
+            Transform coin = null;
+            for (int i = 0; i < 100 && (coin == null || coin.position.y > 1000f); i++)
+            {
+                PlayerLoop.RunFrame(0.1f);
+                GameObject go = GameObject.Find("pushBalll_event(Clone)");
+                coin = go == null ? null : go.transform;
+            }
+            Assert.True(coin.position.y < 1000f);
+
+            // the dog pushes the ball onto it: one point, and a barrier is laid in the way
+            GameObject.Find("PetControl_7_101").transform.position = coin.position;
+            PlayerLoop.RunFrame(0.1f);
+            Assert.Equal("1", Text("PB_Score"));
+            Assert.NotNull(GameObject.Find("object_tool_barrier"));
+            Assert.Empty(m_net.Sent);
+
+            GameObject.Find("PushBallReturnBtn").GetComponent<UIButton>().Tap();
+            Assert.Equal(new[] { Hex(SendCallback.C2LS_PlayPushBallGame(101, ToyID, 1)) }, m_net.Sent);
+        }
+
+        [Fact]
+        public void Turnplate_TurnsUntilTheServerDrawsThenStopsOnTheDrawnPrize()
+        {
+            new GameObject("EZGUI_Camera").AddComponent<Camera>();
+            new GameObject("TextureManager").AddComponent<TextureManager>();
+            // the twelve prizes of group 0 as the server lists them: diamonds and gold
+            PtLuckyDrawItemList prizes = new PtLuckyDrawItemList();
+            for (int i = 1; i <= 12; i++)
+            {
+                PtLuckyDrawItemInfo prize = new PtLuckyDrawItemInfo();
+                prize.ID = i;
+                prize.DrawItemID = i % 2 + 1;
+                prize.GiveNum = 10 * i;
+                prizes.Add(prize);
+            }
+            NetControl.instance.netbase.On_LS2C_GetLuckyDrawItemListResult(0, prizes, 0);
+            // the wheel's window in the street scene: the tip, the start button and the plate's twelve sectors
+            GameObject window = new GameObject("Turnplate Window");
+            Widget<SpriteText>(window.transform, "TS_Prop");
+            Widget<UIButton>(window.transform, "TS_BG");
+            Transform plate = new GameObject("TS_TrunPlate").transform;
+            plate.parent = window.transform;
+            for (int i = 0; i < 12; i++)
+            {
+                new GameObject(i.ToString()).transform.parent = plate;
+                Widget<SpriteText>(plate, i + "_text");
+            }
+            window.AddComponent<TurnplateGameManager>();
+            PlayerLoop.RunFrame(0.1f);
+            Assert.Equal("50", Text("4_text"));
+
+            GameObject.Find("TS_BG").GetComponent<UIButton>().Tap();
+            // with no answer yet the wheel keeps turning
+            for (int i = 0; i < 100; i++)
+            {
+                PlayerLoop.RunFrame(0.1f);
+            }
+            Assert.Null(GameObject.Find("Turnplate_Roll(Clone)"));
+
+            // LS2C_LuckyDrawOK: prize 5 of the group
+            NetStreet.instance.On_LS2C_LuckyDrawOK(0, 5, 1, 50, 0);
+            for (int i = 0; i < 100; i++)
+            {
+                PlayerLoop.RunFrame(0.1f);
+            }
+
+            Assert.Equal("4", GameObject.Find("Turnplate_Roll(Clone)").transform.parent.name);
+            // prize 5's sector lies between 210 and 240 degrees, the wheel stops 2 to 28 degrees short of its edge
+            Assert.InRange(plate.localEulerAngles.z, 211f, 239f);
+        }
+
+        [Fact]
+        public void WashDog_WhenTheShampooRunsOutTheWashIsSentWithItsDrops()
+        {
+            const int Shampoo = 61001;
+            // the shampoo as the goods config gives it: 10 s of washing that adds 50 to clean ("prop=percent=value")
+            GoodsManager.GoodItem item = new GoodsManager.GoodItem();
+            item.GoodsID = Shampoo;
+            item.GoodsClass = EnumGoodsClass.EGC_DogCare;
+            item.BagClass = "clean";
+            item.ItemType = "clean";
+            item.Data03 = (int)EnumDogProp.EDP_Clean + "=0=50";
+            item.Data06 = "10";
+            GoodsManager.instance.Good_dictList[Shampoo] = item;
+            PtCntUserGoodsInfo bottles = new PtCntUserGoodsInfo();
+            bottles.GoodsID = Shampoo;
+            bottles.UniqueID = "s1";
+            bottles.Num = 2;
+            GameData.instance.RoleInfo.GoodsBag.Add(bottles);
+            PtCntUserDogInfo info = new PtCntUserDogInfo();
+            info.UserDogID = 101;
+            info.Clean = 20;
+            GameData.instance.RoleInfo.DogList.Add(info);
+            GameData.instance.UseShampooID = Shampoo;
+            AllPetManager dog = Dog(newGameMain.GameScene._GAMEBATHROOM);
+
+            // the bathroom: cameras, the drops' manager, the bath UI with its bars, buttons and labels
+            Cameras();
+            ((GameObject)Resources.Load("01_Particles/Object/Tool/getgold")).AddComponent<ParticleSystem>();
+            new GameObject("GetDropManager").AddComponent<GetDropManager>();
+            GameObject ui = new GameObject("UI Container");
+            ui.AddComponent<UITutorial>();
+            ui.AddComponent<UIBathroom>();
+            new GameObject("WashingCleanBar").AddComponent<UIProgressBar>();
+            new GameObject("ShampooBar").AddComponent<UIProgressBar>();
+            Transform rota = new GameObject("CameraRota Window").transform;
+            Widget<UIButton>(rota, "CameraRotaLeftBtn");
+            Widget<UIButton>(rota, "CameraRotaRightBtn");
+            new GameObject("BathTutorialArrow").AddComponent<UIButton>();
+            new GameObject("LeftShampooNumText").AddComponent<SpriteText>();
+            PlayerLoop.RunFrame(0.1f);
+            Assert.Equal(0.2f, UIBathroom.instance.WashValue, 3);
+
+            new GameObject("WashDogGame").AddComponent<WashDogGame>();
+            int frames = 0;
+            for (; frames < 200 && m_net.Sent.Count == 0; frames++)
+            {
+                PlayerLoop.RunFrame(0.1f);
+            }
+
+            // the dog got clean 5 a second; every 0.1 of clean dropped exp and maturity
+            float washed = frames * 0.1f;
+            Assert.Equal((20 + 5 * washed) / 100, UIBathroom.instance.WashValue, 3);
+            Assert.False(dog.IsWashing);
+            int drops = (int)UIBathroom.instance.Drop_Count_Time;
+            Assert.True(drops > 0);
+            byte[] sent = protocol.BehaviorProto.ClientCallback.SendCallback.C2LS_UseDogCareGoods(
+                7, 101, Shampoo, "s1", (int)(washed + 0.5f), drops * DogsGameDefines.DOG_CLEAN_FOR_MATURITY_DROP,
+                0, drops * DogsGameDefines.DOG_CLEAN_FOR_EXP_DROP);
+            Assert.Equal(new[] { Hex(sent) }, m_net.Sent);
+        }
+    }
+}
