@@ -25,9 +25,11 @@ namespace UnityEngine
 		public AnimationBlendMode blendMode { get; set; }
 		public float speed { get; set; } = 1f;
 		public float weight { get; set; }
-		public float time { get; set; }
+		float m_time, m_normalizedTime;
+		// as in Unity, time and normalizedTime (time / length) set each other; a clip without length stays at 0 s
+		public float time { get { return m_time; } set { m_time = value; m_normalizedTime = length > 0f ? value / length : 0f; } }
 		public float length { get { return clip.length; } }
-		public float normalizedTime { get { return length > 0f ? time / length : 0f; } }
+		public float normalizedTime { get { return m_normalizedTime; } set { m_normalizedTime = value; m_time = value * length; } }
 
 		// the bones this state is limited to
 		public void AddMixingTransform(Transform mix) { m_mixing.Add(mix); }

@@ -149,6 +149,103 @@ namespace Game.Tests.Logic
         }
 
         [Fact]
+        public void RopeSkip_TheRopePassingUnderADogOnTheGroundEndsTheGameWithTheTurnsCounted()
+        {
+            Dog(newGameMain.GameScene._GAMEHOUSE);
+            HouseUI();
+            Transform window = Prefab("New Prefab/MainHouseUI/RopeSkip Window");
+            Widget<UIPanel>(window, "RS_PropPanel");
+            Labels(window, "RS_Prop", "RS_Score", "RS_TopScore", "RS_TopScoreIcon", "RS_ScoreIcon", "RS_GameProp");
+            GameData.instance.GameToy_ID = ToyID;
+            GameObject toy = new GameObject("object_toy_rope");
+            toy.AddComponent<AudioSource>();
+            AnimationState rope = toy.AddComponent<Animation>()["rope"];
+            toy.AddComponent<RopeSkipManager>();
+
+            // count-down 3, 2, 1, start
+            for (int i = 0; i < 50; i++)
+            {
+                PlayerLoop.RunFrame(0.1f);
+            }
+            Assert.Equal(DogsGameDefines.RS_WORD_GAMESTART, Text("RS_Prop"));
+
+            // the rope turns as its clip plays (the score is the whole turns); a long frame carries it from 0.45 over
+            // the half-turn check (0.51-0.59 of a turn, made once a frame) to 0.8, so the first pass goes unseen
+            foreach (float turn in new[] { 0.2f, 0.45f, 0.8f, 1.2f })
+            {
+                rope.normalizedTime = turn;
+                PlayerLoop.RunFrame(0.02f);
+            }
+            Assert.Equal("1", Text("RS_Score"));
+            Assert.Empty(m_net.Sent);
+
+            // the next pass is seen at 1.55 with the dog on the ground (never made to jump): game over with 1
+            rope.normalizedTime = 1.55f;
+            PlayerLoop.RunFrame(0.02f);
+            Assert.Equal(new[] { Hex(SendCallback.C2LS_PlayJumpRopeGame(101, ToyID, 1)) }, m_net.Sent);
+            Assert.False(toy.GetComponent<Animation>().IsPlaying("rope"));
+        }
+
+        [Fact]
+        public void GuessCup_TheDogSitsAtTheTableThenTheCupsAreSwappedAndTheGameWaitsForAGuess()
+        {
+            AllPetManager dog = Dog(newGameMain.GameScene._GAMEHOUSE);
+            HouseUI();
+            Transform window = Prefab("New Prefab/MainHouseUI/GuessCup Window");
+            Widget<UIPanel>(window, "GC_PropPanel");
+            Labels(window, "GC_Prop", "GC_Score", "GC_TopScore", "GC_TopScoreIcon", "GC_ScoreIcon", "GC_GameProp");
+            new GameObject("desktop").transform.parent = Prefab("01_GameObject/Object/Tool/fitment_furniture_table");
+            GameData.instance.GameToy_ID = ToyID;
+            GameObject bowl = new GameObject("object_toy_bowl");
+            for (int i = 0; i < 3; i++)
+            {
+                new GameObject("Cup_" + i).transform.parent = bowl.transform;
+            }
+            bowl.AddComponent<GuessCupManager>();
+            PlayerLoop.RunFrame(0.1f);
+            PlayerLoop.RunFrame(0.1f);
+            PlayerLoop.RunFrame(0.1f);
+            Animation anim = dog.GetComponent<Animation>();
+            Assert.True(anim.IsPlaying("golden_stand_table_p"));
+
+            // the dog stands up to the table: in the clip's middle third it walks 2 forward to it
+            AnimationState standTable = anim["golden_stand_table_p"];
+            standTable.normalizedTime = 0.5f;
+            for (int i = 0; i < 10; i++)
+            {
+                PlayerLoop.RunFrame(0.1f);
+            }
+            Assert.Equal(2f, GameObject.Find("PetControl_7_101").transform.position.z, 3);
+            standTable.normalizedTime = 0.9f;
+            PlayerLoop.RunFrame(0.1f);
+            Assert.Equal("", Text("GC_Score"));
+
+            // past 0.96 of the clip the game starts at 0; the cookie is put under a cup, the cups come down and
+            // are swapped three times, then the dog stops watching them and the game waits for the player's guess
+            standTable.normalizedTime = 0.97f;
+            PlayerLoop.RunFrame(0.1f);
+            Assert.Equal("0", Text("GC_Score"));
+            Assert.True(anim.IsPlaying("golden_table_idle"));
+            bool watched = false;
+            for (int i = 0; i < 300; i++)
+            {
+                PlayerLoop.RunFrame(0.1f);
+                watched |= dog.mLookAtState == AllPetManager.LOOKAT_STATE.STATE_GUESSCUP;
+            }
+            Assert.True(watched);
+            Assert.Equal(AllPetManager.LOOKAT_STATE.STATE_FREE, dog.mLookAtState);
+            Assert.Equal(new Vector3(1000, 1000, 0), GameObject.Find("object_toy_biscuits02(Clone)").transform.position);
+            float[] slots = new float[3];
+            for (int i = 0; i < 3; i++)
+            {
+                slots[i] = (float)Math.Round(bowl.transform.Find("Cup_" + i).localPosition.x, 3);
+            }
+            Array.Sort(slots);
+            Assert.Equal(new[] { -1f, 0f, 1f }, slots);
+            Assert.Empty(m_net.Sent);
+        }
+
+        [Fact]
         public void PushBall_ACoinTheDogReachesScoresAndLeavingSendsTheScore()
         {
             Dog(newGameMain.GameScene._GAMEHOUSE);
