@@ -1,5 +1,5 @@
 // Stand-in for EZ GUI (the project's own variant): UIPanelBase and UIPanel. StartTransition records the transition
-// asked for (LastTransition) and whether the panel is now shown; a showing mode activates the panel's GameObject
+// asked for (LastTransition); a showing mode activates the panel's GameObject
 // (as EZ GUI does when a panel is brought in), DEACTIVATE_ONLY deactivates it. The other hiding modes move or
 // fade the panel away, which leaves it active, as in the game. Animation playback is the engine's.
 using UnityEngine;
@@ -12,7 +12,6 @@ public abstract class UIPanelBase : MonoBehaviour, IUIObject
 	protected EZTransitionList transitions = new EZTransitionList(
 		new EZTransition(), new EZTransition(), new EZTransition(), new EZTransition());
 	protected UIPanelManager.SHOW_MODE? lastTransition;
-	protected bool shown = true;
 
 	GameObject IUIObject.gameObject { get { return gameObject; } }
 	Transform IUIObject.transform { get { return transform; } }
@@ -29,15 +28,10 @@ public abstract class UIPanelBase : MonoBehaviour, IUIObject
 		get { return transitions; }
 	}
 
-	// Stand-in only: the last transition started (null if none) and whether the panel is shown.
+	// Stand-in only: the last transition started (null if none).
 	public UIPanelManager.SHOW_MODE? LastTransition
 	{
 		get { return lastTransition; }
-	}
-
-	public bool IsShown
-	{
-		get { return shown; }
 	}
 
 	public virtual void StartTransition(UIPanelManager.SHOW_MODE mode)
@@ -58,17 +52,12 @@ public abstract class UIPanelBase : MonoBehaviour, IUIObject
 			case UIPanelManager.SHOW_MODE.BOTTOM_SHOW:
 			case UIPanelManager.SHOW_MODE.SHOW_MODE_IMMEDIATE:
 			case UIPanelManager.SHOW_MODE.MoveOnce:
-				shown = true;
 				gameObject.SetActive(true);
 				break;
 			case UIPanelManager.SHOW_MODE.DEACTIVATE_ONLY:
-				shown = false;
 				gameObject.SetActive(false);
 				break;
-			case UIPanelManager.SHOW_MODE.THEN_CALL_BACK_FUNCTION:
-				break;
 			default:
-				shown = false;
 				break;
 		}
 	}

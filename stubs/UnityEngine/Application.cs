@@ -19,8 +19,6 @@ namespace UnityEngine
 		public static string loadedLevelName { get; private set; } = "";
 		public static int loadedLevel { get; private set; }
 		public static bool isLoadingLevel { get; private set; }
-		public static bool runInBackground { get; set; }
-		public static int targetFrameRate { get; set; } = -1;
 		public static NetworkReachability internetReachability { get { return NetworkReachability.ReachableViaLocalAreaNetwork; } }
 		public static List<string> OpenedURLs { get; } = new List<string>();
 
@@ -56,8 +54,6 @@ namespace UnityEngine
 			get { string p = Path.Combine(Path.GetTempPath(), "DogsGame"); Directory.CreateDirectory(p); return p; }
 		}
 
-		public static string dataPath { get { return AppContext.BaseDirectory.TrimEnd('/', '\\'); } }
-		public static string streamingAssetsPath { get { return Path.Combine(dataPath, "StreamingAssets"); } }
 
 		public static void LoadLevel(string name) { PlayerLoop.LoadLevel(name, loadedLevel); }
 		public static void LoadLevel(int index) { PlayerLoop.LoadLevel(index.ToString(), index); }

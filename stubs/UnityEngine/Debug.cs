@@ -18,9 +18,6 @@ namespace UnityEngine
 			Write(LogType.Exception, exception.GetType().Name + ": " + exception.Message, exception.StackTrace);
 		}
 
-		public static void DrawLine(Vector3 start, Vector3 end) { }
-		public static void DrawRay(Vector3 start, Vector3 dir) { }
-		public static void Break() { }
 
 		static void Write(LogType type, object message, string stackTrace)
 		{

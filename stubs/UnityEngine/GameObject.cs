@@ -87,13 +87,6 @@ namespace UnityEngine
 			return null;
 		}
 
-		public static GameObject FindWithTag(string tag)
-		{
-			foreach (GameObject go in PlayerLoop.SceneObjects())
-				if (go.activeInHierarchy && go.tag == tag) return go;
-			return null;
-		}
-
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
 
 		public Component AddComponent(Type componentType)

@@ -1,4 +1,4 @@
-// Stand-in for Unity's MonoBehaviour: base of game scripts; coroutines, Invoke/InvokeRepeating and print,
+// Stand-in for Unity's MonoBehaviour: base of game scripts; coroutines and Invoke/InvokeRepeating,
 // all run by the stand-in's frame loop (PlayerLoop).
 using System.Collections;
 using System.Reflection;
@@ -8,8 +8,6 @@ namespace UnityEngine
 	public class MonoBehaviour : Behaviour
 	{
 		internal bool m_awake, m_started, m_onEnabled;
-
-		public bool useGUILayout { get; set; } = true;
 
 		public Coroutine StartCoroutine(IEnumerator routine) { return PlayerLoop.StartCoroutine(this, routine, null); }
 
@@ -25,14 +23,11 @@ namespace UnityEngine
 
 		public void StopCoroutine(string methodName) { PlayerLoop.StopCoroutines(this, methodName, null); }
 		public void StopCoroutine(IEnumerator routine) { PlayerLoop.StopCoroutines(this, null, routine); }
-		public void StopAllCoroutines() { PlayerLoop.StopCoroutines(this, null, null); }
-
 		public void Invoke(string methodName, float time) { PlayerLoop.AddInvoke(this, methodName, time, -1f); }
 		public void InvokeRepeating(string methodName, float time, float repeatRate) { PlayerLoop.AddInvoke(this, methodName, time, repeatRate); }
 		public void CancelInvoke() { PlayerLoop.CancelInvoke(this, null); }
 		public void CancelInvoke(string methodName) { PlayerLoop.CancelInvoke(this, methodName); }
 		public bool IsInvoking(string methodName) { return PlayerLoop.IsInvoking(this, methodName); }
 
-		public static void print(object message) { Debug.Log(message); }
 	}
 }

@@ -49,8 +49,6 @@ namespace UnityEngine
 			get { Transform t = this; while ((object)t.m_parent != null) t = t.m_parent; return t; }
 		}
 
-		public int childCount { get { return m_children.Count; } }
-
 		public Transform GetChild(int index) { return m_children[index]; }
 
 		public IEnumerator GetEnumerator() { return m_children.ToArray().GetEnumerator(); }
@@ -70,18 +68,6 @@ namespace UnityEngine
 		}
 
 		public Transform FindChild(string name) { return Find(name); }
-
-		public bool IsChildOf(Transform parent)
-		{
-			for (Transform t = this; (object)t != null; t = t.m_parent)
-				if ((object)t == parent) return true;
-			return false;
-		}
-
-		public void DetachChildren()
-		{
-			foreach (Transform c in m_children.ToArray()) c.parent = null;
-		}
 
 		public Vector3 localPosition { get { return m_localPosition; } set { m_localPosition = value; } }
 		public Quaternion localRotation { get { return m_localRotation; } set { m_localRotation = value; } }
@@ -148,15 +134,6 @@ namespace UnityEngine
 		public void Rotate(float xAngle, float yAngle, float zAngle) { m_localRotation = m_localRotation * Quaternion.Euler(xAngle, yAngle, zAngle); }
 
 		public void Rotate(Vector3 eulerAngles) { Rotate(eulerAngles.x, eulerAngles.y, eulerAngles.z); }
-
-		public void RotateAround(Vector3 point, Vector3 axis, float angle)
-		{
-			Vector3 a = axis.normalized;
-			float h = angle * (float)Math.PI / 360f, s = (float)Math.Sin(h);
-			Quaternion q = new Quaternion(a.x * s, a.y * s, a.z * s, (float)Math.Cos(h));
-			position = point + q * (position - point);
-			rotation = q * rotation;
-		}
 
 		public void LookAt(Transform target) { LookAt(target.position); }
 
