@@ -8,15 +8,11 @@ public class UIContest : MonoBehaviour
 {
     public enum CONTEST_ROUND
     {
-        READY = 0,      //准备
-        FIGHT,          //比赛中
-        BONUS,          //胜利, 显示奖励
+        BONUS = 0,      //胜利, 显示奖励
         FAIL,           //失败
     }
 
     public static UIContest instance;
-
-    public CONTEST_ROUND Cur_Round = CONTEST_ROUND.READY;
 
     public bool StartCheck = false;     //已发出比赛结果, 等待服务器确认
     public int ObtainGoldNum;           //获得金币
@@ -39,7 +35,6 @@ public class UIContest : MonoBehaviour
 
     public void ChangeState(CONTEST_ROUND round)
     {
-        Cur_Round = round;
         switch (round)
         {
             case CONTEST_ROUND.BONUS:

@@ -90,7 +90,7 @@ namespace Game.Tests.UI
         }
 
         // a feed-rank list as its prefab holds it: the scroll list, a shelf prefab and an item prefab (UIFeedRankItem)
-        static UIFeedRankList FeedRankList(int onepagenum)
+        static UIFeedRankList FeedRankList()
         {
             GameObject listobj = new GameObject("FeedRankList");
             UIScrollList mover = listobj.AddComponent<UIScrollList>();
@@ -98,7 +98,6 @@ namespace Game.Tests.UI
             scroll.Mover_List = mover;
             UIFeedRankList list = listobj.AddComponent<UIFeedRankList>();
             list.MyShelfList = scroll;
-            list.OnePageNum = onepagenum;
 
             GameObject shelf = new GameObject("Shelf");
             shelf.AddComponent<BaseMyUIShelfObj>();
@@ -145,28 +144,29 @@ namespace Game.Tests.UI
         }
 
         [Fact]
-        public void ShelfListShowsOnePageAndTheNextAfterPullRefresh()
+        public void ShelfListShowsTheNewPageInPlaceOfTheOldAfterPullRefresh()
         {
-            UIFeedRankList list = FeedRankList(10);
+            UIFeedRankList list = FeedRankList();
             PlayerLoop.RunFrame(0.02f);
 
+            // UIFeedRank: a local list (no page count) shows all its rows
             list.SetListData(Guilds(25), 0);
             list.PullRefreshForOpen(null);
-            List<string> page1 = Shown(list);
-            Assert.Equal(10, page1.Count);
-            Assert.Equal("guild0", page1[0]);
-            Assert.Equal("guild9", page1[9]);
+            List<string> shown = Shown(list);
+            Assert.Equal(25, shown.Count);
+            Assert.Equal("guild0", shown[0]);
+            Assert.Equal("guild24", shown[24]);
 
-            list.ShelfPage = 3;
+            // UIClanRank.ShowRankList: the next page's data, then PullRefresh; no shelf of the old page stays
+            list.SetListData(Guilds(5), 4);
             list.PullRefresh();
-            List<string> page3 = Shown(list);
-            Assert.Equal(new[] { "guild20", "guild21", "guild22", "guild23", "guild24" }, page3);
+            Assert.Equal(new[] { "guild0", "guild1", "guild2", "guild3", "guild4" }, Shown(list));
         }
 
         [Fact]
         public void ShelfListOfServerPageShowsAllItsRows()
         {
-            UIFeedRankList list = FeedRankList(10);
+            UIFeedRankList list = FeedRankList();
             PlayerLoop.RunFrame(0.02f);
 
             // a total page count from the server: the data is the current page, whatever its length
@@ -179,7 +179,7 @@ namespace Game.Tests.UI
         [Fact]
         public void ShelfListOfEmptyDataShowsNoShelfAndClearShelfEmptiesIt()
         {
-            UIFeedRankList list = FeedRankList(10);
+            UIFeedRankList list = FeedRankList();
             PlayerLoop.RunFrame(0.02f);
 
             list.SetListData(new List<PtSpointVieInfo>(), 0);
@@ -188,9 +188,6 @@ namespace Game.Tests.UI
 
             list.SetListData(Guilds(3), 0);
             list.ShelfPage = 2;
-            list.PullRefresh();
-            Assert.Equal(0, list.MyShelfList.Mover_List.Count);
-
             list.ClearShelf();
             Assert.Equal(1, list.ShelfPage);
             list.PullRefresh();

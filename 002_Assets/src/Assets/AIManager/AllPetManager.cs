@@ -145,7 +145,6 @@ public class AllPetManager : MonoBehaviour
     public Material mShadowMaterial;
     public GameObject mSleepPS;
     public List<GameObject> objs = new List<GameObject>();   //合并网格前需要显示的部件
-    public WASH_EFFECT mWashEffect = WASH_EFFECT.CLEAN_STOP;
     private GameObject mWashEffectGo;
     private GameObject mPregnantGo;
 
@@ -183,10 +182,6 @@ public class AllPetManager : MonoBehaviour
             return;
         mMachine.Update(gameObject);
         UpdateLookAt();
-        if (mStartFoodForPractice)
-        {
-            mFoodForPracticeTime += Time.deltaTime;
-        }
         //家具交互做完
         if (mInFurniInter && mMachine.CurrentStateFinished)
         {
@@ -294,8 +289,7 @@ public class AllPetManager : MonoBehaviour
             case _PET_STATE.PET_STREETRUN:
             case _PET_STATE.PET_STREETOTHERRUN:
             case _PET_STATE.PET_STREETRUNTOEND:
-                mAItargetObject.transform.position = mStreetDogTargetPosi;
-                SendInstruction("streetwalk", 0, mStreetDogTargetPosi, state == _PET_STATE.PET_STREETRUNTOEND ? "walk" : "run");
+                SendInstruction("streetwalk", 0, state == _PET_STATE.PET_STREETRUNTOEND ? "walk" : "run");
                 break;
             default:
                 if (PetStateInstruction.ContainsKey(state))
@@ -321,13 +315,10 @@ public class AllPetManager : MonoBehaviour
         SendInstruction(name, 0);
     }
 
-    // 练习模式开关: 关闭时回到自由状态
+    // 练习模式开关
     public void ChangeState(bool isPractice)
     {
         mIsShowPractice = isPractice;
-        mStartFoodForPractice = false;
-        mFoodForPracticeTime = 0f;
-        ChangePetState(isPractice ? _PET_STATE.PET_STAND : _PET_STATE.PET_AI);
     }
 
     // 家里: 去抓小动物, 公园: 去动物区域
@@ -425,7 +416,6 @@ public class AllPetManager : MonoBehaviour
     // 洗澡: 泡沫效果, 从 CLEAN_LOW 开始洗, CLEAN_STOP 结束
     public void ChangeWashEffect(WASH_EFFECT effect)
     {
-        mWashEffect = effect;
         IsWashing = effect != WASH_EFFECT.CLEAN_STOP;
         if (mWashEffectGo != null)
         {
@@ -446,16 +436,7 @@ public class AllPetManager : MonoBehaviour
     #region 外观
     public static PtCntUserDogInfo GetUserDogInfo(int userid, int dogid)
     {
-        PtCntUserRoleInfo roleinfo = (GameData.instance.RoleInfo != null && GameData.instance.RoleInfo.UserID == userid) ?
-            GameData.instance.RoleInfo : GameData.instance.VisitUserRoleInfo;
-        if (roleinfo == null || roleinfo.DogList == null)
-            return null;
-        foreach (PtCntUserDogInfo dog in roleinfo.DogList)
-        {
-            if (dog.UserDogID == dogid)
-                return dog;
-        }
-        return null;
+        return GameData.instance.GetCntDogInfoByDogID(dogid);
     }
 
     public void ChangeDogColor(int color)

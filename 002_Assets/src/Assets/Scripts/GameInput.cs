@@ -5,10 +5,6 @@ using UnityEngine;
 /// </summary>
 public static class GameInput
 {
-    private static Vector3 last_axis_position;     //上一帧的位置(算 Mouse X/Y)
-    private static int last_axis_frame = -1;
-    private static Vector3 axis_delta;
-
     private static bool HasTouch
     {
         get { return Input.touchCount > 0; }
@@ -55,24 +51,9 @@ public static class GameInput
         return Input.GetMouseButton(button);
     }
 
-    // "Mouse X" / "Mouse Y": 本帧指针移动量(像素 * 0.1, 与 Unity 默认灵敏度相同), "Mouse ScrollWheel": 没有滚轮时为 0
+    // "Mouse X" / "Mouse Y" / "Mouse ScrollWheel"
     public static float GetAxis(string axisName)
     {
-        if (last_axis_frame != Time.frameCount)
-        {
-            Vector3 cur = mousePosition;
-            axis_delta = last_axis_frame < 0 ? Vector3.zero : cur - last_axis_position;
-            last_axis_position = cur;
-            last_axis_frame = Time.frameCount;
-        }
-        switch (axisName)
-        {
-            case "Mouse X":
-                return axis_delta.x * 0.1f;
-            case "Mouse Y":
-                return axis_delta.y * 0.1f;
-            default:
-                return 0f;
-        }
+        return Input.GetAxis(axisName);
     }
 }

@@ -33,7 +33,6 @@ public class LoadPhotoManager : MonoBehaviour
 
     private int last_enumerator_id = 0;
     private List<int> running_ids = new List<int>();                  //还在加载的申请
-    private Dictionary<string, Texture2D> photo_cache = new Dictionary<string, Texture2D>();
 
     public int GetApplyEnumeratorID()
     {
@@ -55,20 +54,15 @@ public class LoadPhotoManager : MonoBehaviour
         SetPhoto(sprites, default_image, width, height);
         if (string.IsNullOrEmpty(icon))
             return;
-        if (photo_cache.ContainsKey(icon))
-        {
-            SetPhoto(sprites, photo_cache[icon], width, height);
-            return;
-        }
         string path = Application.persistentDataPath + "/" + icon;
         if (!System.IO.File.Exists(path))
             return;
         if (!running_ids.Contains(enumeratorId))
             running_ids.Add(enumeratorId);
-        StartCoroutine(LoadPhoto(enumeratorId, icon, "file://" + path, sprites, width, height));
+        StartCoroutine(LoadPhoto(enumeratorId, "file://" + path, sprites, width, height));
     }
 
-    IEnumerator LoadPhoto(int enumeratorId, string icon, string url, List<SimpleSprite> sprites, int width, int height)
+    IEnumerator LoadPhoto(int enumeratorId, string url, List<SimpleSprite> sprites, int width, int height)
     {
         WWW www = new WWW(url);
         yield return www;
@@ -76,7 +70,6 @@ public class LoadPhotoManager : MonoBehaviour
             yield break;
         if (!string.IsNullOrEmpty(www.error) || www.texture == null)
             yield break;
-        photo_cache[icon] = www.texture;
         SetPhoto(sprites, www.texture, width, height);
     }
 

@@ -224,8 +224,6 @@ public class newGameMain : MonoBehaviour
     // the dogs that are not tied up (State 0)
     private void AddFreeDogs(PtCntUserDogList doglist, int user_id)
     {
-        if (doglist == null)
-            return;
         foreach (PtCntUserDogInfo dog in doglist)
         {
             if (dog.State == 0 && FindSceneDog(dog.UserDogID, user_id) == null)
@@ -238,7 +236,7 @@ public class newGameMain : MonoBehaviour
     private void AddOwnDog(int dog_id)
     {
         PtCntUserDogInfo info = GameData.instance.GetCntDogInfoByDogID(dog_id);
-        if (info == null && GameData.instance.RoleInfo.DogList != null && GameData.instance.RoleInfo.DogList.Count > 0)
+        if (info == null && GameData.instance.RoleInfo.DogList.Count > 0)
         {
             info = (PtCntUserDogInfo)GameData.instance.RoleInfo.DogList[0];
         }
@@ -454,8 +452,6 @@ public class newGameMain : MonoBehaviour
     // the link cannot be resumed: log in again with the account in use (AutoReLoginPart)
     public void NetworkInterruptForReStart()
     {
-        if (curScene == GameScene.InitGame)
-            return;
         NetBase netbase = NetControl.instance.netbase;
         GameData.instance.m_Account = netbase.m_account;
         GameData.instance.m_Password = netbase.m_password;

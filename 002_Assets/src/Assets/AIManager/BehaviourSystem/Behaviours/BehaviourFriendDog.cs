@@ -26,10 +26,6 @@ public class BehaviourFriendDog : BehaviourInterface
             {
                 mIdleAnim = ele.GetAttribute("name");
             }
-            if (ele.Name == "Turn" && ele.GetAttribute("speed") != string.Empty)
-            {
-                mTurnSpeed = float.Parse(ele.GetAttribute("speed"));
-            }
         }
     }
 
@@ -93,7 +89,6 @@ public class BehaviourFriendDog : BehaviourInterface
     {
         BehaviourFriendDog newobj = new BehaviourFriendDog();
         newobj.mIdleAnim = mIdleAnim;
-        newobj.mTurnSpeed = mTurnSpeed;
         newobj.petManager = (AllPetManager)owner.GetComponent("AllPetManager");
         newobj.mOwnerAnim = owner.animation;
         newobj.mParentTransform = owner.transform.parent;

@@ -6,7 +6,6 @@ using System.Xml;
 /// </summary>
 public class BehaviourStreetMove : BehaviourInterface
 {
-    float mSpeed;
     string mRunAnim;
     string mWalkAnim;
 
@@ -14,7 +13,6 @@ public class BehaviourStreetMove : BehaviourInterface
     string mMoveWay;
     float mCurSpeed;
     Vector3 mTargetLocation;
-    bool mHasTarget;
     bool mIsStartState;
 
     AllPetManager petManager;
@@ -29,10 +27,6 @@ public class BehaviourStreetMove : BehaviourInterface
             XmlElement ele = xmlNodeList[i] as XmlElement;
             if (ele == null)
                 continue;
-            if (ele.Name == "Move")
-            {
-                mSpeed = float.Parse(ele.GetAttribute("speed"));
-            }
             if (ele.Name == "Animation")
             {
                 mRunAnim = ele.GetAttribute("run");
@@ -41,19 +35,14 @@ public class BehaviourStreetMove : BehaviourInterface
         }
     }
 
-    // 目标点(Vector3)和跑或走("run"/"walk")
+    // 跑或走("run"/"walk")
     public void SetVales(InstructionData data)
     {
         if (data == null)
             return;
         for (int i = 0; i < data.datas.Count; i++)
         {
-            if (data.datas[i] is Vector3)
-            {
-                mTargetLocation = (Vector3)data.datas[i];
-                mHasTarget = true;
-            }
-            else if (data.datas[i] is string)
+            if (data.datas[i] is string)
             {
                 mMoveWay = (string)data.datas[i];
             }
@@ -62,10 +51,7 @@ public class BehaviourStreetMove : BehaviourInterface
 
     public void Start(GameObject owner)
     {
-        if (!mHasTarget)
-        {
-            mTargetLocation = petManager.mStreetDogTargetPosi;
-        }
+        mTargetLocation = petManager.mStreetDogTargetPosi;
         mTargetLocation.y = mParentTransform.position.y;
         if (mMoveWay == "walk")
         {
@@ -75,7 +61,7 @@ public class BehaviourStreetMove : BehaviourInterface
         else
         {
             mMoveAnim = mRunAnim;
-            mCurSpeed = mSpeed > 0 ? mSpeed : GameDefines.runSpeed;
+            mCurSpeed = GameDefines.runSpeed;
         }
         petManager.mIsMove = true;
         petManager.mCanLookAt = false;
@@ -112,7 +98,6 @@ public class BehaviourStreetMove : BehaviourInterface
     {
         petManager.mIsMove = false;
         petManager.mCanLookAt = true;
-        mHasTarget = false;
     }
 
     public void SetPathInfo(bool flag)
@@ -131,7 +116,6 @@ public class BehaviourStreetMove : BehaviourInterface
     public BehaviourInterface Create(GameObject owner)
     {
         BehaviourStreetMove newobj = new BehaviourStreetMove();
-        newobj.mSpeed = mSpeed;
         newobj.mRunAnim = mRunAnim;
         newobj.mWalkAnim = mWalkAnim;
         newobj.petManager = (AllPetManager)owner.GetComponent("AllPetManager");

@@ -985,14 +985,12 @@ public partial class UIHouse : UIBase
         int num = 0;
         foreach (PtCntUserTaskInfo usertask in GameData.instance.PlayerTaskList)
         {
-            if (!TaskManager.TaskInfo_List.ContainsKey(usertask.TaskID))
-                continue;
             TaskManager.TaskInfo info = TaskManager.TaskInfo_List[usertask.TaskID];
             TaskInterInfo inter = new TaskInterInfo();
             inter.taskid = usertask.TaskID;
             inter.taskname = info.TaskName;
             inter.taskdesc = info.TaskDesc;
-            inter.taskconddesc = TaskManager.TaskCondInfo_List.ContainsKey(usertask.TaskID) ? TaskManager.TaskCondInfo_List[usertask.TaskID].CondDesc : string.Empty;
+            inter.taskconddesc = TaskManager.TaskCondInfo_List[usertask.TaskID].CondDesc;
             inter.isFinished = true;
             inter.taskpreformance = string.Empty;
             foreach (PtCntUserTaskCondInfo cond in usertask.CondList)

@@ -27,10 +27,6 @@ public class FetationTimeCount : MonoBehaviour
             left = TimeSpan.Zero;
             IsCounting = false;
         }
-        SpriteText text = GetComponent<SpriteText>();
-        if (text != null)
-        {
-            text.Text = DataAnalysis.GetCountDownShowText(left);
-        }
+        GetComponent<SpriteText>().Text = DataAnalysis.GetCountDownShowText(left);
     }
 }

@@ -34,10 +34,7 @@ public class SelectectionBar : MonoBehaviour
     public void CloseSelectionBar()
     {
         BarShowFlag = false;
-        if (Detail_SlectList != null)
-        {
-            Detail_SlectList.ClearList(true);
-        }
+        Detail_SlectList.ClearList(true);
         HelperTool.EnableGameObj(gameObject, false);
     }
 

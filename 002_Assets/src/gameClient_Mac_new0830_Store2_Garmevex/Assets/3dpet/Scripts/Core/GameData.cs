@@ -304,28 +304,16 @@ public partial class GameData : MonoBehaviour
 
 	public void SetUserGoodsBag(PtCntUserGoodsList goodsbag)
 	{
-		if (RoleInfo.GoodsBag == null)
-		{
-			RoleInfo.GoodsBag = new PtCntUserGoodsList();
-		}
 		RoleInfo.GoodsBag.AddRange(goodsbag);
 	}
 
 	public void SetUserDogList(PtCntUserDogList doglist)
 	{
-		if (RoleInfo.DogList == null)
-		{
-			RoleInfo.DogList = new PtCntUserDogList();
-		}
 		RoleInfo.DogList.AddRange(doglist);
 	}
 
 	public void SerUserGatherList(PtCntUserGatherList gatherlist)
 	{
-		if (RoleInfo.GatherList == null)
-		{
-			RoleInfo.GatherList = new PtCntUserGatherList();
-		}
 		RoleInfo.GatherList.AddRange(gatherlist);
 	}
 
@@ -412,10 +400,6 @@ public partial class GameData : MonoBehaviour
 	#region 小狗
 	private int FindDogIndex(PtCntUserDogList doglist, int userdogid)
 	{
-		if (doglist == null)
-		{
-			return -1;
-		}
 		for (int i = 0; i < doglist.Count; i++)
 		{
 			if (((PtCntUserDogInfo)doglist[i]).UserDogID == userdogid)
@@ -562,10 +546,6 @@ public partial class GameData : MonoBehaviour
 			return;
 		}
 		PtCntUserDogInfo dog = (PtCntUserDogInfo)RoleInfo.DogList[index];
-		if (dog.PatternList == null)
-		{
-			dog.PatternList = new PtCntUserDogPatternList();
-		}
 		if (isadd)
 		{
 			PtCntUserDogPatternInfo pattern = new PtCntUserDogPatternInfo();
@@ -738,7 +718,6 @@ public partial class GameData : MonoBehaviour
 				Olderest_Mail_ID = mail.MailID;
 			}
 		}
-		CheckUnReadMail();
 	}
 
 	public void MailListReadUpdate(long mailid)
@@ -749,26 +728,11 @@ public partial class GameData : MonoBehaviour
 			mail.IsReaded = 1;
 			Mail_list[mailid] = mail;
 		}
-		CheckUnReadMail();
 	}
 
 	public void MailListDelMail(long mailid)
 	{
 		Mail_list.Remove(mailid);
-		CheckUnReadMail();
-	}
-
-	private void CheckUnReadMail()
-	{
-		HasUnReadMail = false;
-		foreach (PtCntUserMailInfo mail in Mail_list.Values)
-		{
-			if (mail.IsReaded == 0)
-			{
-				HasUnReadMail = true;
-				return;
-			}
-		}
 	}
 	#endregion
 

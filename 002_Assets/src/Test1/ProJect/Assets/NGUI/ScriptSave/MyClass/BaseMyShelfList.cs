@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 /// <summary>
 /// 分页书架列表: 每条数据放进一个书架 (BaseMyUIShelfObj), 由 TItem 显示; 上拉/下拉翻页.
-/// SetListData 的 totalpage 为 0 时是本地数据, 按 OnePageNum 分页; 否则数据就是服务器给的当前页 (ShelfPage).
+/// SetListData 的 totalpage 为 0 时是本地数据, 全部显示; 否则数据就是服务器给的当前页 (ShelfPage).
 /// </summary>
 public class BaseMyShelfList<TItem, TData> : MonoBehaviour where TItem : BaseMyListDateItem<TData>
 {
@@ -12,13 +12,10 @@ public class BaseMyShelfList<TItem, TData> : MonoBehaviour where TItem : BaseMyL
     public MyPrefabObj ShelfPrefab = new MyPrefabObj();
     /// <summary>  数据项模版 (带 TItem) </summary>
     public MyPrefabObj ItemPrefab = new MyPrefabObj();
-    /// <summary>  本地数据每页条数, 0 为全部 </summary>
-    public int OnePageNum = 0;
     /// <summary>  当前页, 从 1 开始 </summary>
     public int ShelfPage = 1;
 
     protected List<TData> ListData = new List<TData>();
-    protected List<TItem> ItemList = new List<TItem>();
     protected List<BaseMyUIShelfObj> ShelfList = new List<BaseMyUIShelfObj>();
     protected int TotalPage = 0;
     private BoolControlDelegate ChangePageDele;
@@ -60,15 +57,8 @@ public class BaseMyShelfList<TItem, TData> : MonoBehaviour where TItem : BaseMyL
     public void RefreshCurShow()
     {
         ClearShow();
-        int start = 0;
-        int end = ListData.Count;
-        if (TotalPage <= 0 && OnePageNum > 0)
-        {
-            start = (ShelfPage - 1) * OnePageNum;
-            end = Mathf.Min(end, start + OnePageNum);
-        }
         AddFirstShelf();
-        for (int i = start; i < end; i++)
+        for (int i = 0; i < ListData.Count; i++)
         {
             AddOneShelf(ListData[i], i);
         }
@@ -91,7 +81,6 @@ public class BaseMyShelfList<TItem, TData> : MonoBehaviour where TItem : BaseMyL
     public void RomoveOneShelf(TItem item)
     {
         ListData.Remove(item.ShowData);
-        ItemList.Remove(item);
         int index = ShelfList.IndexOf(item.BelongShelf);
         if (index >= 0)
         {
@@ -124,7 +113,6 @@ public class BaseMyShelfList<TItem, TData> : MonoBehaviour where TItem : BaseMyL
         item.index = index;
         item.BelongShelf = shelf;
         item.SetRefresh(data);
-        ItemList.Add(item);
     }
 
     private void ClearShow()
@@ -134,21 +122,13 @@ public class BaseMyShelfList<TItem, TData> : MonoBehaviour where TItem : BaseMyL
             ShelfList[i].ClearShelf();
         }
         ShelfList.Clear();
-        ItemList.Clear();
         MyShelfList.Mover_List.ClearList(true);
         BaseMyUIShelfObj.UnFullShelf = null;
     }
 
     private int PageCount
     {
-        get
-        {
-            if (TotalPage > 0)
-                return TotalPage;
-            if (OnePageNum <= 0)
-                return 1;
-            return (ListData.Count + OnePageNum - 1) / OnePageNum;
-        }
+        get { return TotalPage > 0 ? TotalPage : 1; }
     }
 
     /// <summary>  上拉下一页, 下拉上一页 </summary>
