@@ -9,48 +9,9 @@ namespace Game.Tests.Logic
 {
     // The mini-games through their own managers, on the scene parts that their code looks up by name;
     // each result is read off what the game hands to NetControl's NetBase for the server.
-    public class MiniGameTests : SceneTest
+    public class MiniGameTests : GameTest
     {
         const int ToyID = 41001;
-        readonly SentMessages m_net;
-
-        // NetBase keeps every message it sends (before the socket layer); the link encodes the body past the
-        // two-byte id with 0x35 0x6d 0xb6 in turn, undone here to compare with what the SendCallback made
-        sealed class SentMessages : NetBase
-        {
-            public readonly List<string> Sent = new List<string>();
-
-            public override void CacheSendedMsg(int sessionid, long cntmsgno, byte[] msgdata)
-            {
-                byte[] key = { 0x35, 0x6d, 0xb6 };
-                byte[] msg = (byte[])msgdata.Clone();
-                for (int i = 2; i < msg.Length; i++)
-                {
-                    msg[i] ^= key[(i - 2) % 3];
-                }
-                Sent.Add(BitConverter.ToString(msg));
-            }
-        }
-
-        public MiniGameTests()
-        {
-            new GameObject("Net_Control").AddComponent<NetControl>();
-            GameObject main = new GameObject("GameMain");
-            main.AddComponent<GameData>();
-            main.AddComponent<newGameMain>();
-            PtCntUserRoleInfo role = new PtCntUserRoleInfo();
-            role.UserID = 7;
-            GameData.instance.SetUserRoleList(role);
-            PlayerLoop.RunFrame(0.02f);
-            NetControl.instance.netbase.Destroy();
-            NetControl.instance.netbase = m_net = new SentMessages();
-        }
-
-        public override void Dispose()
-        {
-            m_net.Destroy();
-            base.Dispose();
-        }
 
         // the selected dog as newGameMain keeps it: "PetControl" (a rigid body) holding the model with AllPetManager
         static AllPetManager Dog(newGameMain.GameScene scene)
@@ -63,7 +24,7 @@ namespace Game.Tests.Logic
             model.AddComponent<Animation>();
             AllPetManager dog = model.AddComponent<AllPetManager>();
             dog.dog_id = 101;
-            dog.user_id = 7;
+            dog.user_id = UserID;
             newGameMain.instance.selectPetControl = control;
             newGameMain.instance.selectPetModel = model;
             newGameMain.instance.selectDogManager = dog;
@@ -117,14 +78,9 @@ namespace Game.Tests.Logic
             return GameObject.Find(name).GetComponent<SpriteText>().Text;
         }
 
-        static string Hex(byte[] msg)
-        {
-            return BitConverter.ToString(msg);
-        }
-
         void RunUntilSent(int frames, float dt)
         {
-            for (int i = 0; i < frames && m_net.Sent.Count == 0; i++)
+            for (int i = 0; i < frames && Net.Sent.Count == 0; i++)
             {
                 PlayerLoop.RunFrame(dt);
             }
@@ -144,7 +100,7 @@ namespace Game.Tests.Logic
             // count-down 3, 2, 1, start; the dog serves and nobody heads the ball back before it lands
             RunUntilSent(600, 0.1f);
 
-            Assert.Equal(new[] { Hex(SendCallback.C2LS_PlayHeadBallGame(101, ToyID, 0)) }, m_net.Sent);
+            Assert.Equal(new[] { Hex(SendCallback.C2LS_PlayHeadBallGame(101, ToyID, 0)) }, Net.Sent);
             Assert.Equal("0", Text("HB_Score"));
         }
 
@@ -177,12 +133,12 @@ namespace Game.Tests.Logic
                 PlayerLoop.RunFrame(0.02f);
             }
             Assert.Equal("1", Text("RS_Score"));
-            Assert.Empty(m_net.Sent);
+            Assert.Empty(Net.Sent);
 
             // the next pass is seen at 1.55 with the dog on the ground (never made to jump): game over with 1
             rope.normalizedTime = 1.55f;
             PlayerLoop.RunFrame(0.02f);
-            Assert.Equal(new[] { Hex(SendCallback.C2LS_PlayJumpRopeGame(101, ToyID, 1)) }, m_net.Sent);
+            Assert.Equal(new[] { Hex(SendCallback.C2LS_PlayJumpRopeGame(101, ToyID, 1)) }, Net.Sent);
             Assert.False(toy.GetComponent<Animation>().IsPlaying("rope"));
         }
 
@@ -242,7 +198,7 @@ namespace Game.Tests.Logic
             }
             Array.Sort(slots);
             Assert.Equal(new[] { -1f, 0f, 1f }, slots);
-            Assert.Empty(m_net.Sent);
+            Assert.Empty(Net.Sent);
         }
 
         [Fact]
@@ -273,10 +229,10 @@ namespace Game.Tests.Logic
             PlayerLoop.RunFrame(0.1f);
             Assert.Equal("1", Text("PB_Score"));
             Assert.NotNull(GameObject.Find("object_tool_barrier"));
-            Assert.Empty(m_net.Sent);
+            Assert.Empty(Net.Sent);
 
             GameObject.Find("PushBallReturnBtn").GetComponent<UIButton>().Tap();
-            Assert.Equal(new[] { Hex(SendCallback.C2LS_PlayPushBallGame(101, ToyID, 1)) }, m_net.Sent);
+            Assert.Equal(new[] { Hex(SendCallback.C2LS_PlayPushBallGame(101, ToyID, 1)) }, Net.Sent);
         }
 
         [Fact]
@@ -374,7 +330,7 @@ namespace Game.Tests.Logic
 
             new GameObject("WashDogGame").AddComponent<WashDogGame>();
             int frames = 0;
-            for (; frames < 200 && m_net.Sent.Count == 0; frames++)
+            for (; frames < 200 && Net.Sent.Count == 0; frames++)
             {
                 PlayerLoop.RunFrame(0.1f);
             }
@@ -386,9 +342,9 @@ namespace Game.Tests.Logic
             int drops = (int)UIBathroom.instance.Drop_Count_Time;
             Assert.True(drops > 0);
             byte[] sent = protocol.BehaviorProto.ClientCallback.SendCallback.C2LS_UseDogCareGoods(
-                7, 101, Shampoo, "s1", (int)(washed + 0.5f), drops * DogsGameDefines.DOG_CLEAN_FOR_MATURITY_DROP,
+                UserID, 101, Shampoo, "s1", (int)(washed + 0.5f), drops * DogsGameDefines.DOG_CLEAN_FOR_MATURITY_DROP,
                 0, drops * DogsGameDefines.DOG_CLEAN_FOR_EXP_DROP);
-            Assert.Equal(new[] { Hex(sent) }, m_net.Sent);
+            Assert.Equal(new[] { Hex(sent) }, Net.Sent);
         }
     }
 }
