@@ -1,5 +1,6 @@
 // Stand-in for EZ GUI: UIStateToggleBtn, a button that steps through its states (0, 1, ... back to 0) on each tap
-// and then calls its value-changed delegate and methodToInvoke on scriptWithMethodToInvoke (see EZInvoke).
+// and then calls methodToInvoke on scriptWithMethodToInvoke (see EZInvoke); a change of state, by a tap or by
+// SetToggleState, calls its value-changed delegate.
 using UnityEngine;
 
 public class UIStateToggleBtn : AutoSpriteControlBase
@@ -29,6 +30,7 @@ public class UIStateToggleBtn : AutoSpriteControlBase
 			stateCount = s + 1;
 		curToggleState = s;
 		SetState(s);
+		ValueChanged();
 	}
 
 	public virtual void Tap()
@@ -36,7 +38,6 @@ public class UIStateToggleBtn : AutoSpriteControlBase
 		if (!controlIsEnabled)
 			return;
 		ToggleState();
-		ValueChanged();
 		EZInvoke.Call(scriptWithMethodToInvoke, methodToInvoke, this, 0f);
 	}
 }

@@ -1,8 +1,9 @@
 // Stand-in for Unity's WWW: a real HTTP request (GET, or POST of a form or raw bytes) run by HttpClient on a
-// background task; a coroutine yielding it resumes when it is done. The texture holds the downloaded image bytes
-// (a blank 8x8 one when they are not an image).
+// background task, or a file:// URL read from the disk; a coroutine yielding it resumes when it is done. The
+// texture holds the downloaded image bytes (a blank 8x8 one when they are not an image).
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Net;
 using System.Net.Http;
 using System.Text;
@@ -53,6 +54,12 @@ namespace UnityEngine
 		{
 			try
 			{
+				// a file:// URL (a picture the player saved) is read from the disk
+				if (url.StartsWith("file://", StringComparison.OrdinalIgnoreCase))
+				{
+					m_bytes = File.ReadAllBytes(new Uri(url).LocalPath);
+					return;
+				}
 				using (HttpRequestMessage req = new HttpRequestMessage(postData == null ? HttpMethod.Get : HttpMethod.Post, url))
 				{
 					string contentType = "application/x-www-form-urlencoded";

@@ -12,6 +12,13 @@ namespace Game.Tests.Logic
     public class MiniGameTests : GameTest
     {
         const int ToyID = 41001;
+        const int Shampoo = 61001;
+
+        public override void Dispose()
+        {
+            GoodsManager.instance.Good_dictList.Remove(Shampoo);
+            base.Dispose();
+        }
 
         // the selected dog as newGameMain keeps it: "PetControl" (a rigid body) holding the model with AllPetManager
         static AllPetManager Dog(newGameMain.GameScene scene)
@@ -289,7 +296,6 @@ namespace Game.Tests.Logic
         [Fact]
         public void WashDog_WhenTheShampooRunsOutTheWashIsSentWithItsDrops()
         {
-            const int Shampoo = 61001;
             // the shampoo as the goods config gives it: 10 s of washing that adds 50 to clean ("prop=percent=value")
             GoodsManager.GoodItem item = new GoodsManager.GoodItem();
             item.GoodsID = Shampoo;

@@ -18,7 +18,7 @@ public class MyNativeData<T> where T : MyNativeData<T>
     }
     public virtual void SetPlayerData(T info)
     {
-        PlayerPrefs.SetString(MyNativeData<T>.DataTypeKey + info.id, info.ToString());
+        PlayerPrefs.SetString(info.GetCurDataKey() + info.id, info.ToString());
     }
     public virtual string GetCurDataKey()
     {

@@ -85,7 +85,7 @@ public class DogsActionInfo
 				return current;
 			}
 		}
-		return default(PtCntUserDogMotionInfo);
+		return new PtCntUserDogMotionInfo();
 	}
 
 	public static int GetDogsMotionNum(PtCntUserDogMotionList dogactionlis)

@@ -1,0 +1,427 @@
+using System;
+using protocol;
+using UnityEngine;
+using VirtualWorld;
+using Xunit;
+
+namespace Game.Tests.Jobs
+{
+    // Part 2, A (boot and session infrastructure, A5-A10) and B (login scene screens): the managers and screens
+    // with the few widgets their code looks up by name, the server's answers delivered through NetBase.
+    public class BootAndLoginTests : GameTest
+    {
+        readonly LocalizationManager.LanguageType m_language = LocalizationManager.LanguageSign;
+
+        public BootAndLoginTests()
+        {
+            MyRequestChecker.ClearReq();
+        }
+
+        public override void Dispose()
+        {
+            LocalizationManager.LanguageSign = m_language;
+            base.Dispose();
+        }
+
+        internal static T Widget<T>(string name, Transform parent = null) where T : Component
+        {
+            GameObject go = new GameObject(name);
+            go.transform.parent = parent;
+            return go.AddComponent<T>();
+        }
+
+        internal static string Text(string name)
+        {
+            return GameObject.Find(name).GetComponent<SpriteText>().Text;
+        }
+
+        // the holder of MyExceptionManager (kept across scenes with its parent) under the EZ GUI camera, the
+        // "connecting" spinner and the floating message's prefab
+        internal static void ExceptionManager()
+        {
+            new GameObject("EZGUI_Camera").AddComponent<Camera>();
+            new GameObject("ConnectRolling");
+            GameObject text = (GameObject)Resources.Load("New Prefab/public/MessageNoteText");
+            if (text.GetComponent<SpriteText>() == null)
+            {
+                text.AddComponent<SpriteText>();
+            }
+            GameObject manager = new GameObject("MyExceptionManager");
+            manager.transform.parent = new GameObject("MessageRoot").transform;
+            manager.AddComponent<MyExceptionManager>();
+        }
+
+        // MyNoteWindow's popup as it finds its parts, with no note left from an earlier test in its (static) queue
+        internal static void NoteWindow()
+        {
+            Widget<SpriteText>("UINoteText1");
+            Widget<SpriteText>("UINoteText2");
+            Widget<UIScrollList>("UINoteItemList");
+            Widget<UIStateToggleBtn>("UINoteDiamondIcon");
+            Widget<UIButton>("UINoteComFirmBtn");
+            Widget<UIButton>("UINoteCancleBtn");
+            Widget<MyNoteWindow>("MyNoteWindow");
+            PlayerLoop.RunFrame(0.02f);
+            UINoteWindow.instance.ClearMyNoteWindow();
+        }
+
+        internal static string ScreenMessage()
+        {
+            GameObject note = GameObject.Find("ScreenMessageNote");
+            return note == null ? null : note.GetComponent<SpriteText>().Text;
+        }
+
+        internal static MyTextField TextField(string name, Transform parent = null)
+        {
+            MyTextField field = Widget<MyTextField>(name, parent);
+            field.txt_fl = field.gameObject.AddComponent<UITextField>();
+            field.Defont_Text = Widget<SpriteText>("DefontText", field.transform);
+            field.show_text = field.Defont_Text;
+            return field;
+        }
+
+        // the login scene's "UI Container" with UILogin and the windows, fields and buttons that UILogin.Init finds
+        static UILogin LoginScene()
+        {
+            ExceptionManager();
+            NoteWindow();
+            Transform login = Widget<UIPanel>("Login Window").transform;
+            foreach (string button in new[] { "LoginBtn", "RegisterBtn", "FindPasswordBtn", "MacLoginBtn" })
+            {
+                Widget<UIButton>(button, login);
+            }
+            Transform registration = Widget<UIPanel>("Registration Window").transform;
+            Widget<UIButton>("RegiConfirmBtn", registration);
+            Widget<UIButton>("RegiCancelBtn", registration);
+            foreach (string panel in new[] { "Protect Window", "FindPwPal", "GameStart Window" })
+            {
+                Widget<UIPanel>(panel);
+            }
+            TextField("AccountBox");
+            MyTextField password = TextField("PassWordBox");
+            TextField("InputAccount");
+            TextField("InputPassWord");
+            TextField("FindMyPwFld");
+            foreach (string label in new[] { "LoginTextBG", "FastRegisterTextBG", "ConfirmLabel_BG", "CancelLabel_BG",
+                "FindPasswordTextBG", "GameStartVersionText", "GameStartCurAccontText" })
+            {
+                Widget<SpriteText>(label);
+            }
+            foreach (string button in new[] { "ChangeAccountBtn", "BackToLoginBtn", "ComFirmFindBtn", "GameStartLeftBtn",
+                "GameStartRightBtn", "GameStartBtn", "LoginWithFacebook", "ChooseSeverBtn", "UserAgreementBtn",
+                "PrivacyAgreementBtn" })
+            {
+                Widget<UIButton>(button);
+            }
+            new GameObject("LoginFunctionPal");
+            new GameObject("AccontChangeFunctionPal");
+            Widget<UIScrollList>("LocalAccountList");
+            GameObject container = new GameObject("UI Container");
+            container.transform.parent = GameObject.Find("EZGUI_Camera").transform;
+            UILogin ui = container.AddComponent<UILogin>();
+            ui._passwordControl = Widget<UIStateToggleBtn>("PasswordControl", password.transform);
+            PlayerLoop.RunFrame(0.02f);
+            return ui;
+        }
+
+        internal static void Tap(string name)
+        {
+            GameObject.Find(name).GetComponent<UIButton>().Tap();
+        }
+
+        // A5 MyExceptionManager.CheckAccountNum: a price above the gold or the diamonds is refused with the offer to
+        // buy that currency, whose confirm runs what the screen registered; a price within both passes
+        [Fact]
+        public void AccountCheckRefusesAPriceAboveTheMoneyAndOffersToBuy()
+        {
+            ExceptionManager();
+            NoteWindow();
+            GameData.instance.RoleInfo.Gold = 50;
+            GameData.instance.AccountInfo.Cash = 3;
+            bool buyGold = false;
+            MyExceptionManager.instance.SetEmptyAccountBuyGoldDel(() => buyGold = true);
+
+            Assert.True(MyExceptionManager.instance.CheckAccountNum(50, 3));
+            Assert.False(MyExceptionManager.instance.CheckAccountNum(51, 0));
+            Assert.Equal(DogsGameDefines.BuyDogNoMoney_INFO + DogsGameDefines.WannaBuyNow_Show_Text, Text("UINoteText1"));
+            Tap("UINoteComFirmBtn");
+            Assert.True(buyGold);
+            Assert.False(MyExceptionManager.instance.CheckAccountNum(0, 4));
+            Assert.Equal(DogsGameDefines.BuyDogNoDiamond_INFO + DogsGameDefines.WannaBuyNow_Show_Text, Text("UINoteText1"));
+        }
+
+        // A6 GameTimeManager: only the login's NetBase sets the server time; from then on the clock runs from it and
+        // the link is kept alive with a ping every CONNECT_TO_SERVER_TIME
+        [Fact]
+        public void ServerTimeFromTheLoginRunsTheClockAndPingsTheServer()
+        {
+            GameTimeManager clock = GameObject.Find("Net_Control").AddComponent<GameTimeManager>();
+            PlayerLoop.RunFrame(0.02f);
+            DateTime server = new DateTime(2026, 3, 1, 8, 0, 0);
+
+            clock.SetServerTime("2026-03-01 08:00:00", this);
+            Assert.True(clock.Local_Time < server.AddYears(-1));
+            NetBase login = new NetBase();
+            clock.SetServerTime("2026-03-01 08:00:00", login);
+            login.Destroy();
+            PlayerLoop.RunFrame(DogsGameDefines.CONNECT_TO_SERVER_TIME + 1f);
+
+            Assert.InRange(clock.Local_Time, server, server.AddSeconds(30));
+            Assert.Equal(new[] { Hex(protocol.ServerCommunit_PS6C.ClientCallback.SendCallback.C2PS_ActivePingCnt()) }, Net.Sent);
+        }
+
+        // A7 AutoReLoginPart: it logs in with the saved account; when the network is interrupted it shows the
+        // "Network Interrupt" window, whose re-login button connects again with the saved account
+        [Fact]
+        public void NetworkInterruptShowsTheReloginWindowThatLogsInAgain()
+        {
+            Transform prefab = ((GameObject)Resources.Load("New Prefab/MainHouseUI/Network Interrupt")).transform;
+            Transform panel = Widget<UIPanel>("NoticeReStartPanel", prefab).transform;
+            Widget<UIButton>("ReStartBtn", panel);
+            Widget<UIButton>("GameQuitBtn", panel);
+            Widget<SpriteText>("Notice Word", panel);
+            GameData.instance.m_Account = "dog@example.com";
+            GameData.instance.m_Password = "secret1";
+            new GameObject("AutoReLogin").AddComponent<AutoReLoginPart>();
+            PlayerLoop.RunFrame(0.02f);
+            PlayerLoop.RunFrame(0.1f);
+            Assert.Equal("dog@example.com", Net.m_account);
+            Assert.Equal(DogsGameDefines.LAST_GAME_NETWORK_IP, Net.m_pasAddr);
+
+            Net.isNetWorkInterrupt = true;
+            PlayerLoop.RunFrame(0.02f);
+            Assert.False(Net.isNetWorkInterrupt);
+            Assert.Equal(DogsGameDefines.NETWORK_INTERRUPT_RELOGIN, Text("Notice Word"));
+            Net.m_account = string.Empty;
+            Tap("ReStartBtn");
+
+            Assert.Equal("dog@example.com", Net.m_account);
+            Assert.Equal("secret1", Net.m_password);
+        }
+
+        // A8 InfoExChange.SetPlayerInfo: the player shown is the visited one in a friend's house, the own role elsewhere
+        [Fact]
+        public void PlayerShownIsTheVisitedOneInAFriendsHouse()
+        {
+            PtCntUserRoleInfo friend = new PtCntUserRoleInfo();
+            friend.UserID = 8;
+            GameData.instance.VisitUserRoleInfo = friend;
+
+            newGameMain.instance.curScene = newGameMain.GameScene._FRIENDSHOUSE;
+            InfoExChange.instance.SetPlayerInfo();
+            Assert.Equal(8, InfoExChange.instance.CurPlayerShowInfo.info.UserID);
+            Assert.False(InfoExChange.instance.CurPlayerShowInfo.IsSelf);
+
+            newGameMain.instance.curScene = newGameMain.GameScene._GAMEHOUSE;
+            InfoExChange.instance.SetPlayerInfo();
+            Assert.True(InfoExChange.instance.CurPlayerShowInfo.IsSelf);
+        }
+
+        // A9 MyNativeRoleData: the rob time saved for the role ("RoleInfo"+id) is read back, so the peace card
+        // cools down for PeaceCardCoolTime hours after a rob
+        [Fact]
+        public void RobTimeSavedForTheRoleKeepsTheProtectCardCooling()
+        {
+            GameObject.Find("Net_Control").AddComponent<GameTimeManager>();
+            ExceptionManager();
+            PlayerLoop.RunFrame(0.02f);
+            Assert.True(MyExceptionManager.instance.CanUseProtectCard());
+
+            MyExceptionManager.instance.SetRobEndTime();
+
+            NativeDataManager.instance.PlayerId = UserID;
+            Assert.NotEqual(string.Empty, NativeDataManager.instance.LastRobTime);
+            Assert.False(MyExceptionManager.instance.CanUseProtectCard());
+        }
+
+        static BaseUIContent Content(string name, BaseUIContent parent)
+        {
+            BaseUIContent content = new GameObject(name).AddComponent<BaseUIContent>();
+            content.UIParent = parent == null ? content : parent;
+            return content;
+        }
+
+        // A10 BaseUIContent.SelectOne: the content registered under the name shows and its siblings hide;
+        // the next SelectOne closes it first, CloseLastUI closes the last one
+        [Fact]
+        public void SelectOneShowsTheContentAndHidesItsSiblings()
+        {
+            BaseUIContent main = Content("UIMainTest", null);
+            BaseUIContent owner = Content("PlayerOwnerTest", main);
+            BaseUIContent select = Content("SelectDogTest", main);
+            PlayerLoop.RunFrame(0.02f);
+
+            BaseUIContent.SelectOne("SelectDogTest");
+            Assert.True(select.IsON);
+            Assert.False(owner.IsON);
+            BaseUIContent.SelectOne("PlayerOwnerTest");
+            Assert.True(owner.IsON);
+            Assert.False(select.IsON);
+            Assert.True(main.IsON);
+
+            BaseUIContent.CloseLastUI();
+            Assert.False(owner.IsON);
+            Assert.Null(BaseUIContent.LastUIContent);
+        }
+
+        // B2 UILogin.RegiConfirm: a password under six characters is refused; a good account is registered and,
+        // when the server confirms it (AS2C_UserRegAccountOK), remembered and filled into the login fields
+        [Fact]
+        public void RegistrationIsCheckedAndTheNewAccountFillsTheLogin()
+        {
+            LoginScene();
+            MyTextField account = GameObject.Find("InputAccount").GetComponent<MyTextField>();
+            MyTextField password = GameObject.Find("InputPassWord").GetComponent<MyTextField>();
+            account.Text = "new@example.com";
+            password.Text = "12345";
+            Tap("RegiConfirmBtn");
+            Assert.Equal(DogsGameDefines.Register_PassWord_Check_Note, ScreenMessage());
+
+            account.Text = "new@example.com";
+            password.Text = "123456";
+            Tap("RegiConfirmBtn");
+            Assert.Equal((byte)DogsGameDefines.ConnectStyle.Register, Net.m_NetConnectFor);
+            InStream ok = new InStream();
+            ok.WriteShort(1177);
+            ok.WriteInt(9);
+            ok.WriteString("new@example.com");
+            Receive(ok);
+
+            Assert.Equal("new@example.com", GameObject.Find("AccountBox").GetComponent<MyTextField>().Text);
+            Assert.Equal("123456", GameObject.Find("PassWordBox").GetComponent<MyTextField>().Text);
+            Assert.True(GameData.instance.AccounDict.ContainsKey("new@example.com"));
+        }
+
+        // B3 UILogin find password: the button opens the panel with an empty field; an address that is no e-mail
+        // is refused before anything is asked of the server
+        [Fact]
+        public void FindPasswordRefusesAnAddressThatIsNoEmail()
+        {
+            LoginScene();
+            MyTextField field = GameObject.Find("FindMyPwFld").GetComponent<MyTextField>();
+            field.Text = "old text";
+            Tap("FindPasswordBtn");
+            Assert.Equal(string.Empty, field.Text);
+
+            field.Text = "dog-at-example";
+            Tap("ComFirmFindBtn");
+
+            Assert.Equal(DogsGameDefines.Register_Account_Check_Note, ScreenMessage());
+        }
+
+        // B4 UILogin account history: the saved accounts are listed; deleting one (its delete toggle, then the
+        // confirm button) takes it off the list and out of the saved accounts
+        [Fact]
+        public void AccountHistoryListsTheSavedAccountsAndForgetsADeletedOne()
+        {
+            GameObject item = (GameObject)Resources.Load("New Prefab/public/AccountInfo Item");
+            if (item.GetComponent<UIListItemContainer>() == null)
+            {
+                item.AddComponent<UIListItemContainer>();
+                Widget<UIStateToggleBtn>("DelAccountInfoBtn", item.transform);
+                Widget<UIButton>("SelectAccInfoBtn", item.transform);
+                Widget<UIButton>("DelAccountBtn", item.transform);
+            }
+            GameData.instance.CreatAcountInfo("one@example.com", "secret1");
+            GameData.instance.CreatAcountInfo("two@example.com", "secret2");
+            LoginScene();
+            UIScrollList list = GameObject.Find("LocalAccountList").GetComponent<UIScrollList>();
+
+            Tap("ChangeAccountBtn");
+            Assert.Equal(2, list.Count);
+            UIListItemContainer first = (UIListItemContainer)list.GetItem(0);
+            string forgotten = first.Text;
+            first.GetComponentInChildren<UIStateToggleBtn>().Tap();
+            first.transform.Find("DelAccountBtn").GetComponent<UIButton>().Tap();
+
+            Assert.Equal(1, list.Count);
+            Assert.False(GameData.instance.AccounDict.ContainsKey(forgotten));
+        }
+
+        // B5 ChooseServerItem: the server list "host,port,name,lang|..." is read; without a saved choice the default
+        // index of the player's language is chosen (an index past the list takes the last), a saved choice stays
+        [Fact]
+        public void ServerChoiceTakesTheLanguagesDefaultUnlessOneIsSaved()
+        {
+            const string servers = "127.0.0.1,9100,一服,One|localhost,9101,二服,Two|broken";
+            LocalizationManager.LanguageSign = LocalizationManager.LanguageType.English;
+            ChooseServerItem.SetGameServerDefaultSelectOptions("cn:0|en:1");
+
+            ChooseServerItem.SetNewerstServer(servers);
+            Assert.Equal("localhost", NativeDataManager.TypeGetServerChoice());
+            Assert.Equal(9101, ChooseServerItem.CurChooseServerItem.Port);
+            Assert.Equal("Two", ChooseServerItem.GetServerItemName());
+
+            NativeDataManager.SetServerChoice("127.0.0.1");
+            ChooseServerItem.SetGameServerDefaultSelectOptions("en:5");
+            ChooseServerItem.SetNewerstServer(servers);
+            Assert.Equal("127.0.0.1", NativeDataManager.TypeGetServerChoice());
+
+            PlayerPrefs.DeleteKey("ServerChoice");
+            ChooseServerItem.SetNewerstServer(servers);
+            Assert.Equal("localhost", NativeDataManager.TypeGetServerChoice());
+        }
+
+        // the L2 popup frame (UIL2TypeWindow) with the panels and buttons its Start finds
+        internal static UIL2TypeWindow L2Window()
+        {
+            Widget<UIPanel>("Protect Window");
+            Widget<UIPanel>("Public L2 Panel");
+            Widget<UIPanel>("L2ShowWindow");
+            Widget<UIButton>("PublicL2CloseBtn", new GameObject("ShopRight").transform);
+            Widget<UIButton>("L2LeftChangeBtn");
+            Widget<UIButton>("L2LeftBackBtn");
+            UIL2TypeWindow l2 = Widget<UIL2TypeWindow>("UIL2TypeWindow");
+            l2.SqiltString = Widget<UIButton>("SqiltString");
+            return l2;
+        }
+
+        // B7 the game notice: UILogin.SetBroadContent opens "UIL2Broad" in the L2 frame with the notice's text
+        [Fact]
+        public void NoticeShowsInTheBroadWindow()
+        {
+            Transform text = ((GameObject)Resources.Load("New Prefab/MainHouseUI/SettingDetailText")).transform;
+            if (text.Find("SettingText1") == null)
+            {
+                Widget<SpriteText>("SettingText1", text);
+            }
+            L2Window();
+            UIL2Broad broad = Widget<UIL2Broad>("UIL2Broad");
+            broad.gameObject.AddComponent<UIPanel>();
+            broad.UIParent = broad;
+            broad.NoteScroller = Widget<UIScrollList>("NoteScroller");
+            UILogin login = LoginScene();
+
+            login.SetBroadContent("Servers are down tonight");
+
+            UIListItemContainer item = (UIListItemContainer)broad.NoteScroller.GetItem(0);
+            Assert.Equal("Servers are down tonight", item.transform.Find("SettingText1").GetComponent<SpriteText>().Text);
+            Assert.True(UIL2TypeWindow.instance.L2TypeWindowShowFlag);
+        }
+
+        // B8 NetBase.On_PAS2C_AllocEntryPSResult: a server version above the client's asks UILogin to update; the
+        // download address comes from this machine's server, and without one the player is told so
+        [Fact]
+        public void NewerServerVersionLeadsToTheUpdateCheck()
+        {
+            LoginScene();
+            InStream alloc = new InStream();
+            alloc.WriteShort(1604);
+            alloc.WriteString("ps");
+            alloc.WriteString("127.0.0.1");
+            alloc.WriteShort(9101);
+            alloc.WriteString("1.6.0");
+
+            Net.OnReceive(0, alloc.GetByteStream());
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (string.IsNullOrEmpty(Text("UINoteText1")) && DateTime.Now < end)
+            {
+                PlayerLoop.RunFrame(0.02f);
+                System.Threading.Thread.Sleep(5);
+            }
+
+            Assert.Equal(DogsGameDefines.GET_GAME_VERSION_FAIL, Text("UINoteText1"));
+            Assert.Equal(string.Empty, Net.m_pasAddr);
+        }
+    }
+}

@@ -1,0 +1,294 @@
+using System.Collections.Generic;
+using System.Linq;
+using protocol;
+using UnityEngine;
+using VirtualWorld;
+using Xunit;
+
+namespace Game.Tests.Jobs
+{
+    // Friends, visits and the other players' dogs (jobs K): NetFriend, NetGameLog and NetInteraction as the server's
+    // answers reach them, and the house screen's visit and rob requests.
+    public class FriendTests : GameTest
+    {
+        static InStream Msg(short id)
+        {
+            InStream msg = new InStream();
+            msg.WriteShort(id);
+            return msg;
+        }
+
+        static InStream Msg(short id, int value)
+        {
+            InStream msg = Msg(id);
+            msg.WriteInt(value);
+            return msg;
+        }
+
+        // a friend in PtCntUserFriendInfo_Read's order
+        static void WriteFriend(InStream msg, int userid)
+        {
+            msg.WriteInt(userid);
+            msg.WriteString("2026-01-01");
+            msg.WriteString("search");
+            msg.WriteInt(0);
+            msg.WriteByte(0);
+            msg.WriteByte(0);
+            msg.WriteString("");
+            msg.WriteString("friend " + userid);
+            msg.WriteByte(0);
+            msg.WriteString("");
+            msg.WriteInt(userid);
+            msg.WriteByte(0);
+            msg.WriteString("");
+            msg.WriteInt(0);
+            msg.WriteString("");
+            msg.WriteString("");
+            msg.WriteString("");
+            msg.WriteByte(1);
+            msg.WriteString("");
+            msg.WriteInt(0);
+            msg.WriteByte(0);
+            msg.WriteString("");
+            msg.WriteByte(0);
+        }
+
+        // BS2C_GetMyFriendListOK: page, total pages, the friends
+        static InStream FriendPage(byte page, byte total, params int[] userids)
+        {
+            InStream msg = Msg(1468);
+            msg.WriteByte(page);
+            msg.WriteByte(total);
+            msg.WriteUShort((ushort)userids.Length);
+            foreach (int userid in userids)
+            {
+                WriteFriend(msg, userid);
+            }
+            return msg;
+        }
+
+        // BS2C_GetMyGameLogListOK of friend applies, each audited or not
+        static InStream FriendApplies(params byte[] audited)
+        {
+            InStream msg = Msg(0x694);
+            METHODS.EnumGameLogType_Write(msg, EnumGameLogType.EGLT_FriendApply);
+            msg.WriteByte(1);
+            msg.WriteByte(1);
+            msg.WriteUShort((ushort)audited.Length);
+            foreach (byte one in audited)
+            {
+                METHODS.EnumGameLogType_Write(msg, EnumGameLogType.EGLT_FriendApply);
+                msg.WriteInt(9);
+                msg.WriteString("Ann");
+                msg.WriteByte(0);
+                msg.WriteString("");
+                msg.WriteByte(1);
+                msg.WriteString("");
+                METHODS.EnumGameLogContext_Write(msg, EnumGameLogContext.EGLC_FriendApply);
+                msg.WriteString("");
+                msg.WriteShort(0);
+                msg.WriteString("");
+                msg.WriteByte(one);
+            }
+            return msg;
+        }
+
+        static PtCntUserDogInfo Dog(int userdogid)
+        {
+            PtCntUserDogInfo dog = new PtCntUserDogInfo();
+            dog.UserDogID = userdogid;
+            dog.DogItemID = 10001;
+            dog.NickName = "Rex";
+            dog.Food = 80;
+            dog.Water = 80;
+            dog.Clean = 80;
+            return dog;
+        }
+
+        // my dog in the house, selected as newGameMain keeps it
+        static PtCntUserDogInfo MyDogAtHome()
+        {
+            PtCntUserDogInfo dog = Dog(101);
+            GameData.instance.RoleInfo.DogList.Add(dog);
+            newGameMain.instance.curScene = newGameMain.GameScene._GAMEHOUSE;
+            GameObject model = new GameObject("golden");
+            model.transform.parent = new GameObject("PetControl_7_101").transform;
+            AllPetManager manager = model.AddComponent<AllPetManager>();
+            manager.dog_id = 101;
+            manager.user_id = UserID;
+            newGameMain.instance.selectDogManager = manager;
+            return dog;
+        }
+
+        // the house screen as UIHouse.Init finds it (see Logic/MiniGameTests), with the game clock of "Net_Control",
+        // the tutorial of "UI Container" and the screen messages of MyExceptionManager
+        static UIHouse HouseUI()
+        {
+            NetControl.instance.gameObject.AddComponent<GameTimeManager>();
+            GameObject camera = new GameObject("EZGUI_Camera");
+            camera.AddComponent<Camera>();
+            GameObject container = new GameObject("UI Container");
+            container.transform.parent = camera.transform;
+            container.AddComponent<UITutorial>();
+            new GameObject("WaitConectingWindow").AddComponent<UIPanel>();
+            new GameObject("ConnectProtect Window").AddComponent<UIPanel>();
+            new GameObject("UI_loadingroll");
+            new GameObject("ConnectRolling");
+            ((GameObject)Resources.Load("New Prefab/public/MessageNoteText")).AddComponent<SpriteText>();
+            GameObject manager = new GameObject("MyExceptionManager");
+            manager.transform.parent = new GameObject("MessageRoot").transform;
+            manager.AddComponent<MyExceptionManager>();
+            UIHouse house = new GameObject("UIHouse").AddComponent<UIHouse>();
+            PlayerLoop.RunFrame(0.02f);
+            return house;
+        }
+
+        static string ScreenMessage()
+        {
+            GameObject note = GameObject.Find("ScreenMessageNote");
+            return note == null ? null : note.GetComponent<SpriteText>().Text;
+        }
+
+        // K2 friend receiver: the pages of the friend list fill GameData's friends; logins, relation changes and a
+        // friend who deletes me keep the list current; news about one who is no friend changes nothing
+        [Fact]
+        public void FriendListPagesFillTheFriendsAndPushesKeepThemCurrent()
+        {
+            Receive(FriendPage(1, 2, 9, 10));
+            Receive(FriendPage(2, 2, 11));
+            Receive(Msg(1644, 9));
+            InStream relation = Msg(1484, 9);
+            relation.WriteInt(120);
+            Receive(relation);
+            Receive(Msg(2171, 10));
+            InStream stranger = Msg(1484, 12);
+            stranger.WriteInt(50);
+            Receive(stranger);
+
+            Dictionary<int, PtCntUserFriendInfo> friends = GameData.instance.FriendList;
+            Assert.Equal(new[] { 9, 11 }, friends.Keys.OrderBy(id => id));
+            Assert.Equal(1, friends[9].C_IsOnline);
+            Assert.Equal(120, friends[9].RelationShip);
+            Assert.Equal(0, friends[11].C_IsOnline);
+        }
+
+        // K1 friend applies: at login the list of friend applies tells whether one waits unaudited (1) or none (-1)
+        [Fact]
+        public void FriendApplyCheckAtLoginTellsWhetherAnApplyWaits()
+        {
+            GameData.instance.HasOffLineFriendApply = 0;
+            Receive(FriendApplies(1, 1));
+            Assert.Equal(-1, GameData.instance.HasOffLineFriendApply);
+
+            GameData.instance.HasOffLineFriendApply = 0;
+            Receive(FriendApplies(1, 0));
+            Assert.Equal(1, GameData.instance.HasOffLineFriendApply);
+        }
+
+        // K3 visit: the answers to a visit keep the host's role and dogs and take the player to the friend's house,
+        // or to his backyard when that is where the visit goes
+        [Theory]
+        [InlineData(VISIT_BEHAVIOUR.Visit_Friend, newGameMain.GameScene._FRIENDSHOUSE, "friendshouse")]
+        [InlineData(VISIT_BEHAVIOUR.Friend_BackYard, newGameMain.GameScene._FRIENDSBACKYARD, "friendsbackyard")]
+        public void VisitAnswersTakeThePlayerToTheFriendsPlace(VISIT_BEHAVIOUR visit, newGameMain.GameScene scene, string level)
+        {
+            GameObject.Find("GameMain").AddComponent<LoadingLevelControl>();
+            PlayerLoop.RunFrame(0.02f);
+            GameData.instance.Visit_Behaviour = visit;
+
+            PtCntUserRoleInfo host = new PtCntUserRoleInfo();
+            host.UserID = 9;
+            host.RoleName = "Ann";
+            InStream send1 = Msg(1716, UserID);
+            send1.WriteInt(9);
+            METHODS.PtCntUserRoleInfo_Write(send1, host);
+            Receive(send1);
+            InStream send3 = Msg(1717, UserID);
+            send3.WriteInt(9);
+            send3.WriteByte(0);
+            send3.WriteUShort(1);
+            METHODS.PtCntUserDogInfo_Write(send3, Dog(201));
+            Receive(send3);
+            InStream over = Msg(1718, 0);
+            over.WriteInt(9);
+            over.WriteByte(0);
+            over.WriteShort(0);
+            over.WriteInt(0);
+            over.WriteByte(0);
+            over.WriteByte(0);
+            Receive(over);
+            for (int i = 0; i < 20 && Application.loadedLevelName != level; i++)
+            {
+                PlayerLoop.RunFrame(0.02f);
+            }
+
+            Assert.Equal("Ann", GameData.instance.VisitUserRoleInfo.RoleName);
+            Assert.Equal(201, ((PtCntUserDogInfo)Assert.Single(GameData.instance.VisitUserRoleInfo.DogList)).UserDogID);
+            Assert.Equal(scene, newGameMain.instance.curScene);
+            Assert.Equal(level, Application.loadedLevelName);
+        }
+
+        // K1/K3 visit request from a player's details: my selected dog goes along, as a friend's or a stranger's visitor
+        [Fact]
+        public void VisitFromThePlayersDetailsTakesTheSelectedDog()
+        {
+            MyDogAtHome();
+            UIHouse house = HouseUI();
+            Receive(FriendPage(1, 1, 9));
+
+            house.VisitRoleInfoHouse(9);
+            Assert.Equal(VISIT_BEHAVIOUR.Friend_House, GameData.instance.Visit_Behaviour);
+            house.VisitRoleInfoHouse(12);
+            Assert.Equal(VISIT_BEHAVIOUR.NotFriend_House, GameData.instance.Visit_Behaviour);
+
+            Assert.Equal(new[]
+            {
+                Hex(protocol.InteractionProto.ClientCallback.SendCallback.C2LS_VisitFriend(101, 9, 0, 0)),
+                Hex(protocol.InteractionProto.ClientCallback.SendCallback.C2LS_VisitFriend(101, 12, 0, 0)),
+            }, Net.Sent);
+        }
+
+        // K3: a hungry, thirsty, dirty or ill dog may not leave the house, and the screen says why
+        [Fact]
+        public void ADogInNeedStaysAtHome()
+        {
+            PtCntUserDogInfo dog = MyDogAtHome();
+            UIHouse house = HouseUI();
+            dog.Water = (byte)(DogsGameDefines.OUTDOOR_WATER_LIMIT - 1);
+
+            house.VisitRoleInfoHouse(9);
+
+            Assert.Empty(Net.Sent);
+            Assert.Equal("Rex" + DogsGameDefines.DogsThirstyCanotOut, ScreenMessage());
+            string prompt = string.Empty;
+            dog.Water = 80;
+            dog.Illness = 1;
+            Assert.False(house.CheckDogCanGoOut(ref prompt));
+            Assert.Equal("Rex" + DogsGameDefines.DogsIllCanotOut, prompt);
+            dog.Illness = 0;
+            Assert.True(house.CheckDogCanGoOut(ref prompt));
+        }
+
+        // K5 rob in a friend's house: both players must have the rob level; then the rob goes to the server
+        [Fact]
+        public void RobNeedsTheRobLevelOnBothSides()
+        {
+            UIHouse house = HouseUI();
+            GameData.instance.VisitUserRoleInfo.UserID = 9;
+            GameData.instance.RoleInfo.Level = (byte)(DogsGameDefines.RobProtectLevel - 1);
+            GameData.instance.VisitUserRoleInfo.Level = (byte)DogsGameDefines.RobProtectLevel;
+            house.AskRob(null);
+            Assert.Equal(DogsGameDefines.RobSelfLevelShowText, ScreenMessage());
+
+            GameData.instance.RoleInfo.Level = (byte)DogsGameDefines.RobProtectLevel;
+            GameData.instance.VisitUserRoleInfo.Level = (byte)(DogsGameDefines.RobProtectLevel - 1);
+            house.AskRob(null);
+            Assert.Equal(DogsGameDefines.RobLevelShowText, ScreenMessage());
+            Assert.Empty(Net.Sent);
+
+            GameData.instance.VisitUserRoleInfo.Level = (byte)DogsGameDefines.RobProtectLevel;
+            house.AskRob(null);
+            Assert.Equal(Hex(protocol.PremierProto.ClientCallback.SendCallback.C2LS_AskRob(9)), Assert.Single(Net.Sent));
+        }
+    }
+}

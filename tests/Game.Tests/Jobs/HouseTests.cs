@@ -1,0 +1,217 @@
+using System.Linq;
+using protocol;
+using UnityEngine;
+using VirtualWorld;
+using Xunit;
+
+namespace Game.Tests.Jobs
+{
+    // The house screen's own data paths (jobs D): the furniture layout saved, tattoos and clothes on the dog (the
+    // answers NetBehavior takes into GameData), LBS discovery and goods exchange (UIHouse's requests).
+    public class HouseTests : GameTest
+    {
+        static InStream Msg(short id)
+        {
+            InStream msg = new InStream();
+            msg.WriteShort(id);
+            return msg;
+        }
+
+        static PtCntUserRoomSetInfo Furniture(string unique, EnumGoodsClass goodsclass, int posx)
+        {
+            PtCntUserRoomSetInfo set = new PtCntUserRoomSetInfo();
+            set.FurnitureID = 1001;
+            set.UniqueID = unique;
+            set.C_GoodsClass = goodsclass;
+            set.PosX = posx;
+            return set;
+        }
+
+        static PtCntUserRoomSetList Sets(params PtCntUserRoomSetInfo[] sets)
+        {
+            PtCntUserRoomSetList list = new PtCntUserRoomSetList();
+            foreach (PtCntUserRoomSetInfo set in sets)
+            {
+                list.Add(set);
+            }
+            return list;
+        }
+
+        static PtCntUserDogInfo MyDog()
+        {
+            PtCntUserDogInfo dog = new PtCntUserDogInfo();
+            dog.UserDogID = 101;
+            dog.DogItemID = 10001;
+            GameData.instance.RoleInfo.DogList.Add(dog);
+            return dog;
+        }
+
+        // the selected dog as newGameMain keeps it: "PetControl" (a rigid body) holding the model with AllPetManager;
+        // the model's skin and the parts that AlterAvatar dresses
+        static void SelectedDog()
+        {
+            newGameMain.instance.curScene = newGameMain.GameScene._GAMEHOUSE;
+            GameObject control = new GameObject("PetControl_7_101");
+            control.AddComponent<Rigidbody>();
+            GameObject model = new GameObject("golden");
+            model.transform.parent = control.transform;
+            model.AddComponent<Animation>();
+            model.AddComponent<SkinnedMeshRenderer>();
+            foreach (string part in new[] { "dog_ear", "dog_body", "dog_foot", "dog_chest", "dog_head", "dog_eye" })
+            {
+                new GameObject(part).transform.parent = model.transform;
+            }
+            AllPetManager dog = model.AddComponent<AllPetManager>();
+            dog.dog_id = 101;
+            dog.user_id = UserID;
+            newGameMain.instance.selectPetControl = control;
+            newGameMain.instance.selectPetModel = model;
+            newGameMain.instance.selectDogManager = dog;
+        }
+
+        // the house screen as UIHouse.Init finds it (see Logic/MiniGameTests), with the tutorial of "UI Container"
+        static UIHouse HouseUI()
+        {
+            GameObject camera = new GameObject("EZGUI_Camera");
+            camera.AddComponent<Camera>();
+            GameObject container = new GameObject("UI Container");
+            container.transform.parent = camera.transform;
+            container.AddComponent<UITutorial>();
+            new GameObject("WaitConectingWindow").AddComponent<UIPanel>();
+            new GameObject("ConnectProtect Window").AddComponent<UIPanel>();
+            new GameObject("UI_loadingroll");
+            UIHouse house = new GameObject("UIHouse").AddComponent<UIHouse>();
+            PlayerLoop.RunFrame(0.02f);
+            return house;
+        }
+
+        // D furniture layout: the saved layout's answer moves, removes and adds the room's furniture in GameData;
+        // wallpaper, carpet and floor entries of the answer are left to their own requests
+        [Fact]
+        public void SavedLayoutMovesRemovesAndAddsTheRoomsFurniture()
+        {
+            PtCntUserRoomInfo room = new PtCntUserRoomInfo();
+            room.RoomID = 1;
+            room.RoomSet = Sets(Furniture("a", EnumGoodsClass.EGC_Furniture, 1), Furniture("b", EnumGoodsClass.EGC_Furniture, 2),
+                Furniture("w", EnumGoodsClass.EGC_Wallpaper, 0));
+            GameData.instance.RoleInfo.RoomList.Add(room);
+
+            // LS2C_RoomSetSaveAllOK: room, removed, failed to remove, moved, added, failed to add
+            InStream answer = Msg(0x545);
+            answer.WriteShort(1);
+            METHODS.PtCntUserRoomSetList_Write(answer, Sets(Furniture("b", EnumGoodsClass.EGC_Furniture, 2), Furniture("w", EnumGoodsClass.EGC_Wallpaper, 0)));
+            METHODS.PtCntUserRoomSetList_Write(answer, Sets());
+            METHODS.PtCntUserRoomSetList_Write(answer, Sets(Furniture("a", EnumGoodsClass.EGC_Furniture, 5)));
+            METHODS.PtCntUserRoomSetList_Write(answer, Sets(Furniture("c", EnumGoodsClass.EGC_Furniture, 3), Furniture("k", EnumGoodsClass.EGC_Carpet, 0)));
+            METHODS.PtRoomSetChangeList_Write(answer, new PtRoomSetChangeList());
+            Receive(answer);
+
+            PtCntUserRoomSetInfo[] sets = room.RoomSet.Cast<PtCntUserRoomSetInfo>().ToArray();
+            Assert.Equal(new[] { "a", "w", "c" }, sets.Select(s => s.UniqueID));
+            Assert.Equal(5, sets[0].PosX);
+        }
+
+        // D tattoo: the drawn pattern joins the dog's patterns and the ones it covers leave; clearing adds none
+        [Fact]
+        public void DrawnPatternReplacesTheCoveredOnes()
+        {
+            PtCntUserDogInfo dog = MyDog();
+            PtCntUserDogPatternInfo old = new PtCntUserDogPatternInfo();
+            old.PatternID = 5;
+            dog.PatternList.Add(old);
+
+            Receive(DrawPattern(7, "0.1,0.2,1,1,1", 5));
+            PtCntUserDogPatternInfo drawn = (PtCntUserDogPatternInfo)Assert.Single(dog.PatternList);
+            Assert.Equal(7, drawn.PatternID);
+            Assert.Equal("0.1,0.2,1,1,1", drawn.PatternPos);
+
+            Receive(DrawPattern(0, " ", 7));
+            Assert.Empty(dog.PatternList);
+        }
+
+        // LS2C_DogDrawPatternOK: dog, goods, goods unique id, reset all, pattern, its place, cash, gold, the removed
+        static InStream DrawPattern(int patternid, string pos, int removedid)
+        {
+            InStream msg = Msg(0xA09);
+            msg.WriteInt(101);
+            msg.WriteInt(99004);
+            msg.WriteString(" ");
+            msg.WriteByte(1);
+            msg.WriteInt(patternid);
+            msg.WriteString(pos);
+            msg.WriteInt(10);
+            msg.WriteInt(0);
+            PtKeyValueList removed = new PtKeyValueList();
+            PtKeyValueInfo one = new PtKeyValueInfo();
+            one.Key = removedid.ToString();
+            one.Value = "";
+            removed.Add(one);
+            METHODS.PtKeyValueList_Write(msg, removed);
+            return msg;
+        }
+
+        // D cloth: a cloth worn up joins the dog's equipment, taken off it leaves
+        [Fact]
+        public void ClothWornUpAndTakenOffFollowsTheDogsEquipment()
+        {
+            PtCntUserDogInfo dog = MyDog();
+            SelectedDog();
+            PlayerLoop.RunFrame(0.02f);
+
+            // LS2C_DogWearUpOK: dog, the equipment
+            InStream up = Msg(0x527);
+            up.WriteInt(101);
+            PtCntUserDogEquipInfo cloth = new PtCntUserDogEquipInfo();
+            cloth.EquipID = 21001;
+            cloth.UniqueID = "u1";
+            METHODS.PtCntUserDogEquipInfo_Write(up, cloth);
+            Receive(up);
+            Assert.Equal("u1", ((PtCntUserDogEquipInfo)Assert.Single(dog.EquipList)).UniqueID);
+
+            // LS2C_DogWearDownOK: dog, goods, unique id
+            InStream down = Msg(0x52A);
+            down.WriteInt(101);
+            down.WriteInt(21001);
+            down.WriteString("u1");
+            Receive(down);
+            Assert.Empty(dog.EquipList);
+        }
+
+        // D discover: the explore times left show on the discover window; the golden box opens once, one explore
+        // of the place without diamonds
+        [Fact]
+        public void GoldenBoxOpensOnceForOneExplore()
+        {
+            SelectedDog();
+            UIHouse house = HouseUI();
+            SpriteText times = new GameObject("DiscoverTime").AddComponent<SpriteText>();
+
+            // LS2C_GetLeftLbsAddrExploreTimesOK
+            InStream left = Msg(2169);
+            left.WriteByte(3);
+            Receive(left);
+            Assert.Equal("3", times.Text);
+
+            house.OpenGoldenBox(null);
+            house.OpenGoldenBox(null);
+            Assert.Equal(Hex(protocol.StreetProto.ClientCallback.SendCallback.C2MS_LbsAddrExplore(0, 101, 0)), Assert.Single(Net.Sent));
+        }
+
+        // D exchange: a free exchange goes to the server in the way its config gives; one that costs diamonds waits
+        // for the player's yes
+        [Fact]
+        public void FreeExchangeGoesStraightAndAPricedOneWaits()
+        {
+            UIHouse house = HouseUI();
+            UIButton exchange = new GameObject("31001").AddComponent<UIButton>();
+            exchange.Data = 20;
+            house.ExchangeTOServer(exchange);
+            Assert.Empty(Net.Sent);
+
+            exchange.Data = 0;
+            house.ExchangeTOServer(exchange);
+            byte way = GoodsExchangeConfig.ExchangeGoodsList[31001].ExchangeWay;
+            Assert.Equal(Hex(protocol.MallProto.ClientCallback.SendCallback.C2LS_GoodsExchange(31001, way, 0)), Assert.Single(Net.Sent));
+        }
+    }
+}
