@@ -31,7 +31,7 @@ namespace Game.Tests.Jobs
         }
 
         // the screen messages as MyExceptionManager shows them (its text prefab and the EZ GUI camera)
-        static void ScreenMessages()
+        internal static void ScreenMessages()
         {
             new GameObject("EZGUI_Camera").AddComponent<Camera>();
             new GameObject("ConnectRolling");
@@ -294,6 +294,272 @@ namespace Game.Tests.Jobs
             Assert.Equal(0, GameData.instance.RoleInfo.InGuildID);
             Assert.Equal(0, GameData.instance.RoleInfo.GuildScore);
         }
+
+        static T Part<T>(Component item, string name) where T : Component
+        {
+            T part = Widget<T>(name);
+            part.transform.parent = item.transform;
+            return part;
+        }
+
+        // a shelf list of the clan screens as its prefab holds it: the scroll list, a shelf prefab and an item prefab
+        static TList ShelfList<TList, TItem, TData>(TItem item) where TList : BaseMyShelfList<TItem, TData> where TItem : BaseMyListDateItem<TData>
+        {
+            GameObject listobj = new GameObject(typeof(TList).Name);
+            MyScrollList scroll = listobj.AddComponent<MyScrollList>();
+            scroll.Mover_List = listobj.AddComponent<UIScrollList>();
+            TList list = listobj.AddComponent<TList>();
+            list.MyShelfList = scroll;
+            list.ShelfPrefab.Prefab = Widget<BaseMyUIShelfObj>("Shelf").gameObject;
+            list.ItemPrefab.Prefab = item.gameObject;
+            return list;
+        }
+
+        static List<TItem> Shown<TItem>(MyScrollList list) where TItem : Component
+        {
+            List<TItem> shown = new List<TItem>();
+            for (int i = 0; i < list.Mover_List.Count; i++)
+            {
+                shown.Add(list.Mover_List.GetItem(i).gameObject.GetComponentInChildren<TItem>());
+            }
+            return shown;
+        }
+
+        // H4: a changed name goes to the server for the change's 10 diamonds, not with fewer; the answer's clan is
+        // the one the player's data and the clan screens then show
+        [Fact]
+        public void ClanChangeCostsTenDiamondsAndTheAnswerRenamesTheClan()
+        {
+            ScreenMessages();
+            PtGuildInfo guild = Guild(UserID);
+            guild.GuildPurpose = "dogs";
+            guild.GuildBroad = "hi";
+            GameData.instance.UpdateRoleClanInfo(guild, false);
+            ClanShowInfo.instance.MyGuildInfo = guild;
+            GameData.instance.AccountInfo.Cash = 9;
+            UIClanChange screen = Widget<UIClanChange>("ClanChange");
+            screen.ClanName = TextField("ClanName");
+            screen.ClanIntro = TextField("ClanIntro");
+            screen.ClanName.show_text = Widget<SpriteText>("ClanName_show");
+            screen.ClanIntro.show_text = Widget<SpriteText>("ClanIntro_show");
+            screen.ChangeClanInfoBtn = Widget<UIButton>("ChangeClanInfoBtn");
+            screen.NeedCostIcon = Widget<UIStateToggleBtn>("NeedCostIcon");
+            screen.NeedCost = Widget<SpriteText>("NeedCost");
+            screen.NeedCostText = Widget<SpriteText>("NeedCostText");
+            screen.Show(null);
+            Assert.Equal("Pack", screen.ClanName.Text);
+            Assert.Equal("10", screen.NeedCost.Text);
+
+            screen.ClanName.Text = "Pride";
+            screen.ClickChangeClan(null);
+            Assert.Empty(Net.Sent);
+            GameData.instance.AccountInfo.Cash = 10;
+            screen.ClickChangeClan(null);
+            Assert.Equal(new[] { Hex(SendCallback.C2RS_ModifyGuildInfo(GuildID, "Pride", 0, "dogs", "hi")) }, Net.Sent);
+
+            InStream ok = Message(2855); // RS2C_ModifyGuildInfoOK
+            PtGuildInfo renamed = Guild(UserID);
+            renamed.GuildName = "Pride";
+            METHODS.PtGuildInfo_Write(ok, renamed);
+            ok.WriteInt(10);
+            Receive(ok);
+
+            Assert.Equal("Pride", ClanShowInfo.instance.MyGuildInfo.GuildName);
+            Assert.Equal("Pride", GameData.instance.RoleInfo.InGuildName);
+            Assert.Equal(DogsGameDefines.ChangeRoleInfoText, ScreenMessage());
+            Assert.Null(MyRequestChecker.CurRChecker);
+        }
+
+        // H5: no search without a name; the typed name is searched and the server's answer empties the field
+        [Fact]
+        public void ClanSearchNeedsANameAndTheAnswerEmptiesTheField()
+        {
+            ScreenMessages();
+            UIClanFind screen = Widget<UIClanFind>("ClanFind");
+            screen.ClanFindTxf = TextField("ClanFindTxf");
+            screen.ClanFindTxf.Text = " ";
+            screen.ClickFind(null);
+            Assert.Equal(DogsGameDefines.InputCannotBeEmpty, ScreenMessage());
+
+            screen.ClanFindTxf.Text = "Pack";
+            screen.ClickFind(null);
+            InStream ok = Message(2867); // RS2C_SearchGuildOK
+            ok.WriteString("Pack");
+            ok.WriteUShort(1); // PtGuildList: the count, then the guilds
+            METHODS.PtGuildInfo_Write(ok, Guild(99));
+            Receive(ok);
+
+            Assert.Equal(new[] { Hex(SendCallback.C2RS_SearchGuild("Pack")) }, Net.Sent);
+            Assert.Equal(string.Empty, screen.ClanFindTxf.Text);
+            Assert.Null(MyRequestChecker.CurRChecker);
+        }
+
+        static PtGuildJoinApplyInfo Apply(int user, string name)
+        {
+            PtGuildJoinApplyInfo apply = new PtGuildJoinApplyInfo();
+            apply.GuildID = GuildID;
+            apply.UserID = user;
+            apply.C_RoleName = name;
+            return apply;
+        }
+
+        // H10: the manager lists the clan's join requests (as ClanDetail keeps the server's page); an agreed one
+        // the server confirms leaves the list, and so does one another manager already handled (error 10651)
+        [Fact]
+        public void AuditedJoinRequestsLeaveTheList()
+        {
+            ScreenMessages();
+            PtGuildJoinApplyList applies = new PtGuildJoinApplyList();
+            applies.Add(Apply(8, "rex"));
+            applies.Add(Apply(9, "max"));
+            ClanShowInfo.instance.ClanApply.ProcessData(applies, 1);
+            UIClanManagerItem item = Widget<UIClanManagerItem>("ClanManagerItem");
+            item.Name = Part<SpriteText>(item, "Name");
+            item.ID = Part<SpriteText>(item, "ID");
+            item.LevelBtn = Part<UIButton>(item, "LevelBtn");
+            item.AgreeText = Part<SpriteText>(item, "AgreeText");
+            item.RefuseText = Part<SpriteText>(item, "RefuseText");
+            item.PlayerPhoto = Part<SimpleSprite>(item, "PlayerPhoto");
+            UIClanManager screen = Widget<UIClanManager>("ClanManager");
+            screen.ClanList = ShelfList<UIClanManagerList, UIClanManagerItem, PtGuildJoinApplyInfo>(item);
+            PlayerLoop.RunFrame(0.02f);
+            screen.Show(null);
+            List<UIClanManagerItem> shown = Shown<UIClanManagerItem>(screen.ClanList.MyShelfList);
+            Assert.Equal(new[] { "rex", "max" }, shown.ConvertAll(i => i.Name.Text));
+
+            shown[0].AgreeClick(null);
+            InStream ok = Message(2879); // RS2C_AuditGuildJoinApplyOK
+            ok.WriteInt(GuildID);
+            ok.WriteInt(8);
+            ok.WriteByte(1);
+            Receive(ok);
+            shown[1].RefuseClick(null);
+            InStream handled = Message(2878); // RS2C_AuditGuildJoinApplyFail
+            PtKeyValueInfo err = new PtKeyValueInfo();
+            err.Key = "err";
+            err.Value = "10651";
+            METHODS.PtKeyValueInfo_Write(handled, err);
+            handled.WriteInt(GuildID);
+            handled.WriteInt(9);
+            handled.WriteByte(0);
+            Receive(handled);
+
+            Assert.Equal(new[] {
+                Hex(SendCallback.C2RS_AuditGuildJoinApply(GuildID, 8, 1)),
+                Hex(SendCallback.C2RS_AuditGuildJoinApply(GuildID, 9, 0)) }, Net.Sent);
+            Assert.Equal(0, screen.ClanList.MyShelfList.Mover_List.Count);
+            Assert.Empty(ClanShowInfo.instance.ClanApply[1]);
+            Assert.Null(MyRequestChecker.CurRChecker);
+        }
+
+        // H12: the clan lottery needs 100 clan points; with them it draws in the clan's group (15)
+        [Fact]
+        public void ClanLotteryNeedsAHundredPoints()
+        {
+            ScreenMessages();
+            GameData.instance.RoleInfo.GuildScore = 99;
+            UIClanLottery screen = Widget<UIClanLottery>("ClanLottery");
+            screen.SignInText = Widget<SpriteText>("SignInText");
+            screen.BtnShowText = Widget<SpriteText>("BtnShowText");
+            screen.ClanScoreText = Widget<SpriteText>("ClanScoreText");
+            screen.SignBtn = Widget<UIStateToggleBtn>("SignBtn");
+            screen.Show(null);
+            screen.OnClick(null);
+            Assert.Equal(DogsGameDefines.ClanScoreLack, ScreenMessage());
+
+            GameData.instance.RoleInfo.GuildScore = 100;
+            screen.OnClick(null);
+            InStream ok = Message(3023); // LS2C_LotteryUseGuildScoreOK
+            ok.WriteInt(15);
+            ok.WriteInt(100);
+            ok.WriteInt(3);
+            ok.WriteInt(0);
+            ok.WriteInt(1);
+            Receive(ok);
+
+            Assert.Equal(new[] { Hex(protocol.MallProto.ClientCallback.SendCallback.C2LS_LotteryUseGuildScore(15)) }, Net.Sent);
+            Assert.Null(MyRequestChecker.CurRChecker);
+        }
+
+        // H13: a feed of the clan's god dog costs 10000 gold for each feed of the day; the server's answer shows the
+        // god dog's charm and the next feed's cost
+        [Fact]
+        public void FeedingTheGodDogShowsItsCharmAndTheNextFeedsCost()
+        {
+            ScreenMessages();
+            NetBase login = new NetBase(); // the login answer's server time
+            GameObject.Find("Net_Control").AddComponent<GameTimeManager>().SetServerTime("2026-12-10 12:00:00", login);
+            login.Destroy();
+            GameData.instance.UpdateRoleClanInfo(Guild(99), false);
+            GameData.instance.RoleInfo.Gold = 10000;
+            UIClanFeed screen = Widget<UIClanFeed>("ClanFeed");
+            screen.CharmValueText = Widget<SpriteText>("CharmValueText");
+            screen.DonationCostText = Widget<SpriteText>("DonationCostText");
+
+            screen.FeedClick(null);
+            InStream ok = Message(3004); // RS2C_GuildSpointContributeOK
+            ok.WriteInt(GuildID);
+            ok.WriteInt(10000);
+            ok.WriteInt(100);
+            ok.WriteInt(10);
+            PtSpointContributeInfo mine = new PtSpointContributeInfo();
+            mine.GuildID = GuildID;
+            mine.UserID = UserID;
+            mine.Contribution = 100;
+            mine.LastContributeTime = "2026-12-10 12:00:01";
+            mine.TodayContributeTimes = 1;
+            METHODS.PtSpointContributeInfo_Write(ok, mine);
+            PtSpointVieInfo vie = new PtSpointVieInfo();
+            vie.GuildID = GuildID;
+            vie.Contribution = 900;
+            METHODS.PtSpointVieInfo_Write(ok, vie);
+            Receive(ok);
+
+            Assert.Equal(new[] { Hex(SendCallback.C2RS_GuildSpointContribute(GuildID, 10000)) }, Net.Sent);
+            Assert.Equal("900", screen.CharmValueText.Text);
+            Assert.Equal("20000", screen.DonationCostText.Text);
+            Assert.Null(MyRequestChecker.CurRChecker);
+        }
+
+        // H15: the spot query lists each occupying clan followed by its members, in the server's order
+        [Fact]
+        public void FeedQueryListsEachClanFollowedByItsMembers()
+        {
+            UIFeedQueryItem item = Widget<UIFeedQueryItem>("FeedQueryItem");
+            item.clanquerynametext = Part<SpriteText>(item, "clanquerynametext");
+            item.clanquerylevtxt = Part<SpriteText>(item, "clanquerylevtxt");
+            item.rank_tx1 = Part<SpriteText>(item, "rank_tx1");
+            item.rank_tx2 = Part<SpriteText>(item, "rank_tx2");
+            item.rank_tx3 = Part<SpriteText>(item, "rank_tx3");
+            item.rank_tx4 = Part<SpriteText>(item, "rank_tx4");
+            item.ImageViewInfo = Part<UIButton>(item, "ImageViewInfo");
+            item.PlayerPhoto = Part<SimpleSprite>(item, "PlayerPhoto");
+            UIFeedQuery screen = Widget<UIFeedQuery>("FeedQuery");
+            screen.ClanList = ShelfList<UIFeedQueryList, UIFeedQueryItem, FeedQueryShowInfo>(item);
+            PlayerLoop.RunFrame(0.02f);
+
+            screen.Show(null);
+            PtSpointOccupyInfo occupy = new PtSpointOccupyInfo();
+            foreach (string name in new[] { "Pack", "Pride" })
+            {
+                PtSpointOccupyGuildInfo clan = new PtSpointOccupyGuildInfo();
+                clan.GuildName = name;
+                occupy.GuildList.Add(clan);
+            }
+            PtSpointOccupyGuildMemberInfo member = new PtSpointOccupyGuildMemberInfo();
+            member.UserID = 8;
+            member.RoleName = "rex";
+            ((PtSpointOccupyGuildInfo)occupy.GuildList[0]).MemberList.Add(member);
+            InStream ok = Message(2989); // RS2C_GetSpointOccupyInfoOK
+            METHODS.PtSpointOccupyInfo_Write(ok, occupy);
+            Receive(ok);
+
+            Assert.Equal(new[] { Hex(SendCallback.C2RS_GetSpointOccupyInfo()) }, Net.Sent);
+            List<UIFeedQueryItem> shown = Shown<UIFeedQueryItem>(screen.ClanList.MyShelfList);
+            Assert.Equal(new[] { "Pack", "rex", "Pride" },
+                shown.ConvertAll(i => i.ShowData.IsClan ? i.clanquerynametext.Text : i.rank_tx1.Text));
+            Assert.Null(MyRequestChecker.CurRChecker);
+        }
     }
 
     // The rankings: the server's pages through NetRank to a waiting request
@@ -376,6 +642,90 @@ namespace Game.Tests.Jobs
             }
             Assert.Equal(new[] { "a", "b", "c" }, shown);
             Assert.Null(MyRequestChecker.CurRChecker);
+        }
+
+        // a row of the ranking chart as its prefab ("New Prefab/Goods/HouseValue Mover1|2") holds it
+        static void ChartMover(string path)
+        {
+            GameObject mover = (GameObject)Resources.Load(path);
+            if (mover.GetComponent<UIListItemContainer>() == null)
+            {
+                mover.AddComponent<UIListItemContainer>();
+            }
+            foreach (string text in new[] { "ChartText_1", "ChartText_2", "ChartText_3", "ChartText_4" })
+            {
+                if (mover.transform.Find(text) == null)
+                {
+                    Child<SpriteText>(mover, text);
+                }
+            }
+            if (mover.transform.Find("Iconranking") == null)
+            {
+                Child<UIStateToggleBtn>(mover, "Iconranking");
+                Child<SimpleSprite>(mover, "Ranking_PlayerImage");
+                Child<UIButton>(mover, "RankerLevel");
+            }
+        }
+
+        // I1: the chart's tab asks my rank and the first page of its ranking; the server's page (through NetRank's
+        // open-chart branch) shows its rows in the chart; another tab asks its own ranking and clears the rows
+        [Fact]
+        public void RankingChartTabAsksItsRankingAndShowsTheServersRows()
+        {
+            ClanTests.ScreenMessages();
+            GameObject container = new GameObject("UI Container");
+            container.transform.parent = GameObject.Find("EZGUI_Camera").transform;
+            container.AddComponent<UITutorial>();
+            new GameObject("WaitConectingWindow").AddComponent<UIPanel>();
+            new GameObject("ConnectProtect Window").AddComponent<UIPanel>();
+            new GameObject("UI_loadingroll");
+            new GameObject("UIHouse").AddComponent<UIHouse>();
+            UIL2TypeWindow l2 = BootAndLoginTests.L2Window();
+            GameObject tabs = new GameObject("L2Tabs");
+            l2.L2Type_rb = new[] { Child<UIRadioBtn>(tabs, "Tab0"), Child<UIRadioBtn>(tabs, "Tab1") };
+            GameObject chart = new GameObject("RankingChartList");
+            chart.AddComponent<UIScrollList>();
+            chart.AddComponent<MyScrollList>().Mover_List = chart.GetComponent<UIScrollList>();
+            new GameObject("RankingsChart Window").AddComponent<UIPanel>();
+            new GameObject("MyRankingChartBoard").AddComponent<UIPanel>();
+            new GameObject("MyIconranking").AddComponent<UIStateToggleBtn>();
+            new GameObject("MyRankFlowerCount").AddComponent<SpriteText>();
+            new GameObject("MyRankOrder").AddComponent<SpriteText>();
+            new GameObject("MyRankBG").AddComponent<UIButton>();
+            new GameObject("MyRankingInfoBtn").AddComponent<UIButton>();
+            ChartMover("New Prefab/Goods/HouseValue Mover1");
+            ChartMover("New Prefab/Goods/HouseValue Mover2");
+            new GameObject("UIRankingChart").AddComponent<UIRankingChart>();
+            PlayerLoop.RunFrame(0.02f);
+            UIRankingChart.instance.RankingSetUpL2("Label_Trophy|Label_Level", "Trophy|Level");
+
+            l2.L2Type_rb[0].Tap();
+            InStream page = new InStream();
+            page.WriteShort(1882); // RS2C_GetUserRankOK
+            METHODS.EnumUserRankType_Write(page, EnumUserRankType.EURT_PremierCupNum);
+            page.WriteInt(1);
+            page.WriteInt(1);
+            PtUserRankList rows = new PtUserRankList();
+            foreach (string name in new[] { "a", "b" })
+            {
+                PtUserRankInfo info = new PtUserRankInfo();
+                info.RoleName = name;
+                info.RankNo = rows.Count + 1;
+                rows.Add(info);
+            }
+            METHODS.PtUserRankList_Write(page, rows);
+            Receive(page);
+            UIScrollList shown = chart.GetComponent<UIScrollList>();
+            Assert.Equal(2, shown.Count);
+            Assert.Equal("b", shown.GetItem(1).gameObject.transform.Find("ChartText_1").GetComponent<SpriteText>().Text);
+
+            l2.L2Type_rb[1].Tap();
+            Assert.Equal(0, shown.Count);
+            Assert.Equal(new[] {
+                Hex(protocol.RankProto.ClientCallback.SendCallback.C2RS_GetMyUserRankNo(EnumUserRankType.EURT_PremierCupNum)),
+                Hex(protocol.RankProto.ClientCallback.SendCallback.C2RS_GetUserRank(EnumUserRankType.EURT_PremierCupNum, 1)),
+                Hex(protocol.RankProto.ClientCallback.SendCallback.C2RS_GetMyUserRankNo(EnumUserRankType.EURT_UserLevel)),
+                Hex(protocol.RankProto.ClientCallback.SendCallback.C2RS_GetUserRank(EnumUserRankType.EURT_UserLevel, 1)) }, Net.Sent);
         }
     }
 }

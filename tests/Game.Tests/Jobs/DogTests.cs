@@ -286,5 +286,323 @@ namespace Game.Tests.Jobs
             Assert.Empty(Net.Sent);
             Assert.Null(MyRequestChecker.CurRChecker);
         }
+
+        // the goods config's star cards (as GoodsManager reads them): a one-star card of the mix-up bag, one of
+        // another star, and the golden's two-star card the mix makes; taken out again when the test ends
+        const int StarCard = 90001, OtherStarCard = 90003, GoldenStarCard = 90002;
+
+        public override void Dispose()
+        {
+            foreach (int goodsid in new[] { StarCard, OtherStarCard, GoldenStarCard })
+            {
+                GoodsManager.instance.Good_dictList.Remove(goodsid);
+            }
+            base.Dispose();
+        }
+
+        static void StarCardGoods(int goodsid, string dogitemid, string star, string name)
+        {
+            GoodsManager.GoodItem item = new GoodsManager.GoodItem();
+            item.GoodsID = goodsid;
+            item.GoodsClass = EnumGoodsClass.EGC_DogQualityUpgrade;
+            item.ItemType = "dogup";
+            item.Icon = "starcard";
+            item.Describe = name;
+            item.Data01 = dogitemid;
+            item.Data02 = star;
+            GoodsManager.instance.Good_dictList[goodsid] = item;
+        }
+
+        // the dog status panel of the house ("Dogs Window") with its bars and texts, in the house's UI
+        // (see Logic/MiniGameTests), and the game clock of "Net_Control"
+        static UIDogsMainAttribute DogsWindow()
+        {
+            new GameObject("EZGUI_Camera").AddComponent<Camera>();
+            new GameObject("UI Container").transform.parent = GameObject.Find("EZGUI_Camera").transform;
+            Widget<UIPanel>("WaitConectingWindow");
+            Widget<UIPanel>("ConnectProtect Window");
+            new GameObject("UI_loadingroll");
+            Widget<UIHouse>("UIHouse");
+            GameObject.Find("Net_Control").AddComponent<GameTimeManager>();
+            UIDogsMainAttribute hud = Widget<UIDogsMainAttribute>("Dogs Window");
+            hud.DogsIconPosi = new GameObject("DogsIconPosi");
+            hud.DogsName = Widget<MyPackSpriteText>("DogsName");
+            hud.DogsEnergyText = Widget<MyPackSpriteText>("DogsEnergyText");
+            hud.DogsEnergyCountDown = Widget<MyPackSpriteText>("DogsEnergyCountDown");
+            hud.DogsFood = Widget<MyPackUIProcessBar>("DogsFood");
+            hud.DogsWater = Widget<MyPackUIProcessBar>("DogsWater");
+            hud.DogsClean = Widget<MyPackUIProcessBar>("DogsClean");
+            hud.DogsMood = Widget<MyPackUIProcessBar>("DogsMood");
+            PlayerLoop.RunFrame(0.02f);
+            return hud;
+        }
+
+        // F3: the panel shows the selected dog's bars and energy; a dog without energy counts down to the next
+        // energy point, Energy_Resume_Time minutes after the last one
+        [Fact]
+        public void StatusPanelShowsTheBarsAndCountsDownToTheNextEnergy()
+        {
+            PtCntUserDogInfo dog = SelectedDog();
+            dog.Food = 80;
+            dog.Water = 50;
+            dog.Clean = 30;
+            dog.Intimacy = 20;
+            dog.C_MaxBones = 5;
+            dog.Bones = 0;
+            UIDogsMainAttribute hud = DogsWindow();
+            NetBase login = new NetBase(); // the login answer's server time
+            GameTimeManager.instance.SetServerTime("2026-12-10 12:00:00", login);
+            login.Destroy();
+            dog.LastBonesCalcTime = "2026-12-10 11:52:00.900"; // the next point at 12:02:00.9
+
+            InfoExChange.instance.SetDogsInfo();
+            PlayerLoop.RunFrame(0.02f);
+
+            Assert.Equal(0.8f, hud.DogsFood.mValue);
+            Assert.Equal(0.5f, hud.DogsWater.mValue);
+            Assert.Equal(0.3f, hud.DogsClean.mValue);
+            Assert.Equal(0.2f, hud.DogsMood.mValue);
+            Assert.Equal("0/5", hud.DogsEnergyText.mText);
+            Assert.Equal("02:00", hud.DogsEnergyCountDown.mText);
+        }
+
+        // the chooser beside the mix-up pages (SelectectionBar) with its list and the item the pages fill
+        static SelectectionBar Chooser()
+        {
+            SelectectionBar bar = Widget<SelectectionBar>("SelectectionBar");
+            bar.Detail_SlectList = Widget<UIScrollList>("Detail_SlectList");
+            UIListItemContainer item = Widget<UIListItemContainer>("SelectItem");
+            foreach (Component part in new Component[] { Widget<UIButton>("SelectionBtn"), Widget<SpriteText>("SelectionNameText"),
+                Widget<SpriteText>("GenerationText"), Widget<UIDogsStarIcon>("DogsStarBar") })
+            {
+                part.transform.parent = item.transform;
+            }
+            bar.SelectItemPrefab = item.gameObject;
+            return bar;
+        }
+
+        // the names the chooser offers, and a tap on the one at index
+        static string[] Offered(SelectectionBar bar)
+        {
+            string[] names = new string[bar.Detail_SlectList.Count];
+            for (int i = 0; i < names.Length; i++)
+            {
+                names[i] = bar.Detail_SlectList.GetItem(i).gameObject.transform.Find("SelectionNameText").GetComponent<SpriteText>().Text;
+            }
+            return names;
+        }
+
+        static void TapOffered(SelectectionBar bar, int index)
+        {
+            bar.Detail_SlectList.GetItem(index).gameObject.transform.Find("SelectionBtn").GetComponent<UIButton>().Tap();
+        }
+
+        static T Part<T>(MonoBehaviour item, string name) where T : Component
+        {
+            T part = Widget<T>(name);
+            part.transform.parent = item.transform;
+            return part;
+        }
+
+        // G2: the chooser offers the bag's star cards of the dog's star; with five chosen the mix asks for the
+        // breed's next-star card; the server's yes renews the page
+        [Fact]
+        public void StarCardMixOffersTheCardsOfTheDogsStarAndAsksTheBreedsCard()
+        {
+            ScreenMessages();
+            SelectedDog().DogQuality = 1;
+            StarCardGoods(StarCard, "0", "1", "1-star card");
+            StarCardGoods(OtherStarCard, "0", "2", "2-star card");
+            StarCardGoods(GoldenStarCard, "10001", "1", "Golden 2-star card");
+            Goods(OtherStarCard);
+            Goods(StarCard);
+            ((PtCntUserGoodsInfo)GameData.instance.RoleInfo.GoodsBag[1]).Num = 5;
+            Widget<TextureManager>("TextureManager");
+            SelectectionBar bar = Chooser();
+            UIDogsCardContent page = Widget<UIDogsCardContent>("StarCard");
+            page.StarCardMixUpText = Widget<SpriteText>("StarCardMixUpText");
+            page.NeedCostCardText = Widget<SpriteText>("NeedCostCardText");
+            page.ResubltText = Widget<SpriteText>("ResubltText");
+            page.BtnShowText = Widget<SpriteText>("BtnShowText");
+            page.SignBtn = Widget<UIStateToggleBtn>("SignBtn");
+            page.DogsShelfPosi = new GameObject("DogsShelfPosi");
+            DogsCollectionShelf shelf = Widget<DogsCollectionShelf>("CardsShelf"); // the mix-up shelf of five slots
+            shelf.Posi = new GameObject[5];
+            for (int i = 0; i < 5; i++)
+            {
+                shelf.Posi[i] = Part<Transform>(shelf, "Posi" + i).gameObject;
+            }
+            page.ShelfPrefab = new MyPrefabObj();
+            page.ShelfPrefab.Prefab = shelf.gameObject;
+            UIMixedUpCardsItem card = Widget<UIMixedUpCardsItem>("CardItem");
+            card.CardName = Part<SpriteText>(card, "CardName");
+            card.IconPosi = Part<Transform>(card, "IconPosi").gameObject;
+            page.DataPrefab = new MyPrefabObj();
+            page.DataPrefab.Prefab = card.gameObject;
+            page.Show(null);
+            Assert.Equal(DogsGameDefines.ResultValue + "Golden 2-star card", page.ResubltText.Text);
+
+            foreach (UnityEngine.Object slot in UnityEngine.Object.FindObjectsOfType(typeof(UIMixedUpCardsItem)))
+            {
+                if (slot != card)
+                {
+                    ((UIMixedUpCardsItem)slot).OnClick(null);
+                    Assert.Equal(new[] { "1-star card" }, Offered(bar));
+                    TapOffered(bar, 0);
+                }
+            }
+            page.OnClick(null);
+
+            PtIntKeyValueList chosen = new PtIntKeyValueList();
+            for (int i = 0; i < 5; i++)
+            {
+                PtIntKeyValueInfo one = new PtIntKeyValueInfo();
+                one.Key = StarCard;
+                one.Value = 1;
+                chosen.Add(one);
+            }
+            Assert.Equal(new[] { Hex(protocol.MallProto.ClientCallback.SendCallback.C2LS_DogQualityUpCardMix(DogID, GoldenStarCard, chosen)) }, Net.Sent);
+
+            InStream ok = new InStream();
+            ok.WriteShort(2763); // LS2C_DogQualityUpCardMixOK
+            ok.WriteInt(DogID);
+            ok.WriteInt(GoldenStarCard);
+            ok.WriteString("c1");
+            Receive(ok);
+
+            Assert.Empty(page.GetSlectCardList());
+            Assert.Null(MyRequestChecker.CurRChecker);
+        }
+
+        // a second dog of the player's, beside the selected one
+        static PtCntUserDogInfo OtherDog(int userdogid, int dogitemid, byte star, string name)
+        {
+            PtCntUserDogInfo dog = new PtCntUserDogInfo();
+            dog.UserDogID = userdogid;
+            dog.DogItemID = dogitemid;
+            dog.DogQuality = star;
+            dog.NickName = name;
+            GameData.instance.RoleInfo.DogList.Add(dog);
+            return dog;
+        }
+
+        // G4: choosing the dog to shift asks the server the cost; the change goes only with that much gold, and
+        // the server's yes takes the chosen dog away
+        [Fact]
+        public void DogChangeAsksTheCostAndGoesWithThatMuchGold()
+        {
+            ScreenMessages();
+            SelectedDog();
+            OtherDog(103, 10002, 0, "Ace");
+            GameData.instance.RoleInfo.Gold = 29999;
+            Chooser();
+            UIDogChangeContent page = Widget<UIDogChangeContent>("DogChange");
+            page.DogsInheritText = Widget<SpriteText>("DogsInheritText");
+            page.NeedDogsGenerationText = Widget<SpriteText>("NeedDogsGenerationText");
+            page.ResubltText = Widget<SpriteText>("ResubltText");
+            page.BtnShowText = Widget<SpriteText>("BtnShowText");
+            page.SignBtn = Widget<UIStateToggleBtn>("SignBtn");
+            page.DogsShelfPosi = new GameObject("DogsShelfPosi");
+            page.ChooseCentrePosi = new GameObject("ChooseCentrePosi");
+            page.ShelfPrefab = new MyPrefabObj();
+            page.ShelfPrefab.Prefab = Widget<BaseMyUIShelfObj>("Shelf").gameObject;
+            UIMixeUpChangeItem item = Widget<UIMixeUpChangeItem>("ChangeItem");
+            item.CardName = Part<SpriteText>(item, "CardName");
+            item.IconPosi = Part<Transform>(item, "IconPosi").gameObject;
+            item.doginfo = new PtCntUserDogInfo();
+            page.DataPrefab = new MyPrefabObj();
+            page.DataPrefab.Prefab = item.gameObject;
+            page.Show(null);
+            UIButton chosen = Widget<UIButton>("SelectionBtn");
+            chosen.Data = 103;
+            page.Click_RecevierSelect(chosen);
+
+            InStream cost = new InStream();
+            cost.WriteShort(0xAF2); // LS2C_QueryAdvanceDogShiftConsumeOK
+            cost.WriteInt(DogID);
+            cost.WriteInt(103);
+            cost.WriteInt(30000);
+            cost.WriteInt(10);
+            Receive(cost);
+            Assert.Equal(30000, page.GetNeedGold());
+            Assert.Equal(DogsGameDefines.NeedCostGoldWord + 30000, page.NeedDogsGenerationText.Text);
+
+            page.OnClick(null);
+            GameData.instance.RoleInfo.Gold = 30000;
+            page.OnClick(null);
+            Assert.Equal(new[] {
+                Hex(SendCallback.C2LS_QueryAdvanceDogShiftConsume(DogID, 103)),
+                Hex(SendCallback.C2LS_AdvanceDogShift(DogID, 103)) }, Net.Sent);
+
+            InStream ok = new InStream();
+            ok.WriteShort(0xAEC); // LS2C_AdvanceDogShiftOK
+            ok.WriteInt(DogID);
+            ok.WriteInt(103);
+            ok.WriteInt(30000);
+            ok.WriteInt(110);
+            Receive(ok);
+
+            Assert.Null(GameData.instance.GetCntDogInfoByDogID(103));
+            Assert.Null(MyRequestChecker.CurRChecker);
+        }
+
+        // G5: the chooser offers only dogs of the same breed and star (three stars up); choosing one asks the server
+        // the cost, the mix goes with that much gold and the server's yes takes the chosen dog away
+        [Fact]
+        public void StarDogOffersTheSameBreedAndStarAndMixesForTheAskedCost()
+        {
+            ScreenMessages();
+            SelectedDog().DogQuality = 3;
+            OtherDog(103, 10001, 3, "Twin");
+            OtherDog(104, 10001, 2, "Pup");
+            OtherDog(105, 10002, 3, "Ace");
+            GameData.instance.RoleInfo.Gold = 50000;
+            SelectectionBar bar = Chooser();
+            UIStarDogContent page = Widget<UIStarDogContent>("StarDog");
+            page.DogsInheritText = Widget<SpriteText>("DogsInheritText");
+            page.NeedDogsGenerationText = Widget<SpriteText>("NeedDogsGenerationText");
+            page.ResubltText = Widget<SpriteText>("ResubltText");
+            page.BtnShowText = Widget<SpriteText>("BtnShowText");
+            page.SignBtn = Widget<UIStateToggleBtn>("SignBtn");
+            page.DogsShelfPosi = new GameObject("DogsShelfPosi");
+            page.ChooseCentrePosi = new GameObject("ChooseCentrePosi");
+            page.ShelfPrefab = new MyPrefabObj();
+            page.ShelfPrefab.Prefab = Widget<BaseMyUIShelfObj>("Shelf").gameObject;
+            UIMixedStarDogItem item = Widget<UIMixedStarDogItem>("StarDogItem");
+            item.CardName = Part<SpriteText>(item, "CardName");
+            item.IconPosi = Part<Transform>(item, "IconPosi").gameObject;
+            item.doginfo = new PtCntUserDogInfo();
+            page.DataPrefab = new MyPrefabObj();
+            page.DataPrefab.Prefab = item.gameObject;
+            page.Show(null);
+
+            page.ChooseCentrePosi.GetComponentInChildren<UIMixedStarDogItem>().OnClick(null);
+            Assert.Equal(new[] { "Twin" }, Offered(bar));
+            TapOffered(bar, 0);
+            InStream cost = new InStream();
+            cost.WriteShort(0xADD); // LS2C_QueryDogQualityMixConsumeOK
+            cost.WriteInt(DogID);
+            cost.WriteInt(103);
+            cost.WriteInt(50000);
+            cost.WriteByte(4);
+            Receive(cost);
+            Assert.Equal(50000, page.GetNeedGold());
+
+            page.OnClick(null);
+            Assert.Equal(new[] {
+                Hex(SendCallback.C2LS_QueryDogQualityMixConsume(DogID, 103)),
+                Hex(SendCallback.C2LS_DogQualityMix(DogID, 103)) }, Net.Sent);
+
+            InStream ok = new InStream();
+            ok.WriteShort(0xADA); // LS2C_DogQualityMixOK
+            ok.WriteInt(DogID);
+            ok.WriteInt(103);
+            ok.WriteInt(50000);
+            ok.WriteByte(4);
+            Receive(ok);
+
+            Assert.Null(GameData.instance.GetCntDogInfoByDogID(103));
+            Assert.Null(MyRequestChecker.CurRChecker);
+        }
     }
 }

@@ -1006,7 +1006,7 @@ public class DogsGameDefines
 
     // int[]
     public static int[] COIN_ATTRIBUTE_PRO = new int[] { 0, 30, 20, 15, 10, 8, 6, 4, 3, 2, 2 };
-    public static int[] SpecialDogsList = new int[] { };
+    public static int[] SpecialDogsList = new int[] { 10003 };   //稀有狗 (PtDogInfo: RareLevel 3)
 
     // int[,]
     public static int[,] FUNRI_COLLECT_CHARGE = new int[,] { { 60, 1 }, { 360, 2 }, { 1440, 5 } };
