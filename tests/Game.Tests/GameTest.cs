@@ -51,6 +51,14 @@ namespace Game.Tests
             base.Dispose();
         }
 
+        // a message to be written: its id, then its fields
+        protected static InStream Message(short id)
+        {
+            InStream msg = new InStream();
+            msg.WriteShort(id);
+            return msg;
+        }
+
         // a server message (msgid and fields) reaching the game as the proxy server delivers it: inside
         // PS2C_CommunitToClient (1005), through NetBase.OnReceive and its dispatch to the modules' receivers
         protected void Receive(InStream message)

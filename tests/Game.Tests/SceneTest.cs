@@ -15,6 +15,7 @@ namespace Game.Tests
             Directory.CreateDirectory(PrefsDir);
             Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", PrefsDir);
             PlayerLoop.Reset();
+            MyRequestChecker.CurRChecker = null;    // a game that starts has no request waiting for its answer
         }
 
         public virtual void Dispose()
@@ -22,6 +23,21 @@ namespace Game.Tests
             PlayerLoop.Reset();
             Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", null);
             try { Directory.Delete(PrefsDir, true); } catch (IOException) { }
+        }
+
+        // a widget of the scene, found by its name (under its parent, if any)
+        protected static T Widget<T>(string name, Transform parent = null) where T : Component
+        {
+            GameObject go = new GameObject(name);
+            go.transform.parent = parent;
+            return go.AddComponent<T>();
+        }
+
+        // the message MyExceptionManager shows on the screen (null when none)
+        protected static string ScreenMessage()
+        {
+            GameObject note = GameObject.Find("ScreenMessageNote");
+            return note == null ? null : note.GetComponent<SpriteText>().Text;
         }
     }
 }

@@ -23,13 +23,6 @@ namespace Game.Tests.Jobs
             base.Dispose();
         }
 
-        internal static T Widget<T>(string name, Transform parent = null) where T : Component
-        {
-            GameObject go = new GameObject(name);
-            go.transform.parent = parent;
-            return go.AddComponent<T>();
-        }
-
         internal static string Text(string name)
         {
             return GameObject.Find(name).GetComponent<SpriteText>().Text;
@@ -63,12 +56,6 @@ namespace Game.Tests.Jobs
             Widget<MyNoteWindow>("MyNoteWindow");
             PlayerLoop.RunFrame(0.02f);
             UINoteWindow.instance.ClearMyNoteWindow();
-        }
-
-        internal static string ScreenMessage()
-        {
-            GameObject note = GameObject.Find("ScreenMessageNote");
-            return note == null ? null : note.GetComponent<SpriteText>().Text;
         }
 
         internal static MyTextField TextField(string name, Transform parent = null)

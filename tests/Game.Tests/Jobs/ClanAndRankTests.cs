@@ -18,11 +18,6 @@ namespace Game.Tests.Jobs
             MyRequestChecker.ClearReq();
         }
 
-        static T Widget<T>(string name) where T : Component
-        {
-            return new GameObject(name).AddComponent<T>();
-        }
-
         static MyTextField TextField(string name)
         {
             MyTextField field = Widget<MyTextField>(name);
@@ -43,12 +38,6 @@ namespace Game.Tests.Jobs
             PlayerLoop.RunFrame(0.02f);
         }
 
-        static string ScreenMessage()
-        {
-            GameObject note = GameObject.Find("ScreenMessageNote");
-            return note == null ? null : note.GetComponent<SpriteText>().Text;
-        }
-
         static PtGuildInfo Guild(int chairman)
         {
             PtGuildInfo guild = new PtGuildInfo();
@@ -57,13 +46,6 @@ namespace Game.Tests.Jobs
             guild.Level = 2;
             guild.C_ChairUserID = chairman;
             return guild;
-        }
-
-        static InStream Message(short id)
-        {
-            InStream msg = new InStream();
-            msg.WriteShort(id);
-            return msg;
         }
 
         // H3: the create button sends the name; the server's guild makes the player its member and the screen's clan

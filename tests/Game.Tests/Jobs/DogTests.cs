@@ -18,11 +18,6 @@ namespace Game.Tests.Jobs
             MyRequestChecker.ClearReq();
         }
 
-        static T Widget<T>(string name) where T : Component
-        {
-            return new GameObject(name).AddComponent<T>();
-        }
-
         // the player's dog, selected in the house, and its detail data as UIDogsDetail.L2_SetupPre sets it
         static PtCntUserDogInfo SelectedDog()
         {
@@ -65,12 +60,6 @@ namespace Game.Tests.Jobs
             manager.transform.parent = root.transform;
             manager.AddComponent<MyExceptionManager>();
             PlayerLoop.RunFrame(0.02f);
-        }
-
-        static string ScreenMessage()
-        {
-            GameObject note = GameObject.Find("ScreenMessageNote");
-            return note == null ? null : note.GetComponent<SpriteText>().Text;
         }
 
         // a motion of the action page's list, as DogsActionShelfList shows it for the dog's motions

@@ -11,16 +11,9 @@ namespace Game.Tests.Jobs
     // answers reach them, and the house screen's visit and rob requests.
     public class FriendTests : GameTest
     {
-        static InStream Msg(short id)
+        static InStream Message(short id, int value)
         {
-            InStream msg = new InStream();
-            msg.WriteShort(id);
-            return msg;
-        }
-
-        static InStream Msg(short id, int value)
-        {
-            InStream msg = Msg(id);
+            InStream msg = Message(id);
             msg.WriteInt(value);
             return msg;
         }
@@ -56,7 +49,7 @@ namespace Game.Tests.Jobs
         // BS2C_GetMyFriendListOK: page, total pages, the friends
         static InStream FriendPage(byte page, byte total, params int[] userids)
         {
-            InStream msg = Msg(1468);
+            InStream msg = Message(1468);
             msg.WriteByte(page);
             msg.WriteByte(total);
             msg.WriteUShort((ushort)userids.Length);
@@ -70,7 +63,7 @@ namespace Game.Tests.Jobs
         // BS2C_GetMyGameLogListOK of friend applies, each audited or not
         static InStream FriendApplies(params byte[] audited)
         {
-            InStream msg = Msg(0x694);
+            InStream msg = Message(0x694);
             METHODS.EnumGameLogType_Write(msg, EnumGameLogType.EGLT_FriendApply);
             msg.WriteByte(1);
             msg.WriteByte(1);
@@ -143,12 +136,6 @@ namespace Game.Tests.Jobs
             return house;
         }
 
-        static string ScreenMessage()
-        {
-            GameObject note = GameObject.Find("ScreenMessageNote");
-            return note == null ? null : note.GetComponent<SpriteText>().Text;
-        }
-
         // K2 friend receiver: the pages of the friend list fill GameData's friends; logins, relation changes and a
         // friend who deletes me keep the list current; news about one who is no friend changes nothing
         [Fact]
@@ -156,12 +143,12 @@ namespace Game.Tests.Jobs
         {
             Receive(FriendPage(1, 2, 9, 10));
             Receive(FriendPage(2, 2, 11));
-            Receive(Msg(1644, 9));
-            InStream relation = Msg(1484, 9);
+            Receive(Message(1644, 9));
+            InStream relation = Message(1484, 9);
             relation.WriteInt(120);
             Receive(relation);
-            Receive(Msg(2171, 10));
-            InStream stranger = Msg(1484, 12);
+            Receive(Message(2171, 10));
+            InStream stranger = Message(1484, 12);
             stranger.WriteInt(50);
             Receive(stranger);
 
@@ -199,17 +186,17 @@ namespace Game.Tests.Jobs
             PtCntUserRoleInfo host = new PtCntUserRoleInfo();
             host.UserID = 9;
             host.RoleName = "Ann";
-            InStream send1 = Msg(1716, UserID);
+            InStream send1 = Message(1716, UserID);
             send1.WriteInt(9);
             METHODS.PtCntUserRoleInfo_Write(send1, host);
             Receive(send1);
-            InStream send3 = Msg(1717, UserID);
+            InStream send3 = Message(1717, UserID);
             send3.WriteInt(9);
             send3.WriteByte(0);
             send3.WriteUShort(1);
             METHODS.PtCntUserDogInfo_Write(send3, Dog(201));
             Receive(send3);
-            InStream over = Msg(1718, 0);
+            InStream over = Message(1718, 0);
             over.WriteInt(9);
             over.WriteByte(0);
             over.WriteShort(0);

@@ -10,13 +10,6 @@ namespace Game.Tests.Jobs
     // answers NetBehavior takes into GameData), LBS discovery and goods exchange (UIHouse's requests).
     public class HouseTests : GameTest
     {
-        static InStream Msg(short id)
-        {
-            InStream msg = new InStream();
-            msg.WriteShort(id);
-            return msg;
-        }
-
         static PtCntUserRoomSetInfo Furniture(string unique, EnumGoodsClass goodsclass, int posx)
         {
             PtCntUserRoomSetInfo set = new PtCntUserRoomSetInfo();
@@ -97,7 +90,7 @@ namespace Game.Tests.Jobs
             GameData.instance.RoleInfo.RoomList.Add(room);
 
             // LS2C_RoomSetSaveAllOK: room, removed, failed to remove, moved, added, failed to add
-            InStream answer = Msg(0x545);
+            InStream answer = Message(0x545);
             answer.WriteShort(1);
             METHODS.PtCntUserRoomSetList_Write(answer, Sets(Furniture("b", EnumGoodsClass.EGC_Furniture, 2), Furniture("w", EnumGoodsClass.EGC_Wallpaper, 0)));
             METHODS.PtCntUserRoomSetList_Write(answer, Sets());
@@ -132,7 +125,7 @@ namespace Game.Tests.Jobs
         // LS2C_DogDrawPatternOK: dog, goods, goods unique id, reset all, pattern, its place, cash, gold, the removed
         static InStream DrawPattern(int patternid, string pos, int removedid)
         {
-            InStream msg = Msg(0xA09);
+            InStream msg = Message(0xA09);
             msg.WriteInt(101);
             msg.WriteInt(99004);
             msg.WriteString(" ");
@@ -159,7 +152,7 @@ namespace Game.Tests.Jobs
             PlayerLoop.RunFrame(0.02f);
 
             // LS2C_DogWearUpOK: dog, the equipment
-            InStream up = Msg(0x527);
+            InStream up = Message(0x527);
             up.WriteInt(101);
             PtCntUserDogEquipInfo cloth = new PtCntUserDogEquipInfo();
             cloth.EquipID = 21001;
@@ -169,7 +162,7 @@ namespace Game.Tests.Jobs
             Assert.Equal("u1", ((PtCntUserDogEquipInfo)Assert.Single(dog.EquipList)).UniqueID);
 
             // LS2C_DogWearDownOK: dog, goods, unique id
-            InStream down = Msg(0x52A);
+            InStream down = Message(0x52A);
             down.WriteInt(101);
             down.WriteInt(21001);
             down.WriteString("u1");
@@ -187,7 +180,7 @@ namespace Game.Tests.Jobs
             SpriteText times = new GameObject("DiscoverTime").AddComponent<SpriteText>();
 
             // LS2C_GetLeftLbsAddrExploreTimesOK
-            InStream left = Msg(2169);
+            InStream left = Message(2169);
             left.WriteByte(3);
             Receive(left);
             Assert.Equal("3", times.Text);

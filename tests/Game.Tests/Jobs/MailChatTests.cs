@@ -13,17 +13,10 @@ namespace Game.Tests.Jobs
     // and ClientMessageManager's lists.
     public class MailChatTests : GameTest
     {
-        static InStream Msg(short id)
-        {
-            InStream msg = new InStream();
-            msg.WriteShort(id);
-            return msg;
-        }
-
         // BS2C_GetMyMailListOK: page, total pages, the mails
         static InStream MailPage(byte page, byte total, params long[] mailids)
         {
-            InStream msg = Msg(1583);
+            InStream msg = Message(1583);
             msg.WriteByte(page);
             msg.WriteByte(total);
             PtCntUserMailList mails = new PtCntUserMailList();
@@ -42,7 +35,7 @@ namespace Game.Tests.Jobs
         // RS2C_PrivateChatOK (1622, my own message sent) and RS2C_HaveOnePrivateChat (1624): user, name, text
         static InStream PrivateChat(short id, int userid, string text)
         {
-            InStream msg = Msg(id);
+            InStream msg = Message(id);
             msg.WriteInt(userid);
             msg.WriteString("Bob");
             msg.WriteString(text);
@@ -98,7 +91,7 @@ namespace Game.Tests.Jobs
             broad.SendUserID = 9;
             broad.SendRoleName = sender;
             broad.BroadContext = text;
-            InStream msg = Msg(1924);
+            InStream msg = Message(1924);
             METHODS.PtCntUserBroadInfo_Write(msg, broad);
             return msg;
         }
@@ -110,7 +103,7 @@ namespace Game.Tests.Jobs
             broad.BroadID = broadid;
             PtCntUserBroadList list = new PtCntUserBroadList();
             list.Add(broad);
-            InStream msg = Msg(1916);
+            InStream msg = Message(1916);
             msg.WriteString("cn");
             msg.WriteByte(0);
             msg.WriteByte(page);
@@ -123,7 +116,7 @@ namespace Game.Tests.Jobs
         [Fact]
         public void NewMailPushAsksForTheFirstMailPage()
         {
-            InStream push = Msg(1591);
+            InStream push = Message(1591);
             push.WriteLong(31);
             push.WriteString("Ann");
             Receive(push);
@@ -143,7 +136,7 @@ namespace Game.Tests.Jobs
             Assert.Equal(28, GameData.instance.Olderest_Mail_ID);
 
             // BS2C_DelMailOK
-            InStream deleted = Msg(1596);
+            InStream deleted = Message(1596);
             deleted.WriteLong(30);
             Receive(deleted);
             Assert.Equal(new long[] { 28, 31 }, GameData.instance.Mail_list.Keys.OrderBy(id => id));
@@ -250,7 +243,7 @@ namespace Game.Tests.Jobs
         public void EventLogsAreSortedIntoStealAndEventListsAndTheNextPageAsked()
         {
             ClientMessageManager.instance.ReSetCMM();
-            InStream page = Msg(0x694);
+            InStream page = Message(0x694);
             METHODS.EnumGameLogType_Write(page, EnumGameLogType.EGLT_Event);
             page.WriteByte(1);
             page.WriteByte(3);
@@ -275,10 +268,10 @@ namespace Game.Tests.Jobs
             ClientMessageManager.instance.ReSetCMM();
             GameData.instance.HasOffLineFriendApply = 0;
 
-            InStream comment = Msg(0x698);
+            InStream comment = Message(0x698);
             WriteLog(comment, Log(EnumGameLogType.EGLT_CommentMe, EnumGameLogContext.EGLC_SendCommentMe, 5, 0));
             Receive(comment);
-            InStream apply = Msg(0x698);
+            InStream apply = Message(0x698);
             WriteLog(apply, Log(EnumGameLogType.EGLT_FriendApply, EnumGameLogContext.EGLC_FriendApply, 6, 0));
             Receive(apply);
 

@@ -38,30 +38,12 @@ namespace Game.Tests.Jobs
             base.Dispose();
         }
 
-        static T Widget<T>(string name) where T : Component
-        {
-            return new GameObject(name).AddComponent<T>();
-        }
-
         // a screen of the note window as the scene holds it: its widgets set on its fields, then shown
         static T Screen<T>(string name) where T : BaseUIContent
         {
             GameObject go = new GameObject(name);
             go.SetActive(false);
             return go.AddComponent<T>();
-        }
-
-        static string ScreenMessage()
-        {
-            GameObject note = GameObject.Find("ScreenMessageNote");
-            return note == null ? null : note.GetComponent<SpriteText>().Text;
-        }
-
-        static InStream Message(short id)
-        {
-            InStream ins = new InStream();
-            ins.WriteShort(id);
-            return ins;
         }
 
         static PtCntActivityInfo Activity(int id, byte state, string param, string award)

@@ -14,13 +14,6 @@ namespace Game.Tests.Jobs
     // NetPhoto, the photo upload that NetBase sends, and the rules of the language and furniture helpers
     public class TaskSettingsPhotoTests : GameTest
     {
-        static InStream Message(short id)
-        {
-            InStream ins = new InStream();
-            ins.WriteShort(id);
-            return ins;
-        }
-
         static PtCntUserTaskInfo Task(int id)
         {
             PtCntUserTaskInfo task = new PtCntUserTaskInfo();

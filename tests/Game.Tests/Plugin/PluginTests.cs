@@ -44,12 +44,6 @@ namespace Game.Tests.Plugin
             return agent;
         }
 
-        static string ScreenMessage()
-        {
-            GameObject note = GameObject.Find("ScreenMessageNote");
-            return note == null ? null : note.GetComponent<SpriteText>().Text;
-        }
-
         [Fact]
         public void AgentStartReachesEveryManager()
         {
