@@ -53,6 +53,34 @@ namespace Game.Tests.Jobs
             Assert.Empty(GameData.instance.FinishTaskList);
         }
 
+        // N1: with task 1001 in the player's task list, the house's tutorial shows that task's first step (arrow and
+        // word: LoaderType 2) on the screen's widgets; a task list whose task has no steps hides them
+        [Fact]
+        public void TheTutorialShowsTheFirstStepOfTheCurrentTask()
+        {
+            ((GameObject)Resources.Load("New Prefab/MainHouseUI/TutorialArrow")).AddComponent<UIButton>();
+            ((GameObject)Resources.Load("New Prefab/MainHouseUI/TutorialWord")).AddComponent<SpriteText>();
+            InStream list = Message(2162);
+            list.WriteByte(0);
+            list.WriteUShort(1);
+            METHODS.PtCntUserTaskInfo_Write(list, Task(1001));
+            Receive(list);
+            newGameMain.instance.curScene = newGameMain.GameScene._GAMEHOUSE;
+            Transform container = new GameObject("UI Container").AddComponent<UITutorial>().transform;
+            PlayerLoop.RunFrame(0.02f);
+
+            Transform arrow = container.Find("TutorialArrow(Clone)");
+            SpriteText word = container.Find("TutorialWord(Clone)").GetComponent<SpriteText>();
+            Assert.Equal(new Vector3(-300, -220, -50), arrow.localPosition);
+            Assert.Equal("点击日常按钮，给狗狗准备食物", word.Text);
+
+            PtCntUserTaskList other = new PtCntUserTaskList();
+            other.Add(Task(4101));
+            UITutorial.instance.ReSetCurTutorial(other);
+            Assert.Equal(Vector3.zero, arrow.localScale);
+            Assert.Equal(Vector3.zero, word.transform.localScale);
+        }
+
         // O2: off Android the device names no language: the game plays in simplified Chinese and reads the
         // Chinese columns of its tables
         [Fact]

@@ -68,66 +68,54 @@ public class newGameMain : MonoBehaviour
     /// </summary>
     private void LoadAllConfig()
     {
-        LoadOneConfig("LanguageInfo", delegate { LanguageInfo.LoadFromXml("DogConfigs/LanguageInfo"); });
-        LoadOneConfig("ServerLanguageInfo", delegate { ServerLanguageInfoConfig.LoadFromXml("DogConfigs/ServerLanguageInfo"); });
-        LoadOneConfig("PtGoodsInfo", delegate { GoodsManager.instance.LoadFromXml("DogConfigs/PtGoodsInfo"); });
-        LoadOneConfig("PtGoodsMallInfo", delegate { GoodsMallManager.LoadFromXml("DogConfigs/PtGoodsMallInfo"); });
-        LoadOneConfig("PtDogInfo", delegate { DogsInfoConfig.instance.LoadConfig("DogConfigs/PtDogInfo"); });
-        LoadOneConfig("PetList", delegate { PetListCofig.LoadConfig("DogConfigs/PetList"); });
-        LoadOneConfig("PtPatternInfo", delegate { PtPatternInfoConfig.LoadConfig("DogConfigs/PtPatternInfo"); });
-        LoadOneConfig("PtDogMotionInfo", delegate { PtDogMotionInfoConfig.LoadConfig("DogConfigs/PtDogMotionInfo"); });
-        LoadOneConfig("PtDogMotionLevelInfo", delegate { PtDogMotionLevelInfoConfig.LoadConfig("DogConfigs/PtDogMotionLevelInfo"); });
-        LoadOneConfig("PtGatherItemInfo", delegate { PtGatherItemInfoConfig.LoadConfig("DogConfigs/PtGatherItemInfo"); });
-        LoadOneConfig("PtLbsAddrInfo", delegate { PtLbsAddrInfoConfig.LoadConfig("DogConfigs/PtLbsAddrInfo"); });
-        LoadOneConfig("PtParkRegionInfo", delegate { PtParkRegionInfoConfig.LoadConfig("DogConfigs/PtParkRegionInfo"); });
-        LoadOneConfig("PlayerTitleInfo", delegate { PlayerTitleInfo.LoadConfig("DogConfigs/PlayerTitleInfo"); });
-        LoadOneConfig("StateAI", delegate { StateAIConfig.LoadConfig("DogConfigs/StateAI"); });
-        LoadOneConfig("DiamondInfo", delegate { DiamondInfoConfig.LoadConfig("DogConfigs/DiamondInfo"); });
-        LoadOneConfig("PtGoldMallInfo", delegate { MallGoldInfoConfig.LoadConfig("DogConfigs/PtGoldMallInfo"); });
-        LoadOneConfig("DiscgameItem", delegate { DiscgameItemConfig.LoadConfig("DogConfigs/DiscgameItem"); });
-        LoadOneConfig("DiscgameToy", delegate { DiscgameToyConfig.LoadConfig("DogConfigs/DiscgameToy"); });
-        LoadOneConfig("DogsCharacter", delegate { DogsCharacterShowInfo.LoadConfig("DogConfigs/DogsCharacter"); });
-        LoadOneConfig("GrowInfo", delegate { GrowInfoConfig.LoadConfig("DogConfigs/GrowInfo"); });
-        LoadOneConfig("Turnplate", delegate { TurnplateConfig.LoadFromXml("DogConfigs/Turnplate"); });
-        LoadOneConfig("SwingDogInfo", delegate { SwingDogInfo.LoadConfig("DogConfigs/SwingDogInfo"); });
-        LoadOneConfig("PtTaskInfo", delegate { TaskManager.TaskInfo_LoadFromXml("DogConfigs/PtTaskInfo"); });
-        LoadOneConfig("PtTaskAwardInfo", delegate { TaskManager.TaskAwardInfo_LoadFromXml("DogConfigs/PtTaskAwardInfo"); });
-        LoadOneConfig("PtTaskCondInfo", delegate { TaskManager.TaskCondInfo_LoadFromXml("DogConfigs/PtTaskCondInfo"); });
-        LoadOneConfig("PtContinuousLoginAwardInfo", delegate { ContinuousLoginAwardInfoConfig.LoadFromXml("DogConfigs/PtContinuousLoginAwardInfo"); });
-        LoadOneConfig("Contest", delegate { ContestConfig.LoadConfig("DogConfigs/Contest"); });
-        LoadOneConfig("AvatarInfomation", delegate { AvatarInfomationConfig.LoadConfig("DogConfigs/AvatarInfomation"); });
-        LoadOneConfig("AvatarBones", delegate { AvatarBonesConfig.LoadFromXml("DogConfigs/AvatarBones"); });
-        LoadOneConfig("AvatarAdjust", delegate { AvatarAdjustConfig.LoadingConfig("DogConfigs/AvatarAdjust"); });
-        LoadOneConfig("Character", delegate { CharactorConfig.LoadConfig("DogConfigs/Character"); });
-        LoadOneConfig("StrokePet", delegate { StrokePetConfig.LoadConfig("DogConfigs/StrokePet"); });
-        LoadOneConfig("StateBetween", delegate { StateBetweenConfig.LoadConfig("DogConfigs/StateBetween"); });
-        LoadOneConfig("StreetAnim", delegate { StreetAnimConfig.LoadConfig("DogConfigs/StreetAnim"); });
-        LoadOneConfig("FriendDogAction", delegate { FriendDogActionConfig.LoadConfig("DogConfigs/FriendDogAction"); });
-        LoadOneConfig("FurniInteract", delegate { FurniInteractConfig.LoadFromXml("DogConfigs/FurniInteract"); });
-        LoadOneConfig("GameStrategy", delegate { GameStrategyConfig.LoadFromXml("DogConfigs/GameStrategy"); });
-        LoadOneConfig("PtGoodsExchangeInfo", delegate { GoodsExchangeConfig.LoadConfig("DogConfigs/PtGoodsExchangeInfo"); });
-        LoadOneConfig("FreeStrengthInfo", delegate { FreeStrengthInfoConfig.LoadConfig("DogConfigs/FreeStrengthInfo"); });
-        LoadOneConfig("DynamicCollider", delegate { DynamicColliderConfig.LoadConfig("DogConfigs/DynamicCollider"); });
-        LoadOneConfig("Anim", delegate { AnimConfig.LoadConfig("DogConfigs/Anim"); });
-        LoadOneConfig("AnimBone", delegate { AnimBoneConfig.LoadConfig("DogConfigs/AnimBone"); });
-        LoadOneConfig("Action", delegate { ActionConfig.LoadConfig("DogConfigs/Action"); });
-        LoadOneConfig("ItemData", delegate { ItemDataConfig.LoadConfig("DogConfigs/ItemData"); });
-        LoadOneConfig("PetInfo", delegate { PetInfoConfig.LoadConfig("DogConfigs/PetInfo"); });
-        LoadOneConfig("RoleLevelNeedExp", delegate { RoleLevelNeedExpConfig.LoadConfig("DogConfigs/RoleLevelNeedExp"); });
-        LoadOneConfig("AnimationSound", delegate { AnimationSoundConfig.LoadConfig("DogConfigs/AnimationSound"); });
-    }
-
-    // a config that cannot be read is logged and the start goes on
-    private void LoadOneConfig(string name, Action load)
-    {
-        try
-        {
-            load();
-        }
-        catch (Exception e)
-        {
-            Debuger.LogError("Load config " + name + " failed: " + e.Message);
-        }
+        LanguageInfo.LoadFromXml("DogConfigs/LanguageInfo");
+        ServerLanguageInfoConfig.LoadFromXml("DogConfigs/ServerLanguageInfo");
+        GoodsManager.instance.LoadFromXml("DogConfigs/PtGoodsInfo");
+        GoodsMallManager.LoadFromXml("DogConfigs/PtGoodsMallInfo");
+        DogsInfoConfig.instance.LoadConfig("DogConfigs/PtDogInfo");
+        PetListCofig.LoadConfig("DogConfigs/PetList");
+        PtPatternInfoConfig.LoadConfig("DogConfigs/PtPatternInfo");
+        PtDogMotionInfoConfig.LoadConfig("DogConfigs/PtDogMotionInfo");
+        PtDogMotionLevelInfoConfig.LoadConfig("DogConfigs/PtDogMotionLevelInfo");
+        PtGatherItemInfoConfig.LoadConfig("DogConfigs/PtGatherItemInfo");
+        PtLbsAddrInfoConfig.LoadConfig("DogConfigs/PtLbsAddrInfo");
+        PtParkRegionInfoConfig.LoadConfig("DogConfigs/PtParkRegionInfo");
+        PlayerTitleInfo.LoadConfig("DogConfigs/PlayerTitleInfo");
+        StateAIConfig.LoadConfig("DogConfigs/StateAI");
+        DiamondInfoConfig.LoadConfig("DogConfigs/DiamondInfo");
+        MallGoldInfoConfig.LoadConfig("DogConfigs/PtGoldMallInfo");
+        DiscgameItemConfig.LoadConfig("DogConfigs/DiscgameItem");
+        DiscgameToyConfig.LoadConfig("DogConfigs/DiscgameToy");
+        DogsCharacterShowInfo.LoadConfig("DogConfigs/DogsCharacter");
+        GrowInfoConfig.LoadConfig("DogConfigs/GrowInfo");
+        TurnplateConfig.LoadFromXml("DogConfigs/Turnplate");
+        SwingDogInfo.LoadConfig("DogConfigs/SwingDogInfo");
+        TaskManager.TaskInfo_LoadFromXml("DogConfigs/PtTaskInfo");
+        TaskManager.TaskAwardInfo_LoadFromXml("DogConfigs/PtTaskAwardInfo");
+        TaskManager.TaskCondInfo_LoadFromXml("DogConfigs/PtTaskCondInfo");
+        ContinuousLoginAwardInfoConfig.LoadFromXml("DogConfigs/PtContinuousLoginAwardInfo");
+        ContestConfig.LoadConfig("DogConfigs/Contest");
+        AvatarInfomationConfig.LoadConfig("DogConfigs/AvatarInfomation");
+        AvatarBonesConfig.LoadFromXml("DogConfigs/AvatarBones");
+        AvatarAdjustConfig.LoadingConfig("DogConfigs/AvatarAdjust");
+        CharactorConfig.LoadConfig("DogConfigs/Character");
+        StrokePetConfig.LoadConfig("DogConfigs/StrokePet");
+        StateBetweenConfig.LoadConfig("DogConfigs/StateBetween");
+        StreetAnimConfig.LoadConfig("DogConfigs/StreetAnim");
+        FriendDogActionConfig.LoadConfig("DogConfigs/FriendDogAction");
+        FurniInteractConfig.LoadFromXml("DogConfigs/FurniInteract");
+        GameStrategyConfig.LoadFromXml("DogConfigs/GameStrategy");
+        GoodsExchangeConfig.LoadConfig("DogConfigs/PtGoodsExchangeInfo");
+        FreeStrengthInfoConfig.LoadConfig("DogConfigs/FreeStrengthInfo");
+        DynamicColliderConfig.LoadConfig("DogConfigs/DynamicCollider");
+        AnimConfig.LoadConfig("DogConfigs/Anim");
+        AnimBoneConfig.LoadConfig("DogConfigs/AnimBone");
+        ActionConfig.LoadConfig("DogConfigs/Action");
+        ItemDataConfig.LoadConfig("DogConfigs/ItemData");
+        PetInfoConfig.LoadConfig("DogConfigs/PetInfo");
+        RoleLevelNeedExpConfig.LoadConfig("DogConfigs/RoleLevelNeedExp");
+        AnimationSoundConfig.LoadConfig("DogConfigs/AnimationSound");
+        TutorialConfig.Tutorial_LoadFromXml("DogConfigs/Tutorial");
     }
     #endregion
 
