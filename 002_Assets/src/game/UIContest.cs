@@ -33,6 +33,28 @@ public class UIContest : MonoBehaviour
             instance = null;
     }
 
+    /// <summary>  街道挑战后服务器给了抽奖库: 打开幸运转盘, 转盘的开始和返回向上发消息到这里 </summary>
+    public void OpenTurnplate(int groupID)
+    {
+        GameData.instance.TurnplateGroupID = groupID;
+        GameObject turnplate = HelperTool.NewGameObject("New Prefab/MainHouseUI/Turnplate Window");
+        turnplate.transform.parent = transform;
+        turnplate.GetOrAddComponent<TurnplateGameManager>();
+    }
+
+    /// <summary>  转盘开始转: 向服务器要这个抽奖库的结果 (NetStreet.On_LS2C_LuckyDrawOK 让转盘停下) </summary>
+    void ApplyTurnplateToServer()
+    {
+        NetControl.instance.netbase.LuckyDraw(GameData.instance.TurnplateGroupID);
+    }
+
+    /// <summary>  转盘返回: 回到街道, 从挑战前的房子开始 (StreetManager.StartChallengeStreetDog) </summary>
+    void ExitSceneForStreet()
+    {
+        LoadingLevelControl.instance.StartToLoading();
+        newGameMain.instance.ChangeGameScene(newGameMain.GameScene._GAMESTREET);
+    }
+
     public void ChangeState(CONTEST_ROUND round)
     {
         switch (round)

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using protocol;
 using protocol.ToyGameProto.ClientCallback;
 using UnityEngine;
+using VirtualWorld;
 using Xunit;
 
 namespace Game.Tests.Logic
@@ -17,6 +18,7 @@ namespace Game.Tests.Logic
         public override void Dispose()
         {
             GoodsManager.instance.Good_dictList.Remove(Shampoo);
+            GoodsManager.instance.Good_dictList.Remove(ToyID);
             base.Dispose();
         }
 
@@ -149,6 +151,72 @@ namespace Game.Tests.Logic
             Assert.False(toy.GetComponent<Animation>().IsPlaying("rope"));
         }
 
+        // the bag's use button (UIHouse.DailyItemClick) on a rope: UIHouse.PlayToy asks the server to use it; its answer puts
+        // the rope from its prefab on the dog; the game's result goes with the rope's id, and the answer to it removes the rope
+        [Fact]
+        public void RopeFromTheBag_TheUsedRopeStartsItsGameOnTheDogAndTheResultsAnswerRemovesIt()
+        {
+            Dog(newGameMain.GameScene._GAMEHOUSE);
+            HouseUI();
+            Transform window = Prefab("New Prefab/MainHouseUI/RopeSkip Window");
+            Widget<UIPanel>(window, "RS_PropPanel");
+            Labels(window, "RS_Prop", "RS_Score", "RS_TopScore", "RS_TopScoreIcon", "RS_ScoreIcon", "RS_GameProp");
+            Transform rope = Prefab("01_GameObject/Object/Toy/object_toy_rope");
+            rope.gameObject.AddComponent<AudioSource>();
+            rope.gameObject.AddComponent<Animation>();
+            // what RopeSkipManager.OverTheGame turns back: the camera control, whose target is a bone of the dog
+            new GameObject(DogsGameDefines.CAMERA_TARGET_BONE_NAME).transform.parent = GameObject.Find("golden").transform;
+            new GameObject("Camera_Target").AddComponent<DogsCameraContorl>().enabled = false;
+            GoodsManager.GoodItem item = new GoodsManager.GoodItem();
+            item.GoodsID = ToyID;
+            item.GoodsClass = EnumGoodsClass.EGC_DogCare;
+            item.BagClass = "toy";
+            item.ItemType = "rope";
+            item.Data03 = (int)EnumDogProp.EDP_Comfort + "=0=10";
+            GoodsManager.instance.Good_dictList[ToyID] = item;
+            PtCntUserGoodsInfo goods = new PtCntUserGoodsInfo();
+            goods.GoodsID = ToyID;
+            goods.UniqueID = "r1";
+            goods.Num = 1;
+            GameData.instance.RoleInfo.GoodsBag.Add(goods);
+            PtCntUserDogInfo info = new PtCntUserDogInfo();
+            info.UserDogID = 101;
+            GameData.instance.RoleInfo.DogList.Add(info);
+            GameObject.Find("PetControl_7_101").transform.position = new Vector3(3, 0, 4);
+
+            // the bag's item as UIHouse.CreateGoodOfGoodsBag makes it: named by the goods' unique id
+            UIButton use = Widget<UIButton>(new GameObject("r1").transform, "Good_Bg");
+            use.scriptWithMethodToInvoke = UIHouse.instance;
+            use.methodToInvoke = "DailyItemClick";
+            use.Data = ToyID;
+            use.Tap();
+            Assert.Equal(new[] { Hex(protocol.BehaviorProto.ClientCallback.SendCallback.C2LS_UseDogCareGoods(
+                UserID, 101, ToyID, "r1", 1, 0, 0, 0)) }, Net.Sent);
+            Assert.Null(GameObject.Find("object_toy_rope"));
+            Net.Sent.Clear();
+
+            NetBehavior.instance.On_LS2C_UseDogCareGoodsOK(UserID, info, ToyID, new PtDogPropChangeList(), 0, 0, 0, 0, 0,
+                new PtCntUserGoodsList(), 0);
+            GameObject toy = GameObject.Find("object_toy_rope");
+            Assert.NotNull(toy.GetComponent<RopeSkipManager>());
+            Assert.Equal(new Vector3(3, 0, 4), toy.transform.position);
+
+            // count-down 3, 2, 1, start; the rope's first pass finds the dog on the ground
+            for (int i = 0; i < 50; i++)
+            {
+                PlayerLoop.RunFrame(0.1f);
+            }
+            Assert.Equal(DogsGameDefines.RS_WORD_GAMESTART, Text("RS_Prop"));
+            toy.GetComponent<Animation>()["rope"].normalizedTime = 0.55f;
+            PlayerLoop.RunFrame(0.02f);
+            Assert.Equal(new[] { Hex(SendCallback.C2LS_PlayJumpRopeGame(101, ToyID, 0)) }, Net.Sent);
+
+            NetToyGame.instance.On_LS2C_PlayJumpRopeGameOK(101, ToyID, 0, 1, 0, "", 1, 0, 0, 0, 0, 0);
+            PlayerLoop.RunFrame(0.02f);
+            Assert.Null(GameObject.Find("object_toy_rope"));
+            Assert.Null(GameObject.Find("RopeSkip Window(Clone)"));
+        }
+
         [Fact]
         public void GuessCup_TheDogSitsAtTheTableThenTheCupsAreSwappedAndTheGameWaitsForAGuess()
         {
@@ -242,12 +310,17 @@ namespace Game.Tests.Logic
             Assert.Equal(new[] { Hex(SendCallback.C2LS_PlayPushBallGame(101, ToyID, 1)) }, Net.Sent);
         }
 
+        // a street fight whose result grants a draw (NetStreet.On_LS2C_StreetFightOverOK) opens the wheel in the contest
+        // scene; the start tap asks LuckyDraw for that group, the wheel turns until the server's draw and stops on its
+        // prize; the reward note's confirm goes back to the street
         [Fact]
-        public void Turnplate_TurnsUntilTheServerDrawsThenStopsOnTheDrawnPrize()
+        public void Turnplate_TheDrawAfterAStreetFightStopsOnTheServersPrizeThenReturnsToTheStreet()
         {
+            Jobs.BootAndLoginTests.NoteWindow();
             new GameObject("EZGUI_Camera").AddComponent<Camera>();
             new GameObject("TextureManager").AddComponent<TextureManager>();
-            // the twelve prizes of group 0 as the server lists them: diamonds and gold
+            new GameObject("LoadingLevelControl").AddComponent<LoadingLevelControl>();
+            // the twelve prizes of group 2 as the server lists them: diamonds and gold
             PtLuckyDrawItemList prizes = new PtLuckyDrawItemList();
             for (int i = 1; i <= 12; i++)
             {
@@ -257,23 +330,31 @@ namespace Game.Tests.Logic
                 prize.GiveNum = 10 * i;
                 prizes.Add(prize);
             }
-            NetControl.instance.netbase.On_LS2C_GetLuckyDrawItemListResult(0, prizes, 0);
-            // the wheel's window in the street scene: the tip, the start button and the plate's twelve sectors
-            GameObject window = new GameObject("Turnplate Window");
-            Widget<SpriteText>(window.transform, "TS_Prop");
-            Widget<UIButton>(window.transform, "TS_BG");
+            NetControl.instance.netbase.On_LS2C_GetLuckyDrawItemListResult(2, prizes, 0);
+            // the wheel's window: the tip, the start button and the plate's twelve sectors
+            Transform window = Prefab("New Prefab/MainHouseUI/Turnplate Window");
+            Widget<SpriteText>(window, "TS_Prop");
+            Widget<UIButton>(window, "TS_BG");
             Transform plate = new GameObject("TS_TrunPlate").transform;
-            plate.parent = window.transform;
+            plate.parent = window;
             for (int i = 0; i < 12; i++)
             {
                 new GameObject(i.ToString()).transform.parent = plate;
                 Widget<SpriteText>(plate, i + "_text");
             }
-            window.AddComponent<TurnplateGameManager>();
+            // the reward note's icon of gold
+            Transform gold = Prefab("New Prefab/property Task/gold");
+            gold.gameObject.AddComponent<UIButton>();
+            Widget<SpriteText>(gold, "control_text");
+            new GameObject("UI Container").AddComponent<UIContest>();
+
+            NetStreet.instance.On_LS2C_StreetFightOverOK(1, 1, 4, 2, 10, new PtIntKeyValueList(), 100, 20,
+                new PtCntUserGoodsList(), 0);
             PlayerLoop.RunFrame(0.1f);
             Assert.Equal("50", Text("4_text"));
 
             GameObject.Find("TS_BG").GetComponent<UIButton>().Tap();
+            Assert.Equal(new[] { Hex(protocol.StreetProto.ClientCallback.SendCallback.C2LS_LuckyDraw(2)) }, Net.Sent);
             // with no answer yet the wheel keeps turning
             for (int i = 0; i < 100; i++)
             {
@@ -282,15 +363,26 @@ namespace Game.Tests.Logic
             Assert.Null(GameObject.Find("Turnplate_Roll(Clone)"));
 
             // LS2C_LuckyDrawOK: prize 5 of the group
-            NetStreet.instance.On_LS2C_LuckyDrawOK(0, 5, 1, 50, 0);
+            InStream drawn = Message(2479);
+            foreach (int value in new[] { 2, 5, 1, 50 })
+            {
+                drawn.WriteInt(value);
+            }
+            Receive(drawn);
             for (int i = 0; i < 100; i++)
             {
                 PlayerLoop.RunFrame(0.1f);
             }
-
             Assert.Equal("4", GameObject.Find("Turnplate_Roll(Clone)").transform.parent.name);
             // prize 5's sector lies between 210 and 240 degrees, the wheel stops 2 to 28 degrees short of its edge
-            Assert.InRange(plate.localEulerAngles.z, 211f, 239f);
+            Assert.InRange(GameObject.Find("TS_TrunPlate").transform.localEulerAngles.z, 211f, 239f);
+
+            Jobs.BootAndLoginTests.Tap("UINoteComFirmBtn");
+            for (int i = 0; i < 3; i++)
+            {
+                PlayerLoop.RunFrame(0.1f);
+            }
+            Assert.Equal("street", Application.loadedLevelName);
         }
 
         [Fact]

@@ -676,6 +676,45 @@ public class NetBehavior:protocol.BehaviorProto.ClientRequest.IReceiveRequest {
         
         GameData.instance.ConsumeUserGoodsNum(dogcaregoodsid);
         MyRequestChecker.OnAnswer(true, null);
+        PlayToyGame(GoodsManager.instance.Good_GetDictInfo(dogcaregoodsid).ItemType);
+    }
+
+    //背包里用了玩具(UIHouse.PlayToy): 玩具摆到狗那里, 名字是它的小游戏管理器找的名字, 管理器开始游戏; 游戏结束时管理器的退出删掉它
+    private void PlayToyGame(string itemtype)
+    {
+        switch (itemtype)
+        {
+            case "rope":
+                NewToy("object_toy_rope").GetOrAddComponent<RopeSkipManager>();
+                break;
+            case "toycookie":
+                NewToy("object_toy_cookie").GetOrAddComponent<ThrowCookiesManager>();
+                break;
+            case "ball":
+                NewToy("object_toy_ball").GetOrAddComponent<HeadBallManager>();
+                break;
+            case "pushball":
+                NewToy("object_toy_pushball").GetOrAddComponent<PushBallManager>();
+                break;
+            case "bowl":
+                NewToy("object_toy_bowl").GetOrAddComponent<GuessCupManager>();
+                break;
+            default:
+                return;
+        }
+        //游戏中狗不自由行动, 不能叫狗和出门 (管理器的退出再打开)
+        newGameMain.instance.selectDogManager.ChangePetState(AllPetManager._PET_STATE.PET_STAND);
+        PracticeManager.instance.Call_Dog_State = CallDogState.UnStart;
+        MouseBehaviourManager.instance.PutOnOffMouseBehaviour(false);
+        UIHouse.instance.ChangeOpenTheDoorFlag(false);
+    }
+
+    private GameObject NewToy(string name)
+    {
+        Transform dog = newGameMain.instance.selectPetControl.transform;
+        GameObject toy = HelperTool.NewGameObject("01_GameObject/Object/Toy/" + name, dog.position, dog.rotation);
+        toy.name = name;
+        return toy;
     }
     public void On_LS2C_DogWearUpFail(PtKeyValueInfo errinfo, int userdogid, int weargoodsid, string weargoodsuniqueid, int sessionID)
     {

@@ -407,6 +407,10 @@ public class NetStreet : protocol.StreetProto.ClientRequest.IReceiveRequest
             {
                 UIContest.instance.ChangeState(UIContest.CONTEST_ROUND.FAIL);
             }
+            if (luckyDrawGroupID > 0)
+            {
+                UIContest.instance.OpenTurnplate(luckyDrawGroupID);
+            }
         }
     }
 
