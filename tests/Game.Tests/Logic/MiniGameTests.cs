@@ -152,9 +152,9 @@ namespace Game.Tests.Logic
         }
 
         // the bag's use button (UIHouse.DailyItemClick) on a rope: UIHouse.PlayToy asks the server to use it; its answer puts
-        // the rope from its prefab on the dog; the game's result goes with the rope's id, and the answer to it removes the rope
+        // the rope from its prefab on the dog; the game's result goes with the rope's id, and the manager's exit removes the rope
         [Fact]
-        public void RopeFromTheBag_TheUsedRopeStartsItsGameOnTheDogAndTheResultsAnswerRemovesIt()
+        public void RopeFromTheBag_TheUsedRopeStartsItsGameOnTheDogAndItsExitRemovesIt()
         {
             Dog(newGameMain.GameScene._GAMEHOUSE);
             HouseUI();
@@ -211,7 +211,8 @@ namespace Game.Tests.Logic
             PlayerLoop.RunFrame(0.02f);
             Assert.Equal(new[] { Hex(SendCallback.C2LS_PlayJumpRopeGame(101, ToyID, 0)) }, Net.Sent);
 
-            NetToyGame.instance.On_LS2C_PlayJumpRopeGameOK(101, ToyID, 0, 1, 0, "", 1, 0, 0, 0, 0, 0);
+            // the game-over window's exit (a button of the window's prefab) ends the game through the manager's exit
+            RopeSkipManager.instance.OverTheGame();
             PlayerLoop.RunFrame(0.02f);
             Assert.Null(GameObject.Find("object_toy_rope"));
             Assert.Null(GameObject.Find("RopeSkip Window(Clone)"));

@@ -40,62 +40,52 @@ public class NetToyGame : protocol.ToyGameProto.ClientRequest.IReceiveRequest
 
     #region 玩游戏的结果
 
-    //结果回来了游戏就结束: 管理器的退出收起玩具和界面 (推球在自己的 GameExit 里退出)
-
     public void On_LS2C_PlayJumpRopeGameFail(PtKeyValueInfo errinfo, int userdogid, int toygoodsid, int newscore, int sessionID)
     {
         Debuger.Log("On_LS2C_PlayJumpRopeGameFail " + errinfo.Value);
         PlayGameFail(errinfo);
-        RopeSkipManager.instance.OverTheGame();
     }
 
     public void On_LS2C_PlayJumpRopeGameOK(int userdogid, int toygoodsid, int newscore, byte updateScore, int currScore, string recTime, int updateTimes, int consumedbones, int awardmaturity, byte addedhealth, int awardexp, int sessionID)
     {
         Debuger.Log("On_LS2C_PlayJumpRopeGameOK " + newscore + " " + currScore);
         PlayGameOK(updateScore, currScore);
-        RopeSkipManager.instance.OverTheGame();
     }
 
     public void On_LS2C_PlayThrowCookieGameFail(PtKeyValueInfo errinfo, int userdogid, int toygoodsid, int newscore, int sessionID)
     {
         Debuger.Log("On_LS2C_PlayThrowCookieGameFail " + errinfo.Value);
         PlayGameFail(errinfo);
-        ThrowCookiesManager.instance.OverTheGame();
     }
 
     public void On_LS2C_PlayThrowCookieGameOK(int userdogid, int toygoodsid, int newscore, byte updateScore, int currScore, string recTime, int updateTimes, int consumedbones, int awardmaturity, byte addedhealth, int awardexp, int sessionID)
     {
         Debuger.Log("On_LS2C_PlayThrowCookieGameOK " + newscore + " " + currScore);
         PlayGameOK(updateScore, currScore);
-        ThrowCookiesManager.instance.OverTheGame();
     }
 
     public void On_LS2C_PlayHeadBallGameFail(PtKeyValueInfo errinfo, int userdogid, int toygoodsid, int newscore, int sessionID)
     {
         Debuger.Log("On_LS2C_PlayHeadBallGameFail " + errinfo.Value);
         PlayGameFail(errinfo);
-        HeadBallManager.instance.OverTheGame();
     }
 
     public void On_LS2C_PlayHeadBallGameOK(int userdogid, int toygoodsid, int newscore, byte updateScore, int currScore, string recTime, int updateTimes, int consumedbones, int awardmaturity, byte addedhealth, int awardexp, int sessionID)
     {
         Debuger.Log("On_LS2C_PlayHeadBallGameOK " + newscore + " " + currScore);
         PlayGameOK(updateScore, currScore);
-        HeadBallManager.instance.OverTheGame();
     }
 
     public void On_LS2C_PlayGuessCookieGameFail(PtKeyValueInfo errinfo, int userdogid, int toygoodsid, int newscore, int sessionID)
     {
         Debuger.Log("On_LS2C_PlayGuessCookieGameFail " + errinfo.Value);
         PlayGameFail(errinfo);
-        GuessCupManager.instance.OverTheGame();
     }
 
     public void On_LS2C_PlayGuessCookieGameOK(int userdogid, int toygoodsid, int newscore, byte updateScore, int currScore, string recTime, int updateTimes, int consumedbones, int awardmaturity, byte addedhealth, int awardexp, int sessionID)
     {
         Debuger.Log("On_LS2C_PlayGuessCookieGameOK " + newscore + " " + currScore);
         PlayGameOK(updateScore, currScore);
-        GuessCupManager.instance.OverTheGame();
     }
 
     public void On_LS2C_PlayPushBallGameFail(PtKeyValueInfo errinfo, int userdogid, int toygoodsid, int newscore, int sessionID)
