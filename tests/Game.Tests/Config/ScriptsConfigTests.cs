@@ -21,7 +21,7 @@ namespace Game.Tests.Config
             Assert.Equal(0, pack.GoldPrice);
             Assert.Equal((byte)5, pack.NeedRoleLevel);
             Assert.Equal("喇叭包", goods.GetItemName(98001));
-            Assert.Equal(new[] { 98001, 1008 }, goods.Good_StortList);
+            Assert.Equal(new[] { 98001, 1008, 1009, 1010, 59001, 98009, 98013, 99009, 99010, 99012, 99013, 99014, 99023 }, goods.Good_StortList);
             Assert.Equal("Bip01 Head", goods.Cloth_GetDictInfo(21001).BONE);
             Assert.False(goods.Cloth_GetDictInfo(21002).CanBuy);
             Assert.True(goods.Furni_GetDictInfo(31001).CanBuy);

@@ -108,6 +108,28 @@ namespace Game.Tests.Jobs
             Assert.Null(MyRequestChecker.CurRChecker);
         }
 
+        // H1: a player with no clan opens clan creation, its cost shown and, leading no clan, no change button
+        [Fact]
+        public void APlayerWithNoClanOpensClanCreation()
+        {
+            ClanShowInfo.instance.ResetDate();
+            UIL2TypeWindow l2 = BootAndLoginTests.L2Window();
+            PlayerLoop.RunFrame(0.02f);
+            UIClanCreat screen = Widget<UIClanCreat>("ClanCreat");
+            screen.ClanName = TextField("ClanName");
+            screen.ClanIntro = TextField("ClanIntro");
+            screen.ClanName.show_text = Widget<SpriteText>("ClanName_show");
+            screen.ClanIntro.show_text = Widget<SpriteText>("ClanIntro_show");
+            screen.ClanCreatBtn = Widget<UIButton>("ClanCreatBtn");
+            screen.NeedCost = Widget<SpriteText>("NeedCost");
+            screen.NeedCostIcon = Widget<UIStateToggleBtn>("NeedCostIcon");
+
+            screen.Show(null);
+
+            Assert.Equal("100000", screen.NeedCost.Text);
+            Assert.True(l2.LeftChangeBtn.IsHidden());
+        }
+
         // H8: the sign-in page reads the member's last sign-in; a free sign-in goes once a day and raises the clan
         [Fact]
         public void FreeSignInGoesOnceADayAndTheAnswerRaisesTheClan()
@@ -245,6 +267,7 @@ namespace Game.Tests.Jobs
         [Fact]
         public void ChairmanChangeMovesTheLeadership()
         {
+            GameData.instance.UpdateRoleClanInfo(Guild(UserID), false);
             ClanShowInfo.instance.MyGuildInfo = Guild(UserID);
             GameData.instance.RoleInfo.RoleName = "me";
             Assert.Equal("me", ClanShowInfo.instance.MyGuildLeaderName);
@@ -305,6 +328,42 @@ namespace Game.Tests.Jobs
                 shown.Add(list.Mover_List.GetItem(i).gameObject.GetComponentInChildren<TItem>());
             }
             return shown;
+        }
+
+        // H9: a member who joins while the member list is open comes first in it, with no feeds of the day
+        [Fact]
+        public void AMemberWhoJoinsWhileTheListIsOpenComesFirstInIt()
+        {
+            GameObject.Find("Net_Control").AddComponent<GameTimeManager>();
+            GameData.instance.UpdateRoleClanInfo(Guild(UserID), false);
+            ClanShowInfo.instance.MyGuildInfo = Guild(UserID);
+            UIClanMemberItem item = Widget<UIClanMemberItem>("ClanMemberItem");
+            item.SignInInfo = Part<SpriteText>(item, "SignInInfo");
+            item.Name = Part<SpriteText>(item, "Name");
+            item.ID = Part<SpriteText>(item, "ID");
+            item.LevelBtn = Part<UIButton>(item, "LevelBtn");
+            item.KickOutBtn = Part<UIButton>(item, "KickOutBtn");
+            item.ChangeLeaderBtn = Part<UIButton>(item, "ChangeLeaderBtn");
+            item.PlayerPhoto = Part<SimpleSprite>(item, "PlayerPhoto");
+            item.contributeTimes = Part<SpriteText>(item, "contributeTimes");
+            UIClanMember screen = Widget<UIClanMember>("ClanMember");
+            screen.ClanList = ShelfList<UIClanMemberList, UIClanMemberItem, GuildMemberData>(item);
+            PlayerLoop.RunFrame(0.02f);
+            screen.Show(null);
+
+            InStream joined = Message(2885); // RS2C_NotifyHasOneJoinGuild
+            PtGuildMemberInfo rex = new PtGuildMemberInfo();
+            rex.GuildID = GuildID;
+            rex.UserID = 8;
+            rex.C_RoleName = "rex";
+            METHODS.PtGuildMemberInfo_Write(joined, rex);
+            joined.WriteString("Pack");
+            joined.WriteInt(0);
+            Receive(joined);
+
+            UIClanMemberItem shown = Assert.Single(Shown<UIClanMemberItem>(screen.ClanList.MyShelfList));
+            Assert.Equal("rex", shown.Name.Text);
+            Assert.Equal(DogsGameDefines.contributeTimes + 0, shown.contributeTimes.Text);
         }
 
         // H4: a changed name goes to the server for the change's 10 diamonds, not with fewer; the answer's clan is

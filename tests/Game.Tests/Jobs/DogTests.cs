@@ -115,6 +115,80 @@ namespace Game.Tests.Jobs
             Assert.Equal(DogsGameDefines.LearnLastShowText, ScreenMessage());
         }
 
+        // F4: a dog short of 20 maturity or less takes the grow potion of its bag as a restore goods; the server's
+        // answer, the dog grown, lets it learn the motion
+        [Fact]
+        public void GrowPotionFromTheBagLetsTheDogLearnTheMotion()
+        {
+            ScreenMessages();
+            BootAndLoginTests.NoteWindow();
+            PtCntUserDogInfo dog = SelectedDog();
+            dog.Maturity = 90;
+            Goods(1008);
+            UIDogsActionItem sit = ActionItem(dog, 0);
+            sit.OnClick(null);
+            BootAndLoginTests.Tap("UINoteComFirmBtn");
+            Assert.Equal(new[] { Hex(SendCallback.C2LS_UseDogRestoreGoods(UserID, DogID, 1008, null, 1, 0, 0, 0)) }, Net.Sent);
+
+            PtCntUserDogInfo grown = new PtCntUserDogInfo();
+            grown.UserDogID = DogID;
+            grown.DogItemID = 10001;
+            grown.Maturity = 100;
+            grown.C_MaxMaturity = 100;
+            InStream ok = new InStream();
+            ok.WriteShort(0x500); // LS2C_UseDogRestoreGoodsOK
+            ok.WriteInt(UserID);
+            METHODS.PtCntUserDogInfo_Write(ok, grown);
+            ok.WriteInt(1008);
+            METHODS.PtDogPropChangeList_Write(ok, new PtDogPropChangeList());
+            ok.WriteInt(0);
+            ok.WriteInt(0);
+            ok.WriteInt(0);
+            ok.WriteInt(10);
+            ok.WriteByte(0);
+            ok.WriteUShort(0); // no goods dropped
+            Receive(ok);
+
+            Assert.Equal(Hex(SendCallback.C2LS_DogMotionLevelUp(DogID, 1, 1)), Net.Sent[Net.Sent.Count - 1]);
+        }
+
+        // E5: a dog chosen on the donation page is given (DestroyDog) when the donation is confirmed
+        [Fact]
+        public void DogChosenForDonationIsGivenOnConfirm()
+        {
+            ScreenMessages();
+            BootAndLoginTests.L2Window();
+            BootAndLoginTests.NoteWindow();
+            SelectedDog().State = 1; // in the kennel, not out in the scene
+            UISelectDonationDog page = Widget<UISelectDonationDog>("SelectDonationDog");
+            page.gameObject.AddComponent<UIPanel>();
+            foreach (string text in new[] { "DogsDonationShowText", "DogsDonationNum", "DogsAtributeShowText", "DogsAtributeValueText", "ComfirmBtnText", "CancelBtnText" })
+            {
+                page.GetType().GetField(text).SetValue(page, Part<SpriteText>(page, text));
+            }
+            page.SlectDonationDogsList = Part<MyScrollList>(page, "SlectDonationDogsList");
+            page.SlectDonationDogsList.Mover_List = page.SlectDonationDogsList.gameObject.AddComponent<UIScrollList>();
+            GameObject card = new GameObject("DogsCard");
+            foreach (Component part in new Component[] { Widget<SpriteText>("DogsCardName"), Widget<SpriteText>("DogsCardMarriage"), Widget<SpriteText>("DogsCardGen"),
+                Widget<UIStateToggleBtn>("Dogs Lock Btn"), Widget<UIRadioBtn>("ProfileDogs GenderIco"), Widget<UIDogsStar>("DogsStarBar") })
+            {
+                part.transform.parent = card.transform;
+            }
+            page.DogsCard = new MyPrefabObj();
+            page.DogsCard.Prefab = card;
+            page.DogsCardBG = new MyPrefabObj();
+            page.DogsCardBG.Prefab = Widget<UIStateToggleBtn>("DogsCardBG").gameObject;
+            PlayerLoop.RunFrame(0.02f);
+
+            page.OpSelectDestroyDog(DatonionDogState.Donation_Charm);
+            GameObject shown = page.SlectDonationDogsList.Mover_List.GetItem(0).gameObject;
+            HelperTool.FindChildGameObject(shown, "Dogs Lock Btn").GetComponent<UIStateToggleBtn>().SetToggleState(0);
+            page.ComfirmClick(null);
+            BootAndLoginTests.Tap("UINoteComFirmBtn");
+
+            Assert.Equal(new[] { Hex(protocol.MallProto.ClientCallback.SendCallback.C2LS_DestroyDog(DogID, (byte)DatonionDogState.Donation_Charm)) }, Net.Sent);
+        }
+
         static UIDogsChangeContent ChangePage()
         {
             UIDogsChangeContent page = Widget<UIDogsChangeContent>("DogsChange");

@@ -153,6 +153,36 @@ namespace Game.Tests.Jobs
             Assert.Equal(Hex(SendCallback.C2LS_GetActivityList(2)), Net.Sent[Net.Sent.Count - 1]);
         }
 
+        // M6: a charge gift's Collect button takes its award (activity type 5) once, and only a gift the server
+        // offers (state 0)
+        [Fact]
+        public void AChargeGiftIsTakenOnceByItsCollectButton()
+        {
+            Widget<UIGiftPackage>("GiftPackage");
+            UIChargeGiftItem gift = Widget<UIChargeGiftItem>("ChargeGift");
+            gift.RewardBtnShowText = Widget<SpriteText>("RewardBtnShowText");
+            gift.ShowData = Activity(501, 2, "", "100|0");
+            gift.OnClick(null);
+            Assert.Empty(Net.Sent);
+            Assert.Equal(DogsGameDefines.ActivitCannotGet, ScreenMessage());
+
+            gift.ShowData.State = 0;
+            gift.OnClick(null);
+            Assert.Equal(new[] { Hex(SendCallback.C2LS_TakeActivityAward(5, 501)) }, Net.Sent);
+            InStream taken = Message(2751);
+            taken.WriteByte(5);
+            taken.WriteInt(501);
+            taken.WriteInt(0);
+            taken.WriteInt(100);
+            taken.WriteUShort(0);
+            Receive(taken);
+            Assert.Equal(" ", gift.RewardBtnShowText.Text);
+
+            gift.OnClick(null);
+            Assert.Single(Net.Sent);
+            Assert.Equal(DogsGameDefines.HasCollect, ScreenMessage());
+        }
+
         // M8: the first-recharge award is asked for with the diamonds typed in, by VIPs only
         [Fact]
         public void TheFirstRechargeAwardIsForVIPsOnly()

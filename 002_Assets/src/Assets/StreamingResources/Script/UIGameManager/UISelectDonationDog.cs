@@ -408,7 +408,7 @@ public class UISelectDonationDog : UIPlayerDonationItem
 
     private void ComfirmDogDestroy()
     {
-        if (PlayerShowInfo.GetOneAtriDogsDonationNum(ShowData, DonationState) + DonationDogsList.Count > PlayerShowInfo.MaxDonationNum)
+        if (PlayerShowInfo.GetOneAtriDogsDonationNum(DonationInfo, DonationState) + DonationDogsList.Count > PlayerShowInfo.MaxDonationNum)
         {
             MyExceptionManager.instance.ShowOneMessageToScreen(DogsGameDefines.DogsOneAtriLimited);
             return;

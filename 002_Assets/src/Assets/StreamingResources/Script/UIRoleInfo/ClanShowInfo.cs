@@ -34,7 +34,7 @@ public class ClanShowInfo
     {
         get
         {
-            return MyGuildInfo.C_ChairUserID == GameData.instance.RoleInfo.UserID;
+            return IJoinClan && MyGuildInfo.C_ChairUserID == GameData.instance.RoleInfo.UserID;
         }
     }
     public string MyGuildLeaderName

@@ -145,7 +145,7 @@ public class UIClanMember : BaseUIContent {
 
     public void HasNewClanMember(PtGuildMemberInfo member){
         if (ClanList.ShelfPage == 1) {
-            ClanList.InsertNewData(new GuildMemberData(member, default(PtSpointContributeInfo)), 0);        
+            ClanList.InsertNewData(new GuildMemberData(member, new PtSpointContributeInfo()), 0);        
         }
     }
 }

@@ -39,6 +39,9 @@ public class UIChargeGiftItem : BaseMyListDateItem<PtCntActivityInfo>
     }
 	public void OnClick(UIButton btn)
     {
-
+        if (UIGiftPackage.instance != null)
+        {
+            UIGiftPackage.instance.TakeInvite(this);
+        }
     }
 }

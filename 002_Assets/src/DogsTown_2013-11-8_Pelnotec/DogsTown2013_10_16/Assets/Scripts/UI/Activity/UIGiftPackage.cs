@@ -24,7 +24,7 @@ public class UIGiftPackage : BaseUIContent
     }
     
     public UIChargeGiftShelf InviteGiftShelf;
-    private UIInviteGiftItem CurGiftItem;
+    private UIChargeGiftItem CurGiftItem;
     //已有邀请好友数量
     private int myinvitenum;
     public override void Show(object mood)
@@ -40,18 +40,18 @@ public class UIGiftPackage : BaseUIContent
     {
         base.Hide(mood);
     }
-    public void TakeInvite(UIInviteGiftItem GiftItem)
+    public void TakeInvite(UIChargeGiftItem GiftItem)
     {
         if (GiftItem != null)
         {
             CurGiftItem = GiftItem;
-            if (CurGiftItem.ShowData.Value == 1)
+            if (CurGiftItem.ShowData.State == 1)
             {
                 MyExceptionManager.instance.ShowOneMessageToScreen(DogsGameDefines.HasCollect);
             }
-            else if (myinvitenum < GiftItem.ShowData.InviteNum)
+            else if (CurGiftItem.ShowData.State != 0)
             {
-                MyExceptionManager.instance.ShowOneMessageToScreen(DogsGameDefines.InviteLackNote);
+                MyExceptionManager.instance.ShowOneMessageToScreen(DogsGameDefines.ActivitCannotGet);
             }
             else
             {
@@ -81,10 +81,11 @@ public class UIGiftPackage : BaseUIContent
 
     private IEnumerable<bool> TakeInviteGift(MyRequestChecker check)
     {
-        NetControl.instance.netbase.ClickReceiveInviteAward(CurGiftItem.ShowData.InviteNum);
+        NetControl.instance.netbase.TakeActivityAward(5, CurGiftItem.ShowData.ActivityID);
         yield return false;
         if (check.IsSucess)
         {
+            CurGiftItem.ShowData.State = 1;
             CurGiftItem.CanTake = false;
         }
         yield return true;
