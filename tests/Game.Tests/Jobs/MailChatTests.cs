@@ -280,5 +280,72 @@ namespace Game.Tests.Jobs
             Assert.Equal(1, messages.count);
             Assert.Equal(1, GameData.instance.HasOffLineFriendApply);
         }
+
+        // J8 message centre: logs of the server's pages are shown by the centre's tabs with the names and numbers of
+        // their fields put in the texts (an event with the player and the dog, a bought dog with its name and price)
+        [Fact]
+        public void MessageCentreFillsTheLogsFieldsIntoItsTexts()
+        {
+            NetControl.instance.gameObject.AddComponent<GameTimeManager>();
+            ClientMessageManager.instance.ReSetCMM();
+            foreach (EnumGameLogType type in new[] { EnumGameLogType.EGLT_Event, EnumGameLogType.EGLT_Expense })
+            {
+                PtCntUserGameLogInfo log = Log(type, type == EnumGameLogType.EGLT_Event ? EnumGameLogContext.EGLC_CaressDog : EnumGameLogContext.EGLC_BuyDog, 1, 0);
+                log.LogParam = type == EnumGameLogType.EGLT_Event ? "Ann|Rex" : "10001|1000";
+                log.LogTime = "2026-12-10 12:00:00";
+                InStream page = Message(0x694);
+                METHODS.EnumGameLogType_Write(page, type);
+                page.WriteByte(1);
+                page.WriteByte(1);
+                page.WriteUShort(1);
+                WriteLog(page, log);
+                Receive(page);
+            }
+            // the house's message window and its entry as the scene and the art have them
+            GameObject container = new GameObject("UI Container");
+            container.transform.parent = new GameObject("EZGUI_Camera").transform;
+            container.AddComponent<UITutorial>();
+            UIL2TypeWindow l2 = BootAndLoginTests.L2Window();
+            l2.L2Type_rb = new[] { "Tab0", "Tab1", "Tab2", "Tab3" }.Select(n => new GameObject(n).AddComponent<UIRadioBtn>()).ToArray();
+            new GameObject("MessageDetail Window").AddComponent<UIPanel>();
+            UIScrollList list = new GameObject("MessageItem_List").AddComponent<UIScrollList>();
+            new GameObject("MessageWindowOpenBtn").AddComponent<UIStateToggleBtn>();
+            GameObject entry = (GameObject)Resources.Load("New Prefab/Goods/Message_BG_L1");
+            if (entry.GetComponent<UIListItemContainer>() == null)
+            {
+                entry.AddComponent<UIListItemContainer>();
+                new GameObject("Message_PlayerImage").AddComponent<SimpleSprite>().transform.parent = entry.transform;
+                foreach (string text in new[] { "Message_Time", "Message_BG_L1_Text", "Message_Text" })
+                {
+                    new GameObject(text).AddComponent<SpriteText>().transform.parent = entry.transform;
+                }
+                new GameObject("Message_BG_L1_Level").AddComponent<UIButton>().transform.parent = entry.transform;
+                new GameObject("AddFriendMoverBG").AddComponent<UIStateToggleBtn>().transform.parent = entry.transform;
+            }
+            // UIHouse.Init's own steps for the message window and the players' default pictures (the rest of the
+            // house is not in this scene)
+            UIHouse house = new GameObject("UIHouse").AddComponent<UIHouse>();
+            PlayerLoop.RunFrame(0.02f);
+            System.Reflection.BindingFlags own = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            typeof(UIHouse).GetMethod("LoadingMessageDetailWindow", own).Invoke(house, null);
+            foreach (string picture in new[] { "Default_Boy_Image", "Default_Girl_Iamge" })
+            {
+                typeof(UIHouse).GetField(picture, own).SetValue(house, Resources.Load<Texture2D>("Image/Player/player_boy"));
+            }
+            string Shown() => list.GetItem(0).gameObject.transform.Find("Message_Text").GetComponent<SpriteText>().Text;
+
+            house.MessageWindowOpenWindowBtnFunc(null);
+            for (int i = 0; i < 30; i++)
+            {
+                PlayerLoop.RunFrame(0.02f);
+            }
+            Assert.Contains(Color.white + "Ann ", Shown());
+            Assert.Contains(Color.white + "Rex", Shown());
+
+            l2.L2Type_rb[1].Tap();
+            Assert.Contains(Color.white + DogsInfoConfig.instance.GetDogInfo(10001).Describe, Shown());
+            Assert.Contains(Color.white + "1000", Shown());
+            Assert.Contains(DogsGameDefines.MessageGoldWord, Shown());
+        }
     }
 }
