@@ -1,9 +1,11 @@
 // Stand-in for Unity's Resources: text data (<path>.xml/.txt/.bytes/.json) is read from PlayerLoop.ResourceRoots
 // as TextAssets; art that is not shipped comes back as a blank placeholder (a prefab GameObject outside the scene,
-// or an empty object of the asked type), a missing TextAsset as null.
+// or an empty object of the asked type), a missing TextAsset as null. A model placeholder holds the parts that the
+// code finds by name, as the data file DogConfigs/DogModel gives them (<Model path component> of nested <Part name>).
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Xml;
 
 namespace UnityEngine
 {
@@ -108,6 +110,30 @@ namespace UnityEngine
 			return typeof(GameObject);
 		}
 
+		// a model under the path of DogConfigs/DogModel gets its component and its parts (no meshes, no clips)
+		static void AddModelParts(GameObject prefab, string path)
+		{
+			TextAsset data = LoadText("DogConfigs/DogModel");
+			if (data == null) return;
+			XmlDocument doc = new XmlDocument();
+			doc.LoadXml(data.text);
+			XmlElement model = doc.DocumentElement;
+			if (!path.StartsWith(model.GetAttribute("path"), StringComparison.OrdinalIgnoreCase)) return;
+			prefab.AddComponent(Type.GetType("UnityEngine." + model.GetAttribute("component")));
+			AddParts(prefab.transform, model);
+		}
+
+		static void AddParts(Transform parent, XmlElement element)
+		{
+			foreach (XmlNode node in element.ChildNodes)
+			{
+				if (!(node is XmlElement)) continue;
+				GameObject part = new GameObject(((XmlElement)node).GetAttribute("name"), false);
+				part.transform.parent = parent;
+				AddParts(part.transform, (XmlElement)node);
+			}
+		}
+
 		static Object Placeholder(string path, Type type)
 		{
 			string name = path.Substring(path.LastIndexOf('/') + 1);
@@ -118,6 +144,7 @@ namespace UnityEngine
 				// a sound prefab: an object with an AudioSource holding its (silent) clip
 				if (path.StartsWith("01_Sound/", StringComparison.OrdinalIgnoreCase))
 					prefab.AddComponent<AudioSource>().clip = new AudioClip { name = name };
+				AddModelParts(prefab, path);
 				return prefab;
 			}
 			if (type.IsAbstract && type.IsAssignableFrom(typeof(Texture2D))) type = typeof(Texture2D);

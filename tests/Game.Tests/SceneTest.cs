@@ -16,6 +16,7 @@ namespace Game.Tests
             Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", PrefsDir);
             PlayerLoop.Reset();
             MyRequestChecker.CurRChecker = null;    // a game that starts has no request waiting for its answer
+            StateMachineConfig.templemachine = null;    // nor a dog AI template loaded for an earlier scene
         }
 
         public virtual void Dispose()

@@ -22,7 +22,7 @@ namespace Game.Tests.Config
             Assert.Equal((byte)5, pack.NeedRoleLevel);
             Assert.Equal("喇叭包", goods.GetItemName(98001));
             Assert.Equal(new[] { 98001, 1008 }, goods.Good_StortList);
-            Assert.Equal("Bip01 Head", goods.Cloth_GetDictInfo(21001).BONE);
+            Assert.Equal("head", goods.Cloth_GetDictInfo(21001).BONE);
             Assert.False(goods.Cloth_GetDictInfo(21002).CanBuy);
             Assert.True(goods.Furni_GetDictInfo(31001).CanBuy);
             Assert.Equal("在街道上捡到", goods.Collect_GetDictInfo(51001).TheWay);

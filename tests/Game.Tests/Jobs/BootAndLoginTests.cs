@@ -6,8 +6,9 @@ using Xunit;
 
 namespace Game.Tests.Jobs
 {
-    // Part 2, A (boot and session infrastructure, A5-A10) and B (login scene screens): the managers and screens
-    // with the few widgets their code looks up by name, the server's answers delivered through NetBase.
+    // Part 2, A (boot and session infrastructure, A5-A10), B (login scene screens) and C1 (the kennel of a new
+    // account): the managers and screens with the few widgets their code looks up by name, the server's answers
+    // delivered through NetBase.
     public class BootAndLoginTests : GameTest
     {
         readonly LocalizationManager.LanguageType m_language = LocalizationManager.LanguageSign;
@@ -409,6 +410,155 @@ namespace Game.Tests.Jobs
 
             Assert.Equal(DogsGameDefines.GET_GAME_VERSION_FAIL, Text("UINoteText1"));
             Assert.Equal(string.Empty, Net.m_pasAddr);
+        }
+
+        // the kennel scene's "UI Container" with UIKennel and the widgets UIKennel.Init finds; the list item prefab
+        // of a dog with the parts CreateDogItems fills
+        static void KennelScene()
+        {
+            ExceptionManager();
+            NoteWindow();
+            foreach (string label in new[] { "DogsNameLabel_BG", "DogsgenderLabel_BG", "Adopt_BG", "UNLock_BG",
+                "PlayerGoldText", "PlayerDiamondText", "TapjoyTxt", "AdScoreNumTxt" })
+            {
+                Widget<SpriteText>(label);
+            }
+            Widget<UITextField>("InputDogName");
+            Widget<UIButton>("TutorialArrow");
+            Widget<UIButton>("Label_Tapjoy");
+            Transform choose = Widget<UIPanel>("ChooseDogs Window").transform;
+            GameObject background = new GameObject("ChooseDogs BG");
+            background.transform.parent = choose;
+            Widget<UIButton>("ChooseDogs Center", background.transform);
+            Widget<UIButton>("SelectDogsOK Btn", choose);
+            Transform buy = Widget<UIPanel>("BuyDog Window").transform;
+            Widget<UIButton>("BuyConfirm", buy);
+            Widget<UIButton>("BuyCancel", buy);
+            foreach (string panel in new[] { "ChangeScene Window", "WaitConectingWindow", "ConnectProtect Window",
+                "UNLockBuyDog Window", "Shop Window", "Protect Window", "DiamondShopWindow" })
+            {
+                Widget<UIPanel>(panel);
+            }
+            Transform rights = Widget<UIPanel>("SpecialRightWidow").transform;
+            foreach (string label in new[] { "VipRightText", "VipRightTitle", "MemberRightTitle", "MemberRightText" })
+            {
+                Widget<SpriteText>(label, rights);
+            }
+            Widget<UIRadioBtn>("Boy", buy);
+            Widget<UIRadioBtn>("Girl", buy);
+            Widget<UIRadioBtn>("ChnDiamond_Btn");
+            Widget<UIScrollList>("Dogs_List");
+            Widget<UIScrollList>("ShopItem_List");
+            Widget<UIListItemContainer>("ShopList_Mover");
+            Widget<UIStateToggleBtn>("ShopsPointers");
+            new GameObject("UI_loadingroll");
+            new GameObject("Player Window");
+            Transform cube = ((GameObject)Resources.Load("New Prefab/public/CubeNoteObj")).transform;
+            new GameObject("CubeBG").transform.parent = cube;
+            Widget<SpriteText>("CubeNoteWord", cube);
+            GameObject item = (GameObject)Resources.Load("New Prefab/LittleSquareItem/Dog_BG");
+            item.AddComponent<UIListItemContainer>();
+            Widget<UIStateToggleBtn>("Dog_GoldOrDiamond", item.transform);
+            Widget<SpriteText>("Dog_Cost", item.transform);
+            Widget<UIRadioBtn>("Dog_Bg_Inner", item.transform);
+            Widget<SpriteText>("DogBreed", item.transform);
+            Widget<UIButton>("Dog_Bg", item.transform);
+            Widget<UIButton>("LockBtn", item.transform);
+            GameObject container = new GameObject("UI Container");
+            container.transform.parent = GameObject.Find("EZGUI_Camera").transform;
+            container.AddComponent<UIKennel>();
+        }
+
+        // C1 UIKennel: a new account's kennel lists the dogs the server offers; the dog chosen from the list stands
+        // in the kennel, the adopt confirm creates the role with it and the typed name and sex, and the server's
+        // answer takes the player to the house with that dog, its state machine and avatar running
+        [Fact]
+        public void KennelCreatesTheRoleWithTheChosenDogAndGoesToTheHouse()
+        {
+            GameTimeManager clock = GameObject.Find("Net_Control").AddComponent<GameTimeManager>();
+            GameObject.Find("GameMain").AddComponent<LoadingLevelControl>();
+            newGameMain.instance.curScene = newGameMain.GameScene._GAMEKENNEL;
+            GameData.instance.choosedog = true;
+            KennelScene();
+            PlayerLoop.RunFrame(0.02f);
+            NetBase login = new NetBase();
+            clock.SetServerTime("2026-03-01 08:00:00", login);      // the server time, as the login gave it
+            login.Destroy();
+            Assert.Equal(new[] { Hex(protocol.BehaviorProto.ClientCallback.SendCallback.C2LS_GetDogCanBuyListInfo()) }, Net.Sent);
+
+            // LS2C_GetDogCanBuyListInfoOK: the breeds that can be bought
+            InStream offer = Message(0xC17);
+            PtIntKeyValueList breeds = new PtIntKeyValueList();
+            foreach (int breed in new[] { 10001, 10002 })
+            {
+                PtIntKeyValueInfo one = new PtIntKeyValueInfo();
+                one.Key = breed;
+                one.Value = 1;
+                breeds.Add(one);
+            }
+            METHODS.PtIntKeyValueList_Write(offer, breeds);
+            Receive(offer);
+            UIScrollList list = GameObject.Find("Dogs_List").GetComponent<UIScrollList>();
+            Assert.Equal(DogsInfoConfig.instance.DogList.Count, list.Count);
+            GameObject.Find("husky").transform.Find("Dog_Bg").GetComponent<UIButton>().Tap();
+            PlayerLoop.RunFrame(0.02f);
+            Assert.Equal("husky", newGameMain.instance.selectPetModel.name);
+
+            GameObject.Find("InputDogName").GetComponent<UITextField>().Text = "Rex";
+            GameObject.Find("Boy").GetComponent<UIRadioBtn>().Tap();
+            Tap("BuyConfirm");
+            PtUserRoleCreateInfo create = new PtUserRoleCreateInfo();
+            create.RoleName = string.Empty;
+            create.Gender = 2;
+            create.Icon = string.Empty;
+            create.Birthday = string.Empty;
+            create.RoomName = string.Empty;
+            create.DogItemID = 10002;
+            create.DogNickName = "Rex";
+            create.DogGender = 1;
+            Assert.Equal(Hex(protocol.UserLoginProto.ClientCallback.SendCallback.C2LS_UserCreateRole(create)), Net.Sent[1]);
+
+            // LS2C_UserCreateRoleOK_Send1, _Send2 (no goods), _Send6 (the dog), _SendOver
+            PtCntUserRoleInfo role = new PtCntUserRoleInfo();
+            role.UserID = UserID;
+            role.RoleName = "Anna";
+            InStream send1 = Message(1168);
+            send1.WriteInt(UserID);
+            METHODS.PtCntUserRoleInfo_Write(send1, role);
+            METHODS.PtCntUserSelfInfo_Write(send1, new PtCntUserSelfInfo());
+            Receive(send1);
+            InStream send2 = Message(1169);
+            send2.WriteInt(UserID);
+            send2.WriteByte(0);
+            send2.WriteUShort(0);
+            Receive(send2);
+            PtCntUserDogInfo dog = new PtCntUserDogInfo();
+            dog.UserDogID = 101;
+            dog.DogItemID = 10002;
+            dog.NickName = "Rex";
+            InStream send6 = Message(1170);
+            send6.WriteInt(UserID);
+            send6.WriteByte(0);
+            send6.WriteUShort(1);
+            METHODS.PtCntUserDogInfo_Write(send6, dog);
+            Receive(send6);
+            InStream over = Message(1171);
+            over.WriteInt(UserID);
+            over.WriteInt(0);
+            over.WriteInt(0);
+            Receive(over);
+            for (int i = 0; i < 20 && Application.loadedLevelName != "house"; i++)
+            {
+                PlayerLoop.RunFrame(0.02f);
+            }
+            PlayerLoop.RunFrame(0.02f);
+
+            Assert.Equal("house", Application.loadedLevelName);
+            AllPetManager mine = newGameMain.instance.selectDogManager;
+            Assert.Equal(101, mine.dog_id);
+            Assert.Equal(10002, mine.dog_itemid);
+            Assert.Equal("stand", mine.CurrentSMState);
+            Assert.NotNull(mine.alteravatar);
         }
     }
 }

@@ -11,7 +11,7 @@ using static Game.Tests.Jobs.BootAndLoginTests;
 
 namespace Game.Tests.Jobs
 {
-    // Part 2, C (the kennel: the first dog and the role) and E (player information): the screens with the widgets
+    // Part 2, E (player information; C, the kennel, is in BootAndLoginTests): the screens with the widgets
     // their code looks up by name or holds from the scene, what they hand to NetBase read off Net.Sent.
     public class PlayerTests : GameTest
     {
@@ -51,70 +51,6 @@ namespace Game.Tests.Jobs
                     f.SetValue(screen, go.AddComponent(f.FieldType));
                 }
             }
-        }
-
-        // C1 UIKennel: the kennel asks which dogs can be bought; for a new account the adopt confirm creates the role
-        // with the kennel's dog and the typed name and sex
-        [Fact]
-        public void KennelCreatesTheRoleWithTheChosenDog()
-        {
-            ExceptionManager();
-            NoteWindow();
-            foreach (string label in new[] { "DogsNameLabel_BG", "DogsgenderLabel_BG", "Adopt_BG", "UNLock_BG",
-                "PlayerGoldText", "PlayerDiamondText", "TapjoyTxt", "AdScoreNumTxt" })
-            {
-                Widget<SpriteText>(label);
-            }
-            Widget<UITextField>("InputDogName");
-            Widget<UIButton>("TutorialArrow");
-            Widget<UIButton>("Label_Tapjoy");
-            Transform choose = Widget<UIPanel>("ChooseDogs Window").transform;
-            GameObject background = new GameObject("ChooseDogs BG");
-            background.transform.parent = choose;
-            Widget<UIButton>("ChooseDogs Center", background.transform);
-            Widget<UIButton>("SelectDogsOK Btn", choose);
-            Transform buy = Widget<UIPanel>("BuyDog Window").transform;
-            Widget<UIButton>("BuyConfirm", buy);
-            Widget<UIButton>("BuyCancel", buy);
-            foreach (string panel in new[] { "ChangeScene Window", "WaitConectingWindow", "ConnectProtect Window",
-                "UNLockBuyDog Window", "Shop Window", "Protect Window", "DiamondShopWindow" })
-            {
-                Widget<UIPanel>(panel);
-            }
-            Transform rights = Widget<UIPanel>("SpecialRightWidow").transform;
-            foreach (string label in new[] { "VipRightText", "VipRightTitle", "MemberRightTitle", "MemberRightText" })
-            {
-                Widget<SpriteText>(label, rights);
-            }
-            Widget<UIRadioBtn>("Boy", buy);
-            Widget<UIRadioBtn>("Girl", buy);
-            Widget<UIRadioBtn>("ChnDiamond_Btn");
-            Widget<UIScrollList>("Dogs_List");
-            Widget<UIScrollList>("ShopItem_List");
-            Widget<UIListItemContainer>("ShopList_Mover");
-            Widget<UIStateToggleBtn>("ShopsPointers");
-            new GameObject("UI_loadingroll");
-            GameObject container = new GameObject("UI Container");
-            container.transform.parent = GameObject.Find("EZGUI_Camera").transform;
-            container.AddComponent<UIKennel>();
-            GameData.instance.choosedog = true;
-            PlayerLoop.RunFrame(0.02f);
-            Assert.Equal(new[] { Hex(BehaviorSend.C2LS_GetDogCanBuyListInfo()) }, Net.Sent);
-
-            GameObject.Find("InputDogName").GetComponent<UITextField>().Text = "Rex";
-            GameObject.Find("Boy").GetComponent<UIRadioBtn>().Tap();
-            Tap("BuyConfirm");
-
-            PtUserRoleCreateInfo role = new PtUserRoleCreateInfo();
-            role.RoleName = string.Empty;
-            role.Gender = 2;
-            role.Icon = string.Empty;
-            role.Birthday = string.Empty;
-            role.RoomName = string.Empty;
-            role.DogItemID = 10001;
-            role.DogNickName = "Rex";
-            role.DogGender = 1;
-            Assert.Equal(Hex(protocol.UserLoginProto.ClientCallback.SendCallback.C2LS_UserCreateRole(role)), Net.Sent[1]);
         }
 
         // E1 UIPlayerDetail: the L2 frame gets the tabs of the player's level (the gift exchange from level 5);

@@ -1,83 +1,19 @@
-using System;
 using System.Collections.Generic;
-using System.IO;
 using UnityEngine;
 using Xunit;
 
 namespace Game.Tests.Logic
 {
-    // the dog's state machine (StateMachineConfig/StateMachine/State) driven by its AllPetManager
-    public class DogAITests : IDisposable
+    // the dog's state machine (StateMachineConfig/StateMachine/State) driven by its AllPetManager, and its avatar
+    public class DogAITests : GameTest
     {
-        // three states linked stand -> sit -> liedown (and back); each plays one idle clip and may then leave
-        const string StateHouseXml =
-            "<StateMachine>" +
-            "<Config><GlobalAnim><eye name=\"eye\" maxtime=\"3\" mintime=\"1\"/><closeeye name=\"closeeye\"></closeeye><trail></trail></GlobalAnim></Config>" +
-            "<States>" +
-            "<State name=\"stand\" lookat=\"false\" startNode=\"true\">" +
-            "<Behaviours><Behaviour name=\"BehaviourSimpleAnim\"><animation name=\"golden_stand_idle\" time=\"1\" nextState=\"\"/></Behaviour></Behaviours>" +
-            "<Links><Link StateName=\"sit\"/></Links></State>" +
-            "<State name=\"sit\" lookat=\"false\">" +
-            "<Behaviours><Behaviour name=\"BehaviourSimpleAnim\"><animation name=\"golden_sit_idle\" time=\"1\" nextState=\"\"/></Behaviour></Behaviours>" +
-            "<Links><Link StateName=\"stand\"/><Link StateName=\"liedown\"/></Links></State>" +
-            "<State name=\"liedown\" lookat=\"false\">" +
-            "<Behaviours><Behaviour name=\"BehaviourSimpleAnim\"><animation name=\"golden_liedown_idle\" time=\"1\" nextState=\"\"/></Behaviour></Behaviours>" +
-            "<Links><Link StateName=\"sit\"/></Links></State>" +
-            "</States></StateMachine>";
-
-        readonly string m_dir;
-
-        public DogAITests()
-        {
-            m_dir = Path.Combine(Path.GetTempPath(), "dogai-tests-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(m_dir, "DogConfigs"));
-            File.WriteAllText(Path.Combine(m_dir, "DogConfigs", "StateHouse.xml"), StateHouseXml);
-            Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", m_dir);
-            PlayerLoop.Reset();
-            PlayerLoop.ResourceRoots.Insert(0, m_dir);
-            StateMachineConfig.templemachine = null;
-        }
-
-        public void Dispose()
-        {
-            PlayerLoop.Reset();
-            PlayerLoop.ResourceRoots.Remove(m_dir);
-            StateMachineConfig.templemachine = null;
-            Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", null);
-            try { Directory.Delete(m_dir, true); } catch (IOException) { }
-        }
-
-        // a dog in the house as newGameMain makes it: "PetControl" holding the model with its bones and AllPetManager
+        // a dog of the player in the house as newGameMain makes it: "PetControl" holding the dog model
+        // (01_GameObject/Dog/golden, the shipped placeholder) with its AllPetManager
         static AllPetManager DogInHouse()
         {
-            GameObject main = new GameObject("GameMain");
-            main.AddComponent<GameData>();
-            main.AddComponent<newGameMain>();
             newGameMain.instance.curScene = newGameMain.GameScene._GAMEHOUSE;
-            if (PetListCofig.GetPetInfo("golden") == null)
-            {
-                PetListCofig.PetInfo info = new PetListCofig.PetInfo();
-                info.ID = 990001;
-                info.Name = "golden";
-                info.mTailAnim = "golden_tail";
-                info.mEyeAnim = "golden";
-                PetListCofig.petList[info.ID] = info;
-            }
-            GameObject control = new GameObject("PetControl_7_101");
-            GameObject model = new GameObject("golden");
-            model.transform.parent = control.transform;
-            model.AddComponent<Animation>();
-            GameObject root = new GameObject("Null");
-            root.transform.parent = model.transform;
-            new GameObject("Bip01").transform.parent = root.transform;
-            foreach (string bone in new string[] { "dog_ear", "dog_body", "dog_foot", "dog_chest", "dog_head", "dog_eye" })
-            {
-                new GameObject(bone).transform.parent = model.transform;
-            }
-            AllPetManager dog = model.AddComponent<AllPetManager>();
-            dog.dog_id = 101;
-            dog.user_id = 7;
-            return dog;
+            newGameMain.instance.AddDogInScene(10001, 101, UserID);
+            return newGameMain.instance.dogList[0].petManager;
         }
 
         [Fact]
@@ -101,6 +37,24 @@ namespace Game.Tests.Logic
             Assert.Contains("sit", seen);
             Assert.True(seen.IndexOf("sit") < seen.IndexOf("liedown"));
             Assert.Equal("sit", dog.MachineLastName);
+        }
+
+        // the cloth shop's try-on (UIHouse.Fun_TryOneCloth -> AlterAvatar.ChangeAvatar): the hat hangs on the bone its
+        // BONE names, placed as AvatarAdjust gives it for the breed; tried on again it comes off
+        [Fact]
+        public void AHatTriedOnHangsOnTheHeadBone()
+        {
+            AllPetManager dog = DogInHouse();
+            PlayerLoop.RunFrame(0.02f);
+
+            dog.alteravatar.ChangeAvatar(21001);
+            Transform hat = HelperTool.FindChildGameObject(dog.gameObject, "hat_01").transform;
+            Assert.Equal("Bip01 Head", hat.parent.name);
+            Assert.Equal(new Vector3(0f, 0.15f, 0.02f), hat.localPosition);
+
+            dog.alteravatar.ChangeAvatar(21001);
+            PlayerLoop.RunFrame(0.02f);
+            Assert.Null(HelperTool.FindChildGameObject(dog.gameObject, "hat_01"));
         }
 
         [Fact]

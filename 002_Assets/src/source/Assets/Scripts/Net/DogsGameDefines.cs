@@ -145,7 +145,7 @@ public class DogsGameDefines
     public static string BuyDogNoDiamond_INFO = "Buy dog no diamond";
     public static string BuyDogNoMoney_INFO = "Buy dog no money";
     public static string BuyShowText = "Buy";
-    public static string CAMERA_TARGET_BONE_NAME = "Camera target bone name";
+    public static string CAMERA_TARGET_BONE_NAME = "Bip01 Spine1";
     public static string CanGetGiftNote = "Can get gift";
     public static string CANNOT_BUY = "Cannot buy";
     public static string Cannot_Chat_Off_Liner_User = "Cannot chat off liner user";
@@ -217,11 +217,11 @@ public class DogsGameDefines
     public static string ClanSignLimitedNote = "Clan sign limited";
     public static string ClanWord = "Clan word";
     public static string CLEAN_FULL_INFO = "Clean full";
-    public static string CLOTH_BODY_PATH = "Cloth body path";
-    public static string CLOTH_EYE_PATH = "Cloth eye path";
-    public static string CLOTH_FOOT_PATH = "Cloth foot path";
-    public static string CLOTH_HEAD_PATH = "Cloth head path";
-    public static string CLOTH_NECK_PATH = "Cloth neck path";
+    public static string CLOTH_BODY_PATH = "Bip01 Spine1";
+    public static string CLOTH_EYE_PATH = "Bip01 Head";
+    public static string CLOTH_FOOT_PATH = "Bip01 L Foot";
+    public static string CLOTH_HEAD_PATH = "Bip01 Head";
+    public static string CLOTH_NECK_PATH = "Bip01 Neck";
     public static string CLOTH_OUTOFDATE_INFO = "Cloth outofdate";
     public static string COINFACEVALUE_COPPER = "Coinfacevalue copper";
     public static string CollectFurniCoinImeidially_INFO = "Collect furni coin imeidially: xx";
