@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using protocol;
 using UnityEngine;
@@ -76,6 +78,115 @@ namespace Game.Tests.Jobs
             UIHouse house = new GameObject("UIHouse").AddComponent<UIHouse>();
             PlayerLoop.RunFrame(0.02f);
             return house;
+        }
+
+        // the house scene: the widgets of HouseScene.txt, one a line "parent path|name|components" ("-" = the scene's
+        // root; see ../shared/notes/house-scene-widgets.txt), under the EZ GUI camera's "UI Container" with the
+        // tutorial, and UIHouse started on them
+        static UIHouse HouseScene()
+        {
+            GameObject container = new GameObject("UI Container");
+            container.transform.parent = GameObject.Find("EZGUI_Camera").transform;
+            container.AddComponent<UITutorial>();
+            foreach (string line in File.ReadAllLines(Path.Combine(AppContext.BaseDirectory, "Jobs", "HouseScene.txt")))
+            {
+                string[] widget = line.Split('|');
+                GameObject go = new GameObject(widget[1]);
+                go.transform.parent = widget[0] == "-" ? null : GameObject.Find(widget[0]).transform;
+                foreach (string type in widget[2].Split(',', StringSplitOptions.RemoveEmptyEntries))
+                {
+                    go.AddComponent(typeof(UIButton).Assembly.GetType(type) ?? typeof(UIHouse).Assembly.GetType(type));
+                }
+                if (go.GetComponent<MyScrollList>() != null)
+                {
+                    go.GetComponent<MyScrollList>().Mover_List = go.GetComponent<UIScrollList>();
+                }
+                if (go.GetComponent<MyTextField>() != null)
+                {
+                    go.GetComponent<MyTextField>().txt_fl = go.GetComponent<UITextField>();
+                }
+                if (go.GetComponent<SpriteText>() != null && go.transform.parent != null && go.transform.parent.GetComponent<AutoSpriteControlBase>() != null)
+                {
+                    go.transform.parent.GetComponent<AutoSpriteControlBase>().spriteText = go.GetComponent<SpriteText>();
+                }
+            }
+            UIHouse house = new GameObject("UIHouse").AddComponent<UIHouse>();
+            PlayerLoop.RunFrame(0.02f);
+            return house;
+        }
+
+        // D house screen: on the house scene UIHouse.Init runs to its end (the scene's notes), and the Clan and
+        // Activity buttons it binds open those windows in the L2 frame
+        [Fact]
+        public void HouseInitRunsToItsEndAndTheClanAndActivityButtonsOpenTheirWindows()
+        {
+            BootAndLoginTests.ExceptionManager();
+            UIL2TypeWindow l2 = BootAndLoginTests.L2Window();
+            l2.L2Type_rb = new UIRadioBtn[5];
+            for (int i = 0; i < l2.L2Type_rb.Length; i++)
+            {
+                l2.L2Type_rb[i] = Widget<UIRadioBtn>("Tab" + i);
+            }
+            UIClan clan = Widget<UIClan>("UIClan");
+            UIActivity activity = Widget<UIActivity>("UIActivity");
+            foreach (BaseUIContent window in new BaseUIContent[] { clan, activity })
+            {
+                window.gameObject.AddComponent<UIPanel>();
+                window.UIParent = window;
+            }
+            BaseUIContent create = Widget<BaseUIContent>("ClanCreat", clan.transform);
+            create.UIParent = clan;
+            newGameMain.instance.curScene = newGameMain.GameScene._GAMEHOUSE;
+            GameData.instance.HasBuyNewDog = true;
+            HouseScene();
+            Assert.Equal(DogsGameDefines.NoteNewBuyDogSucess, ScreenMessage());
+
+            BootAndLoginTests.Tap("Clan Btn");
+            Assert.True(clan.IsON && create.IsON);
+            Assert.Equal(DogsGameDefines.ClanWord, l2.Cur_Show_Name);
+            BootAndLoginTests.Tap("UIActivtyBtn");
+            Assert.True(activity.IsON);
+            Assert.False(clan.IsON);
+            Assert.Equal(DogsGameDefines.ActivityWord, l2.Cur_Show_Name);
+        }
+
+        // D practice: when the practice has run out of biscuits (5001), the player buys their pack (98009); the bought
+        // biscuits go to the practice, which holds one out to the dog with the ones left counted, and the next tap
+        // on the biscuit feeds it and asks the motion
+        [Fact]
+        public void BiscuitBoughtWhenThePracticeRanOutIsUsedByThePractice()
+        {
+            BootAndLoginTests.ExceptionManager();
+            BootAndLoginTests.NoteWindow();
+            BootAndLoginTests.L2Window();
+            Widget<UIPanel>("Practice Window");
+            SelectedDog();
+            UIHouse house = HouseScene();
+            Transform food = new GameObject("FoodForPractice Item").transform;
+            SpriteText left = Widget<SpriteText>("FoodForPracticeNum", food);
+            UIButton biscuit = Widget<UIButton>("FoodForPracticeBt", food);
+            biscuit.data = 5001;
+            biscuit.scriptWithMethodToInvoke = house;
+            biscuit.methodToInvoke = "ShowCookiIsEmpty";
+            Net.Sent.Clear();
+
+            biscuit.Tap();
+            BootAndLoginTests.Tap("UINoteComFirmBtn");
+            Assert.Equal(Hex(protocol.MallProto.ClientCallback.SendCallback.C2LS_BuyGoods(0, 98009, 1, EnumMoneyType.EMT_Cash)), Assert.Single(Net.Sent));
+            PtCntUserGoodsInfo goods = new PtCntUserGoodsInfo();
+            goods.GoodsID = 5001;
+            goods.UniqueID = "b1";
+            goods.Num = 5;
+            goods.ExpireTime = "";
+            goods.C_GoodsName = "";
+            InStream received = Message(1194); // LS2C_ReceiveUserGoods2C: the received goods, then the bag's
+            METHODS.PtCntUserGoodsInfo_Write(received, goods);
+            METHODS.PtCntUserGoodsInfo_Write(received, goods);
+            Receive(received);
+            Assert.Equal("4", left.Text);
+
+            biscuit.Tap();
+            Assert.Equal(Hex(protocol.BehaviorProto.ClientCallback.SendCallback.C2LS_DogMotionTrain(101, 0, 0, 0)), Net.Sent.Last());
         }
 
         // D furniture layout: the saved layout's answer moves, removes and adds the room's furniture in GameData;

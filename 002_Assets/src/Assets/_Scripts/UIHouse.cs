@@ -461,6 +461,7 @@ public partial class UIHouse : UIBase
 			            if (MyExceptionManager.instance.CheckRoleAccount(98009))
 			            {
 			              NetControl.instance.netbase.ShopBuyGoods(0, goodBuyId, 1, EnumMoneyType.EMT_Cash);
+			              mBuyCookieButton = btn;
 			              NetUpdate.buyGoodsResultEvent += HandleBuyGoodsResult;
 			            }
 			            BuyComfirmInfoClear();

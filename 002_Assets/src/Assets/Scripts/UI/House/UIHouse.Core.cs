@@ -546,8 +546,9 @@ public partial class UIHouse : UIBase
     bool isfriendapplyshow;
     UIButton mCurrentClickMotionButton;
     int mCurrentFoodID;
+    UIButton mBuyCookieButton;
     List<GameObject> mFoodForPracticeList = new List<GameObject>();
-    List<int> mFoodForPracticeNumList = new List<int>();
+    Dictionary<int, int> mFoodForPracticeNumList = new Dictionary<int, int>();
 
     #endregion
 
@@ -575,16 +576,16 @@ public partial class UIHouse : UIBase
         LoadCommonReturnAndBottomFrame();
         LoadHouseWidgets();
         LoadingPlayerControlWindowInit();
+        LoadFriendHouseAppWindow();
         LoadingChangeStateWindow();
         LoadChangeStateCareBarWindow();
         LoadingShopWindowInit();
         LoadTattooPatternt();
         LoadFriendDetailInit();
-        LoadFriendHouseAppWindow();
         LoadTaskInit();
+        LoadDiscoverInit();
         LoadingExchangeInit();
         CollectExchangeInit();
-        LoadDiscoverInit();
         LoadingCallDogWindowInit();
         LoadingCameraModeWindow();
         LoadingMessageDetailWindow();
@@ -1128,9 +1129,16 @@ public partial class UIHouse : UIBase
         HideCollectMoneyCard(!isHouse);
     }
 
-    /// <summary>  练习时买饼干的结果 </summary>
+    /// <summary>  练习时买饼干的结果: 买到后按包里的数量, 用这种饼干接着练习 </summary>
     void HandleBuyGoodsResult(bool result, int getGoodID)
     {
+        if (result)
+        {
+            int foodid = (int)mBuyCookieButton.data;
+            mFoodForPracticeNumList[foodid] = GetBagGoodsNum(foodid);
+            mBuyCookieButton.methodToInvoke = "ShowFoodForPractice";
+            ShowFoodForPractice(mBuyCookieButton);
+        }
         NetUpdate.buyGoodsResultEvent -= HandleBuyGoodsResult;
     }
     #endregion
