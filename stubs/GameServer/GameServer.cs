@@ -1,27 +1,39 @@
 // Stand-in for the game's server, on 127.0.0.1 only: the policy port (accept only), the allocation server
-// (1603 -> 1604), the proxy server (login, the enter-game messages, keep-alives) and the HTTP endpoints of NetControl.
-// It knows one account, given on its command line, and answers from what the client sends; it has no game rules.
+// (1603 -> 1604), the proxy server (login, the enter-game messages, the kennel's and the malls' lists, reconnects,
+// keep-alives) and the HTTP endpoints of NetControl and UILogin's update check.
+// It knows one account, given on its command line, and answers from what the client sends, from its command line
+// and from the client's shipped tables (Resources/DogConfigs in its output); it has no game rules.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using System.Xml;
+using protocol;
 
 namespace DogsGameServer
 {
 	public class GameServer
 	{
 		public const string Host = "127.0.0.1";
-		public const string Version = "1.5.2";		// the client compares it with its own "1.5.2"
 		public const string Name = "Local";
 		public const int UserID = 1;				// the one account's id
+		public const int ShippedDogsForSale = 3;	// without --sell: the first dogs of the shipped dog table
 
-		// error keys of this stand-in (PtKeyValueInfo.Value, shown by ServerLanguageInfoConfig.ParseInfo)
-		public const string ErrNoAccount = "10001";
-		public const string ErrWrongPassword = "10002";
-		public const string ErrAccountExists = "10003";
-		public const string ErrRoleExists = "10004";
-		public const string ErrNoSession = "10005";
+		// error keys of this stand-in (PtKeyValueInfo.Value, shown by ServerLanguageInfoConfig.ParseInfo): the ids of
+		// the shipped DogConfigs/ServerLanguageInfo.xml; the find-password page answers "201:" (the client shows 10014)
+		public const string ErrNoAccount = "10014";
+		public const string ErrWrongPassword = "10011";
+		public const string ErrAccountExists = "10012";
+		public const string ErrRoleExists = "10013";
+		public const string ErrNoSession = "10015";
+
+		public string Version = "1.5.2";			// the client compares it with its own "1.5.2"; a newer one: update
+		public string DownAddr;						// the download address of GetDownAddr.aspx (null: not served)
+		public List<int> DogsForSale = new List<int>();
+		public PtCntGoodsMallList Goods = new PtCntGoodsMallList();
+		public PtCntPatternMallList Patterns = new PtCntPatternMallList();
 
 		// the account, from the command line (a register or a role creation changes it while it runs)
 		public string Account = string.Empty;
@@ -33,6 +45,9 @@ namespace DogsGameServer
 		public List<Dog> Dogs = new List<Dog>();
 		public string Notice = string.Empty;
 		public readonly string RegTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+		// the account's reconnect code while the server runs, and the counter of the last message it got from it
+		public string Xcode;
+		public long LastCntMsgNo;
 
 		public class Dog
 		{
@@ -45,6 +60,7 @@ namespace DogsGameServer
 		public int AllocPort { get; private set; }
 		public int ProxyPort { get; private set; }
 		public string WebAddr { get; private set; }
+		public string UpdateAddr { get; private set; }
 
 		readonly List<TcpListener> m_listeners = new List<TcpListener>();
 		readonly List<ProxySession> m_sessions = new List<ProxySession>();
@@ -53,21 +69,36 @@ namespace DogsGameServer
 
 		/// <summary>
 		/// Opens the listeners. 0 as the allocation or proxy port takes a free port that fits the protocol's i16;
-		/// webAddr is host:port of the HTTP endpoints (null: none).
+		/// webAddr is host:port of the HTTP endpoints (null: none); with a DownAddr, updateAddr (host:port) serves
+		/// GetDownAddr.aspx where UILogin asks it (http://GAME_NETWORK_PATH/, port 80).
 		/// </summary>
-		public void Start(int policyPort, int allocPort, int proxyPort, string webAddr)
+		public void Start(int policyPort, int allocPort, int proxyPort, string webAddr, string updateAddr = null)
 		{
 			m_running = true;
+			LoadShippedData();
 			try
 			{
 				PolicyPort = Listen(policyPort, false);
 				AllocPort = Listen(allocPort, false);
 				ProxyPort = Listen(proxyPort, true);
+				List<string> web = new List<string>();
 				if (webAddr != null)
 				{
-					m_web = new WebEndpoints(this);
-					m_web.Start(webAddr);
+					web.Add(webAddr);
 					WebAddr = webAddr;
+				}
+				if (DownAddr != null && updateAddr != null)
+				{
+					if (updateAddr != webAddr)
+					{
+						web.Add(updateAddr);
+					}
+					UpdateAddr = updateAddr;
+				}
+				if (web.Count > 0)
+				{
+					m_web = new WebEndpoints(this);
+					m_web.Start(web);
 				}
 			}
 			catch
@@ -101,6 +132,65 @@ namespace DogsGameServer
 				m_web.Stop();
 				m_web = null;
 			}
+		}
+
+		/// <summary>Closes the clients' proxy links; the server goes on running (a client may reconnect).</summary>
+		public void DropLinks()
+		{
+			lock (m_sessions)
+			{
+				foreach (ProxySession s in m_sessions)
+				{
+					if (s.IsProxy)
+					{
+						s.Close();
+					}
+				}
+			}
+		}
+
+		// the dogs for sale (unless given), the goods mall and the pattern mall, from the client's shipped tables
+		void LoadShippedData()
+		{
+			string dir = Path.Combine(AppContext.BaseDirectory, "Resources", "DogConfigs");
+			if (DogsForSale.Count == 0)
+			{
+				foreach (XmlElement dog in Table(dir, "PtDogInfo.xml", "Item"))
+				{
+					if (DogsForSale.Count < ShippedDogsForSale)
+					{
+						DogsForSale.Add(int.Parse(dog.GetAttribute("DogItemID")));
+					}
+				}
+			}
+			foreach (XmlElement row in Table(dir, "PtGoodsMallInfo.xml", "Data"))
+			{
+				PtCntGoodsMallInfo goods = new PtCntGoodsMallInfo();
+				goods.ViewClass = row.GetAttribute("ViewClass");
+				goods.GoodsID = int.Parse(row.GetAttribute("GoodsID"));
+				goods.NeedMallLevel = byte.Parse(row.GetAttribute("NeedMallLevel"));
+				goods.CurrCashPrice = goods.OldCashPrice = int.Parse(row.GetAttribute("CurrCashPrice"));
+				goods.CurrGoldPrice = goods.OldGoldPrice = int.Parse(row.GetAttribute("CurrGoldPrice"));
+				goods.CurrGemPrice = goods.OldGemPrice = int.Parse(row.GetAttribute("CurrGemPrice"));
+				goods.IsHotSell = byte.Parse(row.GetAttribute("IsHotSell"));
+				goods.IsNewSell = byte.Parse(row.GetAttribute("IsNewSell"));
+				Goods.Add(goods);
+			}
+			foreach (XmlElement row in Table(dir, "PtPatternInfo.xml", "Item"))
+			{
+				PtCntPatternMallInfo pattern = new PtCntPatternMallInfo();
+				pattern.PatternID = int.Parse(row.GetAttribute("PatternID"));
+				pattern.CurrCashPrice = int.Parse(row.GetAttribute("CashPrice"));
+				pattern.CurrGoldPrice = int.Parse(row.GetAttribute("GoldPrice"));
+				Patterns.Add(pattern);
+			}
+		}
+
+		static XmlNodeList Table(string dir, string file, string row)
+		{
+			XmlDocument doc = new XmlDocument();
+			doc.Load(Path.Combine(dir, file));
+			return doc.SelectNodes("/Items/" + row);
 		}
 
 		internal void Log(string text)

@@ -26,6 +26,8 @@ namespace DogsGameServer
 		bool m_loggedIn;
 		readonly int m_encryptKey = new Random().Next(1, 10000);
 
+		public bool IsProxy { get { return m_proxy; } }
+
 		public ProxySession(GameServer server, Socket socket, bool proxy)
 		{
 			m_server = server;
@@ -76,6 +78,14 @@ namespace DogsGameServer
 						Unxor(msg);
 					}
 					Handle(msgid, new OutStream(msg));
+					// the client's counter (i64, little-endian): a reconnect gets back the last one this account sent
+					if (m_loggedIn && msgid != 1951)
+					{
+						lock (m_server)
+						{
+							m_server.LastCntMsgNo = BitConverter.ToInt64(body, msg.Length);
+						}
+					}
 				}
 			}
 			catch (Exception e)
@@ -134,7 +144,7 @@ namespace DogsGameServer
 						ins.WriteString(GameServer.Name);
 						ins.WriteString(GameServer.Host);
 						ins.WriteShort((short)m_server.ProxyPort);
-						ins.WriteString(GameServer.Version);
+						ins.WriteString(m_server.Version);
 						Send(ins);
 						break;
 					}
@@ -154,16 +164,34 @@ namespace DogsGameServer
 					}
 				case 1006:	// C2PS_ActivePingCnt: the link lives
 					break;
-				case 1951:	// C2PS_ReconnUseXcode: this stand-in keeps no session -> PS2C_ReconnUseXcodeFail
+				case 1951:	// C2PS_ReconnUseXcode: the xcode this server gave the user -> PS2C_ReconnUseXcodeOK(userid,
+							// name, lastsvrmsgno, the last counter it got), any other -> PS2C_ReconnUseXcodeFail
 					{
 						int userid = os.ReadInt();
 						string xcode = os.ReadString();
 						long lastsvrmsgno = os.ReadLong();
-						InStream ins = Message(1955);
-						METHODS.PtKeyValueInfo_Write(ins, Error(GameServer.ErrNoSession));
-						ins.WriteInt(userid);
-						ins.WriteString(xcode);
-						ins.WriteLong(lastsvrmsgno);
+						InStream ins;
+						lock (m_server)
+						{
+							m_loggedIn = userid == GameServer.UserID && m_server.Xcode != null && xcode == m_server.Xcode;
+							if (m_loggedIn)
+							{
+								m_svrMsgNo = lastsvrmsgno;
+								ins = Message(1954);
+								ins.WriteInt(userid);
+								ins.WriteString(m_server.Account);
+								ins.WriteLong(lastsvrmsgno);
+								ins.WriteLong(m_server.LastCntMsgNo);
+							}
+							else
+							{
+								ins = Message(1955);
+								METHODS.PtKeyValueInfo_Write(ins, Error(GameServer.ErrNoSession));
+								ins.WriteInt(userid);
+								ins.WriteString(xcode);
+								ins.WriteLong(lastsvrmsgno);
+							}
+						}
 						Send(ins);
 						break;
 					}
@@ -171,6 +199,51 @@ namespace DogsGameServer
 					if (m_loggedIn)
 					{
 						EnterGame();
+					}
+					break;
+				case 3093:	// C2LS_GetDogCanBuyListInfo -> LS2C_GetDogCanBuyListInfoOK(PtIntKeyValueList: dog item id, 1 for sale)
+					if (m_loggedIn)
+					{
+						PtIntKeyValueList list = new PtIntKeyValueList();
+						lock (m_server)
+						{
+							foreach (int dog in m_server.DogsForSale)
+							{
+								PtIntKeyValueInfo item = new PtIntKeyValueInfo();
+								item.Key = dog;
+								item.Value = 1;
+								list.Add(item);
+							}
+						}
+						InStream ins = Message(3095);
+						METHODS.PtIntKeyValueList_Write(ins, list);
+						SendInside(ins);
+					}
+					break;
+				case 1255:	// C2LS_OpenGoodsMall(mallid, viewclass) -> LS2C_OpenGoodsMallResult(mallid, viewclass, PtCntGoodsMallList)
+					if (m_loggedIn)
+					{
+						InStream ins = Message(1256);
+						ins.WriteInt(os.ReadInt());
+						ins.WriteString(os.ReadString());
+						ins.WriteUShort((ushort)m_server.Goods.Count);
+						foreach (PtCntGoodsMallInfo goods in m_server.Goods)
+						{
+							METHODS.PtCntGoodsMallInfo_Write(ins, goods);
+						}
+						SendInside(ins);
+					}
+					break;
+				case 2637:	// C2LS_OpenPatternMall -> LS2C_OpenPatternMallResult(PtCntPatternMallList)
+					if (m_loggedIn)
+					{
+						InStream ins = Message(2638);
+						ins.WriteUShort((ushort)m_server.Patterns.Count);
+						foreach (PtCntPatternMallInfo pattern in m_server.Patterns)
+						{
+							METHODS.PtCntPatternMallInfo_Write(ins, pattern);
+						}
+						SendInside(ins);
 					}
 					break;
 				case 1156:	// C2LS_UserCreateRole(PtUserRoleCreateInfo)
@@ -294,7 +367,11 @@ namespace DogsGameServer
 		{
 			m_loggedIn = true;
 			InStream xcode = Message(1950);
-			xcode.WriteString(Guid.NewGuid().ToString("N"));
+			lock (m_server)
+			{
+				m_server.Xcode = Guid.NewGuid().ToString("N");
+				xcode.WriteString(m_server.Xcode);
+			}
 			Send(xcode);
 
 			PtCntUserInfo user = new PtCntUserInfo();

@@ -1,10 +1,13 @@
 // Stand-in for the game's web server: the HTTP endpoints that NetControl posts to (DogsGameDefines' URLs under
-// http://<DOGS_WEB_ADDR>/), answering in the forms of notes/start-and-jobs.md §1.6.
+// http://<DOGS_WEB_ADDR>/) and UILogin's GetDownAddr.aspx (under http://<GAME_NETWORK_PATH>/), answering in the
+// forms of notes/start-and-jobs.md §1.6.
 using System;
+using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.IO;
 using System.Net;
 using System.Text;
+using System.Text.Json;
 using System.Threading;
 using System.Web;
 
@@ -20,10 +23,13 @@ namespace DogsGameServer
 			m_server = server;
 		}
 
-		public void Start(string hostPort)
+		public void Start(List<string> hostPorts)
 		{
 			m_listener = new HttpListener();
-			m_listener.Prefixes.Add("http://" + hostPort + "/");
+			foreach (string hostPort in hostPorts)
+			{
+				m_listener.Prefixes.Add("http://" + hostPort + "/");
+			}
 			m_listener.Start();
 			Thread t = new Thread(Loop);
 			t.IsBackground = true;
@@ -82,20 +88,26 @@ namespace DogsGameServer
 					break;
 				case "/gameutilityweb/serverlist.aspx":			// CntType, CntVersion -> "0" (other version) or host,port,name,langSign
 				case "/gameutilityweb/serverlistios.aspx":
-					reply = form["CntVersion"] != GameServer.Version ? "0"
+					reply = form["CntVersion"] != m_server.Version ? "0"
 						: Uri.EscapeDataString(GameServer.Host + "," + m_server.AllocPort + "," + GameServer.Name + "," + GameServer.Name);
 					break;
 				case "/gameutilityweb/serveraddrcn.aspx":		// CntType, CntVersion -> "0" or ip:port
 				case "/gameutilityweb/serveraddren.aspx":
-					reply = form["CntVersion"] != GameServer.Version ? "0" : Uri.EscapeDataString(entry);
+					reply = form["CntVersion"] != m_server.Version ? "0" : Uri.EscapeDataString(entry);
 					break;
 				case "/gameutilityweb/gamenotice.aspx":			// SvrIP, SvrPort -> the notice text
 					reply = m_server.Notice;
 					break;
-				case "/gameuserabout/findpassword.aspx":		// Account -> "1" (mail sent) or the error key
+				case "/gameutilityweb/getdownaddr.aspx":		// raw "DogCartoon" -> the download address
+					if (m_server.DownAddr != null)
+					{
+						reply = Uri.EscapeDataString("{\"Result\":\"OK\",\"DownAddr\":" + JsonSerializer.Serialize(m_server.DownAddr) + "}");
+					}
+					break;
+				case "/gameuserabout/findpassword.aspx":		// Account -> "1" (mail sent) or "201:" (no such e-mail)
 					lock (m_server)
 					{
-						reply = form["Account"] == m_server.Account ? "1" : GameServer.ErrNoAccount;
+						reply = form["Account"] == m_server.Account ? "1" : "201:";
 					}
 					break;
 			}

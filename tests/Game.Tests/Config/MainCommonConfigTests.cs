@@ -15,7 +15,7 @@ namespace Game.Tests.Config
             Assert.Equal("金币不足，还需要500金币", ServerLanguageInfoConfig.ParseInfo("10001|500"));
             Assert.Equal("该邮箱没有注册", ServerLanguageInfoConfig.GetWebErrParseText("201:no such account"));
             Assert.Equal("99999", ServerLanguageInfoConfig.ParseInfo("99999"));
-            Assert.Equal(2, ServerLanguageInfoConfig.ServerTip_dictList.Count);
+            Assert.Equal(6, ServerLanguageInfoConfig.ServerTip_dictList.Count);
         }
 
         [Fact]

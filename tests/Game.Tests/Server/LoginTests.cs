@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using DogsGameServer;
 using protocol;
@@ -28,6 +29,7 @@ namespace Game.Tests.Server
             Directory.CreateDirectory(m_prefsDir);
             Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", m_prefsDir);
             PlayerLoop.Reset();
+            MyRequestChecker.ClearReq();
             m_server.Account = Account;
             m_server.Password = Password;
         }
@@ -112,6 +114,11 @@ namespace Game.Tests.Server
             Assert.NotEqual(0, GameData.instance.UserEncryptKey);
             Assert.NotNull(m_net.GetComponent<ChatManager>());
             Assert.True(Logged("On_PS2C_SendReconnXcode"));
+
+            // the shop's lists, asked after the login, from the shipped mall tables
+            Pump(() => GameData.instance.PatternMallList.Count > 0, "the pattern mall");
+            Assert.Equal(10, GameData.instance.MallInfoList[98001].CurrCashPrice);
+            Assert.Equal(500, GameData.instance.PatternMallList[1].CurrGoldPrice);
         }
 
         [Fact]
@@ -123,7 +130,11 @@ namespace Game.Tests.Server
             Pump(() => Logged("On_AS2C_UserLoginFail"), "the login failure");
             PlayerLoop.RunFrame(0.02f);
 
+            // the key is the shipped text of a wrong password, other than the other login errors' texts
             Assert.True(Logged("ParseInfo " + GameServer.ErrWrongPassword));
+            Assert.Contains(ServerLanguageInfoConfig.ParseInfo(GameServer.ErrWrongPassword), new[] { "The password is wrong", "密码错误" });
+            string[] keys = { GameServer.ErrNoAccount, GameServer.ErrWrongPassword, GameServer.ErrAccountExists, GameServer.ErrRoleExists };
+            Assert.Equal(4, keys.Select(ServerLanguageInfoConfig.ParseInfo).Except(keys).Count());
             Assert.Equal(string.Empty, GameData.instance.LastSucuessAccount);
             Assert.Equal(newGameMain.GameScene.InitGame, newGameMain.instance.curScene);
             Assert.Null(GameData.instance.RoleInfo.RoleName);
@@ -133,11 +144,26 @@ namespace Game.Tests.Server
         [Fact]
         public void NewAccountGoesToTheKennelAndItsNewRoleToTheHouse()
         {
+            m_server.DogsForSale.Add(10002);
             StartAndLogIn(Password);
 
             Pump(() => Application.loadedLevelName == "kennel", "the kennel scene");
             Assert.Equal(newGameMain.GameScene._GAMEKENNEL, newGameMain.instance.curScene);
             Assert.True(GameData.instance.choosedog);
+
+            // the kennel asks for the dogs for sale as UIKennel does; the answer reaches its request
+            PtIntKeyValueList forSale = null;
+            IEnumerable<bool> DogsForSale(MyRequestChecker check)
+            {
+                m_net.netbase.GetDogCanBuyListInfo();
+                yield return false;
+                forSale = (PtIntKeyValueList)check.ReData;
+            }
+            MyRequestChecker.AddOneRequest(DogsForSale);
+            Pump(() => forSale != null, "the dogs for sale");
+            PtIntKeyValueInfo sale = (PtIntKeyValueInfo)Assert.Single(forSale);
+            Assert.Equal(10002, sale.Key);
+            Assert.Equal(1, sale.Value);
 
             // the kennel's choice, as UIKennel sends it
             m_net.netbase.CreateUserRole("Anna", 1, "icon1", "2000-01-01", "home", 1, 102, "Rex", 0);
@@ -148,6 +174,28 @@ namespace Game.Tests.Server
             Assert.Equal(102, dog.DogItemID);
             Assert.Equal("Rex", dog.NickName);
             Assert.Equal("Anna", m_server.RoleName);
+        }
+
+        // the server drops the link while it runs: the game reconnects with the xcode it was given and the server
+        // takes it back (1954), so the game goes on where it was, with no new login
+        [Fact]
+        public void DroppedLinkReconnectsWithTheXcodeInsteadOfLoggingInAgain()
+        {
+            m_server.RoleName = "Anna";
+            m_server.Dogs.Add(new GameServer.Dog { ItemID = 101, NickName = "Bello", Gender = 1 });
+            StartAndLogIn(Password);
+            Pump(() => Application.loadedLevelName == "house", "the house scene");
+
+            m_server.DropLinks();
+            Pump(() => Logged("On_PS2C_ReconnUseXcodeOK"), "the reconnect");
+
+            Assert.True(Logged("SendReconnUseXcode"));
+            Assert.False(Logged("On_PS2C_ReconnUseXcodeFail"));
+            lock (m_log)
+            {
+                Assert.Single(m_log, line => line.StartsWith("On_AS2C_UserLoginOK"));
+            }
+            Assert.Equal(newGameMain.GameScene._GAMEHOUSE, newGameMain.instance.curScene);
         }
     }
 }
