@@ -4,8 +4,7 @@
 //   Player [FRAMES] [--login [ACCOUNT PASSWORD]]
 // --login: the player logs in without the login screen (whose widgets are not in the scene), as the screen does
 // with the account typed in (kept as GameData's saved account; a failed login clears it) or, without one, with
-// the account the game saved (UILogin.Fun_Login on Start); in the kennel, whose screen is not there either, it asks
-// for the dogs for sale as UIKennel does on its load (the answer reaches NetBehavior, which logs their count).
+// the account the game saved (UILogin.Fun_Login on Start).
 using System;
 using System.Threading;
 using UnityEngine;
@@ -42,19 +41,12 @@ public static class Player
 			LogIn(account, password);
 		}
 
-		bool kennel = false;
 		for (int i = 1; i < frames && !PlayerLoop.QuitRequested; i++)
 		{
 			PlayerLoop.RunFrame(frameTime);
 			Thread.Sleep((int)(frameTime * 1000));
-			if (login && !kennel && Application.loadedLevelName == "kennel")
-			{
-				kennel = true;
-				NetControl.instance.netbase.GetDogCanBuyListInfo();
-			}
 		}
-		Debug.Log("Player: stopped after " + Time.frameCount + " frames at scene " + Application.loadedLevelName
-			+ ", mall lists: " + GameData.instance.MallInfoList.Count + " goods, " + GameData.instance.PatternMallList.Count + " patterns");
+		Debug.Log("Player: stopped after " + Time.frameCount + " frames at scene " + Application.loadedLevelName);
 		return 0;
 	}
 

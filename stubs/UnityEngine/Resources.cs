@@ -1,7 +1,7 @@
 // Stand-in for Unity's Resources: text data (<path>.xml/.txt/.bytes/.json) is read from PlayerLoop.ResourceRoots
 // as TextAssets; art that is not shipped comes back as a blank placeholder (a prefab GameObject outside the scene,
 // or an empty object of the asked type), a missing TextAsset as null. A model placeholder holds the parts that the
-// code finds by name, as the data file DogConfigs/DogModel gives them (<Model path component> of nested <Part name>).
+// code finds by name, as the data file DogConfigs/Models gives them (<Model path component> of nested <Part name>).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -110,17 +110,19 @@ namespace UnityEngine
 			return typeof(GameObject);
 		}
 
-		// a model under the path of DogConfigs/DogModel gets its component and its parts (no meshes, no clips)
+		// a model under a path of DogConfigs/Models gets its component and its parts (no meshes, no clips)
 		static void AddModelParts(GameObject prefab, string path)
 		{
-			TextAsset data = LoadText("DogConfigs/DogModel");
+			TextAsset data = LoadText("DogConfigs/Models");
 			if (data == null) return;
 			XmlDocument doc = new XmlDocument();
 			doc.LoadXml(data.text);
-			XmlElement model = doc.DocumentElement;
-			if (!path.StartsWith(model.GetAttribute("path"), StringComparison.OrdinalIgnoreCase)) return;
-			prefab.AddComponent(Type.GetType("UnityEngine." + model.GetAttribute("component")));
-			AddParts(prefab.transform, model);
+			foreach (XmlElement model in doc.DocumentElement.GetElementsByTagName("Model"))
+			{
+				if (!path.StartsWith(model.GetAttribute("path"), StringComparison.OrdinalIgnoreCase)) continue;
+				prefab.AddComponent(Type.GetType("UnityEngine." + model.GetAttribute("component")));
+				AddParts(prefab.transform, model);
+			}
 		}
 
 		static void AddParts(Transform parent, XmlElement element)

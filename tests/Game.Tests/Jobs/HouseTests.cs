@@ -168,6 +168,9 @@ namespace Game.Tests.Jobs
             biscuit.data = 5001;
             biscuit.scriptWithMethodToInvoke = house;
             biscuit.methodToInvoke = "ShowCookiIsEmpty";
+            GameObject.Find("Net_Control").AddComponent<GameTimeManager>();
+            GameData.instance.AccountInfo.Cash = 5;
+            GameData.instance.RoleInfo.MemberExpireTime = "2026-01-01 00:00:00";
             Net.Sent.Clear();
 
             biscuit.Tap();

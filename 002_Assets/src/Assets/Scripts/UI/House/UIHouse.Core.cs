@@ -432,7 +432,7 @@ public partial class UIHouse : UIBase
     Panel MapWindow;
     bool isfulleffectshow;
     // Assets/Script/Interface/Button/House/UIHouse.cs
-    DogTryClothInfo[] curtry_cloth;
+    DogTryClothInfo[] curtry_cloth = new DogTryClothInfo[6];
     DogTryClothInfo[] orignal_cloth;
     PtCntUserRoleInfo image_roleinfo;
     int[] shopcloth_isload = new int[10];

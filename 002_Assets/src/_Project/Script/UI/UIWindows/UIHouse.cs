@@ -388,7 +388,7 @@ public partial class UIHouse : UIBase {
 			text.Text = DataAnalysis.GetMessageText(DogsGameDefines.MESSAGE_Recharge, log_info.LogParam);
 			break;
 		case EnumGameLogContext.EGLC_RepaireGoods:
-			text.Text = DataAnalysis.GetMessageText_Consume(DogsGameDefines.MESSAGE_RepaireGoods, log_info.LogParam, 1);
+			text.Text = DataAnalysis.GetMessageText_Consume(DogsGameDefines.MESSAGE_RepaireGoods, log_info.LogParam, 2);
 			break;
 		case EnumGameLogContext.EGLC_GoodsExpired:
 			text.Text = DataAnalysis.GetMessageText(DogsGameDefines.MESSAGE_GoodsExpired, log_info.LogParam);
