@@ -1,7 +1,7 @@
 // Stand-in for Unity's Resources: text data (<path>.xml/.txt/.bytes/.json) is read from PlayerLoop.ResourceRoots
 // as TextAssets; art that is not shipped comes back as a blank placeholder (a prefab GameObject outside the scene,
 // or an empty object of the asked type), a missing TextAsset as null. A model placeholder holds the parts that the
-// code finds by name, as the data file DogConfigs/Models gives them (<Model path component> of nested <Part name>).
+// code finds by name, as the data file DogConfigs/Models gives them (<Model path component> of nested <Part name component>).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -110,7 +110,7 @@ namespace UnityEngine
 			return typeof(GameObject);
 		}
 
-		// a model under a path of DogConfigs/Models gets its component and its parts (no meshes, no clips)
+		// a model under a path of DogConfigs/Models gets its components and its parts (no meshes, no clips)
 		static void AddModelParts(GameObject prefab, string path)
 		{
 			TextAsset data = LoadText("DogConfigs/Models");
@@ -120,7 +120,7 @@ namespace UnityEngine
 			foreach (XmlElement model in doc.DocumentElement.GetElementsByTagName("Model"))
 			{
 				if (!path.StartsWith(model.GetAttribute("path"), StringComparison.OrdinalIgnoreCase)) continue;
-				prefab.AddComponent(Type.GetType("UnityEngine." + model.GetAttribute("component")));
+				AddComponents(prefab, model);
 				AddParts(prefab.transform, model);
 			}
 		}
@@ -132,8 +132,15 @@ namespace UnityEngine
 				if (!(node is XmlElement)) continue;
 				GameObject part = new GameObject(((XmlElement)node).GetAttribute("name"), false);
 				part.transform.parent = parent;
+				AddComponents(part, (XmlElement)node);
 				AddParts(part.transform, (XmlElement)node);
 			}
+		}
+
+		static void AddComponents(GameObject go, XmlElement element)
+		{
+			foreach (string name in element.GetAttribute("component").Split(',', StringSplitOptions.RemoveEmptyEntries))
+				go.AddComponent(Type.GetType("UnityEngine." + name));
 		}
 
 		static Object Placeholder(string path, Type type)

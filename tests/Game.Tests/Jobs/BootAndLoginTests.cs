@@ -30,7 +30,7 @@ namespace Game.Tests.Jobs
         }
 
         // the holder of MyExceptionManager (kept across scenes with its parent) under the EZ GUI camera, the
-        // "connecting" spinner and the floating message's prefab
+        // "connecting" spinner and the prefabs of the floating message and of the cube note
         internal static void ExceptionManager()
         {
             new GameObject("EZGUI_Camera").AddComponent<Camera>();
@@ -39,6 +39,9 @@ namespace Game.Tests.Jobs
             if (text.GetComponent<SpriteText>() == null)
             {
                 text.AddComponent<SpriteText>();
+                Transform cube = ((GameObject)Resources.Load("New Prefab/public/CubeNoteObj")).transform;
+                new GameObject("CubeBG").transform.parent = cube;
+                Widget<SpriteText>("CubeNoteWord", cube);
             }
             GameObject manager = new GameObject("MyExceptionManager");
             manager.transform.parent = new GameObject("MessageRoot").transform;
@@ -453,9 +456,6 @@ namespace Game.Tests.Jobs
             Widget<UIStateToggleBtn>("ShopsPointers");
             new GameObject("UI_loadingroll");
             new GameObject("Player Window");
-            Transform cube = ((GameObject)Resources.Load("New Prefab/public/CubeNoteObj")).transform;
-            new GameObject("CubeBG").transform.parent = cube;
-            Widget<SpriteText>("CubeNoteWord", cube);
             GameObject item = (GameObject)Resources.Load("New Prefab/LittleSquareItem/Dog_BG");
             item.AddComponent<UIListItemContainer>();
             Widget<UIStateToggleBtn>("Dog_GoldOrDiamond", item.transform);

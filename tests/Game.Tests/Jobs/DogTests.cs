@@ -31,12 +31,9 @@ namespace Game.Tests.Jobs
             PtCntUserDogList dogs = new PtCntUserDogList();
             dogs.Add(dog);
             GameData.instance.SetUserDogList(dogs);
-            GameObject model = new GameObject("golden");
-            model.AddComponent<Animation>();
-            AllPetManager manager = model.AddComponent<AllPetManager>();
-            manager.dog_id = DogID;
-            manager.user_id = UserID;
-            newGameMain.instance.selectDogManager = manager;
+            newGameMain.instance.curScene = newGameMain.GameScene._GAMEHOUSE;
+            newGameMain.instance.AddDogInScene(10001, DogID, UserID);
+            newGameMain.instance.SetSelectPet(DogID, UserID);
             InfoExChange.instance.SetDogsInfo();
             return dog;
         }

@@ -104,12 +104,8 @@ namespace Game.Tests.Jobs
             PtCntUserDogInfo dog = Dog(101);
             GameData.instance.RoleInfo.DogList.Add(dog);
             newGameMain.instance.curScene = newGameMain.GameScene._GAMEHOUSE;
-            GameObject model = new GameObject("golden");
-            model.transform.parent = new GameObject("PetControl_7_101").transform;
-            AllPetManager manager = model.AddComponent<AllPetManager>();
-            manager.dog_id = 101;
-            manager.user_id = UserID;
-            newGameMain.instance.selectDogManager = manager;
+            newGameMain.instance.AddDogInScene(10001, 101, UserID);
+            newGameMain.instance.SetSelectPet(101, UserID);
             return dog;
         }
 

@@ -41,27 +41,13 @@ namespace Game.Tests.Jobs
             return dog;
         }
 
-        // the selected dog as newGameMain keeps it: "PetControl" (a rigid body) holding the model with AllPetManager;
-        // the model's skin and the parts that AlterAvatar dresses
+        // the selected dog as newGameMain makes and selects it: "PetControl" holding the dog model (the shipped
+        // placeholder of 01_GameObject/Dog/) with its AllPetManager
         static void SelectedDog()
         {
             newGameMain.instance.curScene = newGameMain.GameScene._GAMEHOUSE;
-            GameObject control = new GameObject("PetControl_7_101");
-            control.AddComponent<Rigidbody>();
-            GameObject model = new GameObject("golden");
-            model.transform.parent = control.transform;
-            model.AddComponent<Animation>();
-            model.AddComponent<SkinnedMeshRenderer>();
-            foreach (string part in new[] { "dog_ear", "dog_body", "dog_foot", "dog_chest", "dog_head", "dog_eye" })
-            {
-                new GameObject(part).transform.parent = model.transform;
-            }
-            AllPetManager dog = model.AddComponent<AllPetManager>();
-            dog.dog_id = 101;
-            dog.user_id = UserID;
-            newGameMain.instance.selectPetControl = control;
-            newGameMain.instance.selectPetModel = model;
-            newGameMain.instance.selectDogManager = dog;
+            newGameMain.instance.AddDogInScene(10001, 101, UserID);
+            newGameMain.instance.SetSelectPet(101, UserID);
         }
 
         // the house screen as UIHouse.Init finds it (see Logic/MiniGameTests), with the tutorial of "UI Container"
@@ -282,6 +268,46 @@ namespace Game.Tests.Jobs
             down.WriteString("u1");
             Receive(down);
             Assert.Empty(dog.EquipList);
+        }
+
+        // D cloth shop: a cloth tried on in the shop hangs on the dog: the hat on the bone its BONE names, placed as
+        // AvatarAdjust gives it for the breed; the coat, a dress, bent by the bones AvatarBones lists; closing the
+        // shop combines the dog's meshes again
+        [Fact]
+        public void ClothTriedOnInTheShopHangsOnTheDogsBones()
+        {
+            BootAndLoginTests.ExceptionManager();
+            MyDog();
+            SelectedDog();
+            Widget<UIPanel>("ClothShop Window");
+            Widget<TextureManager>("TextureManager");
+            UIHouse house = HouseScene();
+            GameObject dog = newGameMain.instance.selectPetModel;
+            BootAndLoginTests.Tap("Item_Cloth");
+
+            // a shop item as UIHouse.CreatShopItem binds it: the try-on button beside its radio "Good_Bg_Inner"
+            foreach (int cloth in new[] { 21001, 21002 })
+            {
+                if (cloth == 21002)
+                {
+                    GameObject.Find("ShopLabel_Body").GetComponent<UIRadioBtn>().Value = true;
+                }
+                Transform item = new GameObject("item" + cloth).transform;
+                Widget<UIRadioBtn>("Good_Bg_Inner", item);
+                UIButton tryon = Widget<UIButton>("ShopItemBuyBtn", item);
+                tryon.Data = cloth;
+                tryon.scriptWithMethodToInvoke = house;
+                tryon.methodToInvoke = "ShopTryClothClick";
+                tryon.Tap();
+            }
+            Transform hat = HelperTool.FindChildGameObject(dog, "hat_01").transform;
+            Assert.Equal("Bip01 Head", hat.parent.name);
+            Assert.Equal(new Vector3(0f, 0.15f, 0.02f), hat.localPosition);
+            SkinnedMeshRenderer coat = HelperTool.FindChildGameObject(dog, "coat_01").GetComponent<SkinnedMeshRenderer>();
+            Assert.Equal(new[] { "Bip01 Spine", "Bip01 Spine1", "Bip01 Neck" }, coat.bones.Select(b => b.name));
+
+            BootAndLoginTests.Tap("CommonReturnBtn");
+            Assert.NotNull(dog.GetComponent<SkinnedMeshRenderer>().sharedMesh);
         }
 
         // D discover: the explore times left show on the discover window; the golden box opens once, one explore

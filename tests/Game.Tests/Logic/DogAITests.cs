@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Game.Tests.Logic
 {
-    // the dog's state machine (StateMachineConfig/StateMachine/State) driven by its AllPetManager, and its avatar
+    // the dog's state machine (StateMachineConfig/StateMachine/State) driven by its AllPetManager
     public class DogAITests : GameTest
     {
         // a dog of the player in the house as newGameMain makes it: "PetControl" holding the dog model
@@ -37,24 +37,6 @@ namespace Game.Tests.Logic
             Assert.Contains("sit", seen);
             Assert.True(seen.IndexOf("sit") < seen.IndexOf("liedown"));
             Assert.Equal("sit", dog.MachineLastName);
-        }
-
-        // the cloth shop's try-on (UIHouse.Fun_TryOneCloth -> AlterAvatar.ChangeAvatar): the hat hangs on the bone its
-        // BONE names, placed as AvatarAdjust gives it for the breed; tried on again it comes off
-        [Fact]
-        public void AHatTriedOnHangsOnTheHeadBone()
-        {
-            AllPetManager dog = DogInHouse();
-            PlayerLoop.RunFrame(0.02f);
-
-            dog.alteravatar.ChangeAvatar(21001);
-            Transform hat = HelperTool.FindChildGameObject(dog.gameObject, "hat_01").transform;
-            Assert.Equal("Bip01 Head", hat.parent.name);
-            Assert.Equal(new Vector3(0f, 0.15f, 0.02f), hat.localPosition);
-
-            dog.alteravatar.ChangeAvatar(21001);
-            PlayerLoop.RunFrame(0.02f);
-            Assert.Null(HelperTool.FindChildGameObject(dog.gameObject, "hat_01"));
         }
 
         [Fact]

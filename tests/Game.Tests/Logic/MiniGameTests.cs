@@ -22,22 +22,14 @@ namespace Game.Tests.Logic
             base.Dispose();
         }
 
-        // the selected dog as newGameMain keeps it: "PetControl" (a rigid body) holding the model with AllPetManager
+        // the selected dog as newGameMain makes and selects it: "PetControl" holding the dog model (the shipped
+        // placeholder of 01_GameObject/Dog/) with its AllPetManager
         static AllPetManager Dog(newGameMain.GameScene scene)
         {
             newGameMain.instance.curScene = scene;
-            GameObject control = new GameObject("PetControl_7_101");
-            control.AddComponent<Rigidbody>();
-            GameObject model = new GameObject("golden");
-            model.transform.parent = control.transform;
-            model.AddComponent<Animation>();
-            AllPetManager dog = model.AddComponent<AllPetManager>();
-            dog.dog_id = 101;
-            dog.user_id = UserID;
-            newGameMain.instance.selectPetControl = control;
-            newGameMain.instance.selectPetModel = model;
-            newGameMain.instance.selectDogManager = dog;
-            return dog;
+            newGameMain.instance.AddDogInScene(10001, 101, UserID);
+            newGameMain.instance.SetSelectPet(101, UserID);
+            return newGameMain.instance.selectDogManager;
         }
 
         static void Cameras()
@@ -165,7 +157,6 @@ namespace Game.Tests.Logic
             rope.gameObject.AddComponent<AudioSource>();
             rope.gameObject.AddComponent<Animation>();
             // what RopeSkipManager.OverTheGame turns back: the camera control, whose target is a bone of the dog
-            new GameObject(DogsGameDefines.CAMERA_TARGET_BONE_NAME).transform.parent = GameObject.Find("golden").transform;
             new GameObject("Camera_Target").AddComponent<DogsCameraContorl>().enabled = false;
             GoodsManager.GoodItem item = new GoodsManager.GoodItem();
             item.GoodsID = ToyID;
