@@ -282,7 +282,8 @@ namespace Game.Tests.Jobs
         }
 
         // J8 message centre: logs of the server's pages are shown by the centre's tabs with the names and numbers of
-        // their fields put in the texts (an event with the player and the dog, a bought dog with its name and price)
+        // their fields put in the texts (an event with the player and the dog, a bought dog and a bought goods with
+        // their names and prices)
         [Fact]
         public void MessageCentreFillsTheLogsFieldsIntoItsTexts()
         {
@@ -290,15 +291,21 @@ namespace Game.Tests.Jobs
             ClientMessageManager.instance.ReSetCMM();
             foreach (EnumGameLogType type in new[] { EnumGameLogType.EGLT_Event, EnumGameLogType.EGLT_Expense })
             {
-                PtCntUserGameLogInfo log = Log(type, type == EnumGameLogType.EGLT_Event ? EnumGameLogContext.EGLC_CaressDog : EnumGameLogContext.EGLC_BuyDog, 1, 0);
-                log.LogParam = type == EnumGameLogType.EGLT_Event ? "Ann|Rex" : "10001|1000";
-                log.LogTime = "2026-12-10 12:00:00";
+                PtCntUserGameLogInfo[] logs = type == EnumGameLogType.EGLT_Event
+                    ? new[] { Log(type, EnumGameLogContext.EGLC_CaressDog, 1, 0) }
+                    : new[] { Log(type, EnumGameLogContext.EGLC_BuyDog, 1, 0), Log(type, EnumGameLogContext.EGLC_BuyGoods, 2, 0) };
+                logs[0].LogParam = type == EnumGameLogType.EGLT_Event ? "Ann|Rex" : "10001|1000";
                 InStream page = Message(0x694);
                 METHODS.EnumGameLogType_Write(page, type);
                 page.WriteByte(1);
                 page.WriteByte(1);
-                page.WriteUShort(1);
-                WriteLog(page, log);
+                page.WriteUShort((ushort)logs.Length);
+                for (int i = 0; i < logs.Length; i++)
+                {
+                    logs[i].LogParam = logs[i].LogParam ?? "98001|10";
+                    logs[i].LogTime = "2026-12-10 12:00:00";
+                    WriteLog(page, logs[i]);
+                }
                 Receive(page);
             }
             // the house's message window and its entry as the scene and the art have them
@@ -332,7 +339,7 @@ namespace Game.Tests.Jobs
             {
                 typeof(UIHouse).GetField(picture, own).SetValue(house, Resources.Load<Texture2D>("Image/Player/player_boy"));
             }
-            string Shown() => list.GetItem(0).gameObject.transform.Find("Message_Text").GetComponent<SpriteText>().Text;
+            string Shown(int item = 0) => list.GetItem(item).gameObject.transform.Find("Message_Text").GetComponent<SpriteText>().Text;
 
             house.MessageWindowOpenWindowBtnFunc(null);
             for (int i = 0; i < 30; i++)
@@ -346,6 +353,10 @@ namespace Game.Tests.Jobs
             Assert.Contains(Color.white + DogsInfoConfig.instance.GetDogInfo(10001).Describe, Shown());
             Assert.Contains(Color.white + "1000", Shown());
             Assert.Contains(DogsGameDefines.MessageGoldWord, Shown());
+            // a bought goods (the trumpet pack, priced in diamonds only) with its name and its price in diamonds
+            Assert.Contains(Color.white + GoodsManager.instance.Good_GetDictInfo(98001).Describe, Shown(1));
+            Assert.Contains(Color.white + "10", Shown(1));
+            Assert.Contains(DogsGameDefines.MessageDiamondWord, Shown(1));
         }
     }
 }
