@@ -113,7 +113,7 @@ namespace UnityEngine
 		// a model under a path of DogConfigs/Models gets its components and its parts (no meshes, no clips)
 		static void AddModelParts(GameObject prefab, string path)
 		{
-			TextAsset data = LoadText("DogConfigs/Models");
+			TextAsset data = (TextAsset)Load("DogConfigs/Models", typeof(TextAsset));
 			if (data == null) return;
 			XmlDocument doc = new XmlDocument();
 			doc.LoadXml(data.text);
