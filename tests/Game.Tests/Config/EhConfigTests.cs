@@ -34,5 +34,23 @@ namespace Game.Tests.Config
             Assert.Empty(AvatarAdjustConfig.GetAvatarAdjustInfo(10001, 21001).cutpartlist);
             Assert.Equal(new Vector3(0f, 0.18f, 0.03f), AvatarAdjustConfig.GetAvatarAdjustInfo(10002, 21001).Position);
         }
+
+        // every breed of the shipped dogs can put on every shipped cloth: AlterAvatar looks each pair up unchecked
+        [Fact]
+        public void EveryShippedBreedHasAnAdjustForEveryShippedCloth()
+        {
+            Fresh(typeof(AvatarAdjustConfig), typeof(DogsInfoConfig), typeof(GoodsManager));
+            AvatarAdjustConfig.LoadingConfig("DogConfigs/AvatarAdjust");
+            DogsInfoConfig.instance.LoadConfig("DogConfigs/PtDogInfo");
+            GoodsManager.instance.LoadFromXml("DogConfigs/PtGoodsInfo");
+            Assert.NotEmpty(GoodsManager.instance.Cloth_dictList);
+            foreach (int dog in DogsInfoConfig.instance.DogDict.Keys)
+            {
+                foreach (int cloth in GoodsManager.instance.Cloth_dictList.Keys)
+                {
+                    Assert.NotNull(AvatarAdjustConfig.GetAvatarAdjustInfo(dog, cloth));
+                }
+            }
+        }
     }
 }

@@ -21,7 +21,9 @@ namespace Game.Tests.Config
             Assert.Equal(0, pack.GoldPrice);
             Assert.Equal((byte)5, pack.NeedRoleLevel);
             Assert.Equal("喇叭包", goods.GetItemName(98001));
-            Assert.Equal(new[] { 98001, 1008, 1009, 1010, 59001, 98009, 98013, 99009, 99010, 99012, 99013, 99014, 99023 }, goods.Good_StortList);
+            int[] orders = goods.Good_StortList.Select(id => goods.Good_GetDictInfo(id).SortOrder).ToArray();
+            Assert.Equal(goods.Good_dictList.Count, orders.Length);
+            Assert.Equal(orders.OrderBy(order => order), orders);
             Assert.Equal("head", goods.Cloth_GetDictInfo(21001).BONE);
             Assert.False(goods.Cloth_GetDictInfo(21002).CanBuy);
             Assert.True(goods.Furni_GetDictInfo(31001).CanBuy);
@@ -152,7 +154,9 @@ namespace Game.Tests.Config
             TurnplateConfig.LoadFromXml("DogConfigs/Turnplate");
             Assert.Equal(1008, TurnplateConfig.Turnplate_GetInfo(0, 2).DrawItemID);
             Assert.Equal("hat_01", TurnplateConfig.Turnplate_GetInfo(1, 1).DrawItemName);
-            Assert.Null(TurnplateConfig.Turnplate_GetInfo(0, 5));
+            Assert.Null(TurnplateConfig.Turnplate_GetInfo(0, 13));
+            // the wheel (TurnplateGameManager) shows twelve prizes of its group
+            Assert.All(TurnplateConfig.TurnplateList, group => Assert.Equal(12, group.Count));
         }
 
         // a lucky-card group with a cooling time has cooling

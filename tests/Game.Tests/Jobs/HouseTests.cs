@@ -270,6 +270,40 @@ namespace Game.Tests.Jobs
             Assert.Empty(dog.EquipList);
         }
 
+        // D care: the bag's use button (UIHouse.DailyItemClick) on the shipped care goods: the medicine treats the sick dog
+        // at once; the shampoo takes the dog to the bathroom, whose wash sends it (Logic/MiniGameTests)
+        [Fact]
+        public void CareGoodsFromTheBagSendTheirRequests()
+        {
+            BootAndLoginTests.ExceptionManager();
+            PtCntUserDogInfo dog = MyDog();
+            dog.Illness = 1;
+            SelectedDog();
+            HouseScene();
+            new GameObject("LoadingLevelControl").AddComponent<LoadingLevelControl>();
+            new GameObject("GetDropManager").AddComponent<GetDropManager>();
+            Net.Sent.Clear();
+
+            foreach (int goodsid in new[] { 6001, 4003 })
+            {
+                PtCntUserGoodsInfo goods = new PtCntUserGoodsInfo();
+                goods.GoodsID = goodsid;
+                goods.UniqueID = "g" + goodsid;
+                goods.Num = 1;
+                GameData.instance.RoleInfo.GoodsBag.Add(goods);
+                UIButton use = Widget<UIButton>("Good_Bg", new GameObject(goods.UniqueID).transform);
+                use.scriptWithMethodToInvoke = UIHouse.instance;
+                use.methodToInvoke = "DailyItemClick";
+                use.Data = goodsid;
+                use.Tap();
+            }
+            Assert.Equal(new[] {
+                Hex(protocol.BehaviorProto.ClientCallback.SendCallback.C2LS_TreatDogIllness(UserID, 101, 6001, "g6001")),
+            }, Net.Sent);
+            Assert.Equal(4003, GameData.instance.UseShampooID);
+            Assert.Equal(newGameMain.GameScene._GAMEBATHROOM, newGameMain.instance.curScene);
+        }
+
         // D cloth shop: a cloth tried on in the shop hangs on the dog: the hat on the bone its BONE names, placed as
         // AvatarAdjust gives it for the breed; the coat, a dress, bent by the bones AvatarBones lists; closing the
         // shop combines the dog's meshes again

@@ -12,15 +12,9 @@ namespace Game.Tests.Logic
     // each result is read off what the game hands to NetControl's NetBase for the server.
     public class MiniGameTests : GameTest
     {
-        const int ToyID = 41001;
-        const int Shampoo = 61001;
-
-        public override void Dispose()
-        {
-            GoodsManager.instance.Good_dictList.Remove(Shampoo);
-            GoodsManager.instance.Good_dictList.Remove(ToyID);
-            base.Dispose();
-        }
+        // the shipped goods (DogConfigs/PtGoodsInfo.xml): the rope and the shampoo
+        const int ToyID = 11001;
+        const int Shampoo = 4003;
 
         // the selected dog as newGameMain makes and selects it: "PetControl" holding the dog model (the shipped
         // placeholder of 01_GameObject/Dog/) with its AllPetManager
@@ -158,13 +152,6 @@ namespace Game.Tests.Logic
             rope.gameObject.AddComponent<Animation>();
             // what RopeSkipManager.OverTheGame turns back: the camera control, whose target is a bone of the dog
             new GameObject("Camera_Target").AddComponent<DogsCameraContorl>().enabled = false;
-            GoodsManager.GoodItem item = new GoodsManager.GoodItem();
-            item.GoodsID = ToyID;
-            item.GoodsClass = EnumGoodsClass.EGC_DogCare;
-            item.BagClass = "toy";
-            item.ItemType = "rope";
-            item.Data03 = (int)EnumDogProp.EDP_Comfort + "=0=10";
-            GoodsManager.instance.Good_dictList[ToyID] = item;
             PtCntUserGoodsInfo goods = new PtCntUserGoodsInfo();
             goods.GoodsID = ToyID;
             goods.UniqueID = "r1";
@@ -312,17 +299,6 @@ namespace Game.Tests.Logic
             new GameObject("EZGUI_Camera").AddComponent<Camera>();
             new GameObject("TextureManager").AddComponent<TextureManager>();
             new GameObject("LoadingLevelControl").AddComponent<LoadingLevelControl>();
-            // the twelve prizes of group 2 as the server lists them: diamonds and gold
-            PtLuckyDrawItemList prizes = new PtLuckyDrawItemList();
-            for (int i = 1; i <= 12; i++)
-            {
-                PtLuckyDrawItemInfo prize = new PtLuckyDrawItemInfo();
-                prize.ID = i;
-                prize.DrawItemID = i % 2 + 1;
-                prize.GiveNum = 10 * i;
-                prizes.Add(prize);
-            }
-            NetControl.instance.netbase.On_LS2C_GetLuckyDrawItemListResult(2, prizes, 0);
             // the wheel's window: the tip, the start button and the plate's twelve sectors
             Transform window = Prefab("New Prefab/MainHouseUI/Turnplate Window");
             Widget<SpriteText>(window, "TS_Prop");
@@ -340,13 +316,13 @@ namespace Game.Tests.Logic
             Widget<SpriteText>(gold, "control_text");
             new GameObject("UI Container").AddComponent<UIContest>();
 
-            NetStreet.instance.On_LS2C_StreetFightOverOK(1, 1, 4, 2, 10, new PtIntKeyValueList(), 100, 20,
+            NetStreet.instance.On_LS2C_StreetFightOverOK(1, 1, 4, 1, 10, new PtIntKeyValueList(), 100, 20,
                 new PtCntUserGoodsList(), 0);
             PlayerLoop.RunFrame(0.1f);
             Assert.Equal("50", Text("4_text"));
 
             GameObject.Find("TS_BG").GetComponent<UIButton>().Tap();
-            Assert.Equal(new[] { Hex(protocol.StreetProto.ClientCallback.SendCallback.C2LS_LuckyDraw(2)) }, Net.Sent);
+            Assert.Equal(new[] { Hex(protocol.StreetProto.ClientCallback.SendCallback.C2LS_LuckyDraw(1)) }, Net.Sent);
             // with no answer yet the wheel keeps turning
             for (int i = 0; i < 100; i++)
             {
@@ -356,7 +332,7 @@ namespace Game.Tests.Logic
 
             // LS2C_LuckyDrawOK: prize 5 of the group
             InStream drawn = Message(2479);
-            foreach (int value in new[] { 2, 5, 1, 50 })
+            foreach (int value in new[] { 1, 5, 2, 50 })
             {
                 drawn.WriteInt(value);
             }
@@ -380,15 +356,7 @@ namespace Game.Tests.Logic
         [Fact]
         public void WashDog_WhenTheShampooRunsOutTheWashIsSentWithItsDrops()
         {
-            // the shampoo as the goods config gives it: 10 s of washing that adds 50 to clean ("prop=percent=value")
-            GoodsManager.GoodItem item = new GoodsManager.GoodItem();
-            item.GoodsID = Shampoo;
-            item.GoodsClass = EnumGoodsClass.EGC_DogCare;
-            item.BagClass = "clean";
-            item.ItemType = "clean";
-            item.Data03 = (int)EnumDogProp.EDP_Clean + "=0=50";
-            item.Data06 = "10";
-            GoodsManager.instance.Good_dictList[Shampoo] = item;
+            // the shipped shampoo: 10 s of washing that adds 50 to clean ("prop=percent=value")
             PtCntUserGoodsInfo bottles = new PtCntUserGoodsInfo();
             bottles.GoodsID = Shampoo;
             bottles.UniqueID = "s1";
