@@ -31,7 +31,8 @@ namespace Game.Tests.Jobs
             base.Dispose();
         }
 
-        // the window and its sub-screens, the window being their parent as in the scene
+        // the window and its sub-screens (plain ones for those not in the scene yet), the window being their parent as in
+        // the scene
         static BaseUIContent[] Window<T>(string name, params string[] pages) where T : BaseUIContent
         {
             T window = Widget<T>(name);
@@ -39,7 +40,8 @@ namespace Game.Tests.Jobs
             window.UIParent = window;
             return pages.Select(page =>
             {
-                BaseUIContent screen = Widget<BaseUIContent>(page);
+                GameObject made = GameObject.Find(page);
+                BaseUIContent screen = made != null ? made.GetComponent<BaseUIContent>() : Widget<BaseUIContent>(page);
                 screen.UIParent = window;
                 return screen;
             }).ToArray();
@@ -56,39 +58,62 @@ namespace Game.Tests.Jobs
             Assert.True(l2.L2Type_rb[pages.Length].IsHidden());
         }
 
-        // the first-recharge activity (list 1) answered: state 0 while it can still be taken
-        void FirstRechargeAnswer(byte state)
+        // an activity list answered with its one activity: state 0 while it can still be taken
+        void ActivityAnswer(byte type, byte state, string endtime, string param)
         {
             PtCntActivityInfo info = new PtCntActivityInfo();
             info.ActivityID = 101;
-            info.ActivityName = info.ActivityDescribe = info.CondDescribe = info.ActiveParam = info.AwardDescribe = "";
-            info.ActivityStartTime = info.ActivityEndTime = "";
+            info.ActivityName = info.ActivityDescribe = info.CondDescribe = info.AwardDescribe = "";
+            info.ActivityStartTime = "";
+            info.ActivityEndTime = endtime;
+            info.ActiveParam = param;
             info.State = state;
             InStream list = Message(2745);
-            list.WriteByte(1);
+            list.WriteByte(type);
             list.WriteUShort(1);
             METHODS.PtCntActivityInfo_Write(list, info);
             Receive(list);
         }
 
-        // M: the activity window asks whether the first recharge is open; with it the first tab is the first recharge,
-        // without it the daily benefit, and every tab opens its screen
+        // M: the activity window asks whether the first recharge is open; without it the first tab is the daily
+        // benefit, with it the first recharge: that first page asks for its activity once the window's answer is in
+        // and shows its own answer (days signed, time left), and every tab opens its screen
         [Fact]
-        public void ActivityTabsOpenTheirScreensWithAndWithoutTheFirstRecharge()
+        public void ActivityWindowOpensItsFirstPageWithItsAnswerWithAndWithoutTheFirstRecharge()
         {
+            UIFirstRechangeContent recharge = Widget<UIFirstRechangeContent>("FirstRecharge");
+            recharge.ActivityShowText = recharge.BtnShowText = recharge.NoteText = recharge.ActivityTitle = Widget<SpriteText>("Texts");
+            recharge.ActivityTime = Widget<SpriteText>("ActivityTime");
+            UIBenefitContent benefit = Widget<UIBenefitContent>("Benefit");
+            benefit.SignInText = benefit.BtnShowText = Widget<SpriteText>("BenefitTexts");
+            benefit.SignNumText = Widget<SpriteText>("SignNumText");
+            benefit.SignBtn = Widget<UIStateToggleBtn>("SignBtn");
             BaseUIContent[] pages = Window<UIActivity>("UIActivity", "FirstRecharge", "Benefit", "SendGift", "GiftPackage");
+            GameObject.Find("Net_Control").AddComponent<GameTimeManager>();
             PlayerLoop.RunFrame(0.02f);
+            NetBase login = new NetBase(); // the login answer's server time
+            GameTimeManager.instance.SetServerTime("2026-12-10 12:00:00", login);
+            login.Destroy();
 
             BaseUIContent.SelectOne("UIActivity", 0);
-            Assert.Equal(Hex(protocol.MallProto.ClientCallback.SendCallback.C2LS_GetActivityList(1)), Net.Sent.Last());
-            FirstRechargeAnswer(0);
-            Assert.True(pages[0].IsON);
-            TapEachTab(pages);
-
-            BaseUIContent.SelectOne("UIActivity", 0);
-            FirstRechargeAnswer(1);
+            ActivityAnswer(1, 1, "", "");
+            Assert.Equal(Hex(protocol.MallProto.ClientCallback.SendCallback.C2LS_GetActivityList(3)), Net.Sent.Last());
+            ActivityAnswer(3, 0, "", "TotalDays=7;PassDays=2");
             Assert.True(pages[1].IsON);
+            Assert.Equal("2 / 7", benefit.SignNumText.Text);
             TapEachTab(pages.Skip(1).ToArray());
+
+            BaseUIContent.SelectOne("UIActivity", 0);
+            string list1 = Hex(protocol.MallProto.ClientCallback.SendCallback.C2LS_GetActivityList(1));
+            Assert.Equal(list1, Net.Sent.Last());
+            int sent = Net.Sent.Count;
+            ActivityAnswer(1, 0, "2026-12-10 14:00:30", "");
+            Assert.Equal(new[] { list1 }, Net.Sent.Skip(sent));
+            ActivityAnswer(1, 0, "2026-12-10 14:00:30", "");
+            PlayerLoop.RunFrame(0.02f);
+            Assert.True(pages[0].IsON);
+            Assert.StartsWith("2:00:", recharge.ActivityTime.Text);
+            TapEachTab(pages);
         }
 
         // G1: the mix-up window's four tabs open the dog change, star card, inherit and star dog screens
