@@ -273,5 +273,49 @@ namespace Game.Tests.Jobs
             house.AskRob(null);
             Assert.Equal(Hex(protocol.PremierProto.ClientCallback.SendCallback.C2LS_AskRob(9)), Assert.Single(Net.Sent));
         }
+
+        // K5 friend's dog: in a friend's house the interaction opened on his dog runs the action of a Lvl button and
+        // asks the server for it without diamonds; a Fail with key 20 shows the diamond note, whose yes asks with them
+        [Fact]
+        public void FriendDogActionAsksTheInteractionAndTheDiamondNoteAsksItWithDiamonds()
+        {
+            BootAndLoginTests.ExceptionManager();
+            BootAndLoginTests.NoteWindow();
+            MyDogAtHome().Bones = 10;
+            newGameMain.instance.curScene = newGameMain.GameScene._FRIENDSHOUSE;
+            newGameMain.instance.AddDogInScene(10001, 201, 9);
+            GameData.instance.VisitUserRoleInfo.UserID = 9;
+            GameData.instance.VisitUserRoleInfo.DogList.Add(Dog(201));
+            GameData.instance.VisitUserRoleInfo.C_LastHousePraisedByMeTime = "2026-01-01";
+            NetControl.instance.gameObject.AddComponent<GameTimeManager>();
+            Receive(FriendPage(1, 1, 9));
+            UIHouse house = HouseTests.HouseScene("-|MainControlBtn|UIStateToggleBtn", "-|HeartIcon|UIButton", "-|IconDiamond|UIButton",
+                "-|IconGold|UIButton", "-|PlayerHeartBar|UIProgressBar", "-|PlayerDiamondText|SpriteText", "-|PlayerGoldText|SpriteText",
+                "-|DogsChangeBtn|UIButton", "ChangeState Window|AddFriendsBtn|UIButton", "-|ContestBt|UIButton", "-|FriendDogInter|",
+                "FriendDogInter|Lvl1InteractBt|UIButton", "FriendDogInter|Lvl2InteractBt|UIButton", "FriendDogInter|Lvl2Dark|UIButton",
+                "FriendDogInter|Lvl3InteractBt|UIButton", "FriendDogInter|Lvl3Dark|UIButton", "FriendDogInter|Lvl4InteractBt|UIButton",
+                "FriendDogInter|Lvl4Dark|UIButton", "FriendDogInter|Lvl5Dark|UIButton", "FriendDogInter|Lvl5InteractBt|UIButton",
+                "-|RelationshipDisplay|UIProgressBar", "RelationshipDisplay|Lvl1InteractBt|UIButton", "RelationshipDisplay|Lvl2InteractBt|UIButton",
+                "RelationshipDisplay|Lvl3InteractBt|UIButton", "RelationshipDisplay|Lvl4InteractBt|UIButton");
+            Net.Sent.Clear();
+
+            house.ShowFriendDogInterUI(GameObject.Find("PetControl_9_201"));
+            HelperTool.FindChildGameObject(GameObject.Find("FriendDogInter"), "Lvl1InteractBt").GetComponent<UIButton>().Tap();
+            Assert.Equal(Hex(protocol.BehaviorProto.ClientCallback.SendCallback.C2LS_DogInteractive(101, 9, 201, 0)), Assert.Single(Net.Sent));
+
+            InStream fail = Message(1243); // LS2C_DogInteractiveFail: the error, my dog, the visited user, his dog, cash
+            PtKeyValueInfo error = new PtKeyValueInfo();
+            error.Key = "20";
+            error.Value = "No energy: 5 diamonds?";
+            METHODS.PtKeyValueInfo_Write(fail, error);
+            fail.WriteInt(101);
+            fail.WriteInt(9);
+            fail.WriteInt(201);
+            fail.WriteByte(0);
+            Receive(fail);
+            Assert.Equal("No energy: 5 diamonds?", BootAndLoginTests.Text("UINoteText1"));
+            BootAndLoginTests.Tap("UINoteComFirmBtn");
+            Assert.Equal(Hex(protocol.BehaviorProto.ClientCallback.SendCallback.C2LS_DogInteractive(101, 9, 201, 1)), Net.Sent.Last());
+        }
     }
 }

@@ -68,13 +68,13 @@ namespace Game.Tests.Jobs
 
         // the house scene: the widgets of HouseScene.txt, one a line "parent path|name|components" ("-" = the scene's
         // root; see ../shared/notes/house-scene-widgets.txt), under the EZ GUI camera's "UI Container" with the
-        // tutorial, and UIHouse started on them
-        static UIHouse HouseScene()
+        // tutorial, and UIHouse started on them; more widgets (in the same form) may follow the file's
+        internal static UIHouse HouseScene(params string[] more)
         {
             GameObject container = new GameObject("UI Container");
             container.transform.parent = GameObject.Find("EZGUI_Camera").transform;
             container.AddComponent<UITutorial>();
-            foreach (string line in File.ReadAllLines(Path.Combine(AppContext.BaseDirectory, "Jobs", "HouseScene.txt")))
+            foreach (string line in File.ReadAllLines(Path.Combine(AppContext.BaseDirectory, "Jobs", "HouseScene.txt")).Concat(more))
             {
                 string[] widget = line.Split('|');
                 GameObject go = new GameObject(widget[1]);

@@ -83,6 +83,12 @@ public class MouseBehaviourManager : MonoBehaviour
 				Cur_Mouse_State = MOUSE_STATE.Outdoor_State;
 				return;
 			}
+			//好友家里点到了好友的狗: 打开和它的互动
+			if(newGameMain.instance.curScene == newGameMain.GameScene._FRIENDSHOUSE && hit.transform.root.name.StartsWith("PetControl_" + GameData.instance.VisitUserRoleInfo.UserID + "_"))
+			{
+				UIHouse.instance.ShowFriendDogInterUI(hit.transform.root.gameObject);
+				return;
+			}
 		}
 	}
 }

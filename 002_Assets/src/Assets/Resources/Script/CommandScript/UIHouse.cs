@@ -520,6 +520,7 @@ public partial class UIHouse : UIBase
 				selectDogManager.mCanFriendInter = false;
 				newGameMain.instance.selectDogManager.mCanFriendInter = false;
 				newGameMain.instance.selectDogManager.mIsInFriendInteract = true;
+				NetControl.instance.netbase.DogInteractive ( newGameMain.instance.selectDogManager.dog_id, userid, selectDogManager.dog_id, 0 );
 			}
 			else
 			{

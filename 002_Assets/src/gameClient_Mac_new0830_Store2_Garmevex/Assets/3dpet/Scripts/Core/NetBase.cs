@@ -2614,7 +2614,7 @@ public class NetBase : HtNetLinkWork, protocol.MallProto.ClientRequest.IReceiveR
 	//用于进入狗狗的BBQ
 	public void DogInteractive(int myuserdogid, int visiteduserid, int visiteduserdogid, byte canUseCash)
 	{
-		byte[] msg = protocol.BehaviorProto.ClientCallback.SendCallback.C2LS_DogInteractive(myuserdogid, visiteduserid, visiteduserdogid, 1);
+		byte[] msg = protocol.BehaviorProto.ClientCallback.SendCallback.C2LS_DogInteractive(myuserdogid, visiteduserid, visiteduserdogid, canUseCash);
 		SendMsg(m_asSid, msg);
 	}
 	
