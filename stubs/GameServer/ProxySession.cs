@@ -165,7 +165,7 @@ namespace DogsGameServer
 				case 1006:	// C2PS_ActivePingCnt: the link lives
 					break;
 				case 1951:	// C2PS_ReconnUseXcode: the xcode this server gave the user -> PS2C_ReconnUseXcodeOK(userid,
-							// name, lastsvrmsgno, the last counter it got), any other -> PS2C_ReconnUseXcodeFail
+							// xcode, lastsvrmsgno, the last counter it got), any other -> PS2C_ReconnUseXcodeFail
 					{
 						int userid = os.ReadInt();
 						string xcode = os.ReadString();
@@ -179,7 +179,7 @@ namespace DogsGameServer
 								m_svrMsgNo = lastsvrmsgno;
 								ins = Message(1954);
 								ins.WriteInt(userid);
-								ins.WriteString(m_server.Account);
+								ins.WriteString(xcode);
 								ins.WriteLong(lastsvrmsgno);
 								ins.WriteLong(m_server.LastCntMsgNo);
 							}
@@ -490,6 +490,8 @@ namespace DogsGameServer
 			role.Gender = m_server.RoleGender;
 			role.Icon = m_server.RoleIcon;
 			role.Birthday = m_server.RoleBirthday;
+			role.Level = 1;
+			role.C_GoldBagMax = 1000;	// above the gold bag's 0: the player window says "Gold bag limited" at the limit
 			return role;
 		}
 

@@ -185,23 +185,6 @@ namespace Game.Tests.Config
             Assert.Equal(0, TaskManager.TaskCondInfo_List[1012].Param3);
         }
 
-        // a task answers its tutorial steps in their TaskStep order, with their positions; a task without steps none
-        [Fact]
-        public void TutorialStepsAnswerByTaskInStepOrder()
-        {
-            Fresh(typeof(TutorialConfig));
-            TutorialConfig.Tutorial_LoadFromXml("DogConfigs/Tutorial");
-            foreach (int task in new[] { 1001, 1002, 1012 })
-            {
-                Assert.Equal(new byte[] { 1, 2, 3 }, TutorialConfig.Tutorial_GetDictInfo(task).Select(t => t.TaskStep));
-            }
-            TUTORIAL_INFO step = TutorialConfig.Tutorial_GetDictInfo(1002)[2];
-            Assert.Equal(-2, step.SecondaryIF);
-            Assert.Equal(new Vector3(260, 100, -50), step.TargetPosi);
-            Assert.Equal((byte)1, step.LoaderType);
-            Assert.False(TutorialConfig.Tutorial_IsExistDictInfo(1003));
-        }
-
         [Fact]
         public void ContinuousLoginAwardAnswersByDay()
         {

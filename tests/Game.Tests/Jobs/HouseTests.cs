@@ -69,7 +69,7 @@ namespace Game.Tests.Jobs
         // the house scene: the widgets of HouseScene.txt, one a line "parent path|name|components" ("-" = the scene's
         // root; see ../shared/notes/house-scene-widgets.txt), under the EZ GUI camera's "UI Container" with the
         // tutorial, and UIHouse started on them
-        static UIHouse HouseScene()
+        internal static UIHouse HouseScene()
         {
             GameObject container = new GameObject("UI Container");
             container.transform.parent = GameObject.Find("EZGUI_Camera").transform;

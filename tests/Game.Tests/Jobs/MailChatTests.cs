@@ -309,14 +309,10 @@ namespace Game.Tests.Jobs
                 Receive(page);
             }
             // the house's message window and its entry as the scene and the art have them
-            GameObject container = new GameObject("UI Container");
-            container.transform.parent = new GameObject("EZGUI_Camera").transform;
-            container.AddComponent<UITutorial>();
+            BootAndLoginTests.ExceptionManager();
             UIL2TypeWindow l2 = BootAndLoginTests.L2Window();
             l2.L2Type_rb = new[] { "Tab0", "Tab1", "Tab2", "Tab3" }.Select(n => new GameObject(n).AddComponent<UIRadioBtn>()).ToArray();
             new GameObject("MessageDetail Window").AddComponent<UIPanel>();
-            UIScrollList list = new GameObject("MessageItem_List").AddComponent<UIScrollList>();
-            new GameObject("MessageWindowOpenBtn").AddComponent<UIStateToggleBtn>();
             GameObject entry = (GameObject)Resources.Load("New Prefab/Goods/Message_BG_L1");
             if (entry.GetComponent<UIListItemContainer>() == null)
             {
@@ -329,19 +325,13 @@ namespace Game.Tests.Jobs
                 new GameObject("Message_BG_L1_Level").AddComponent<UIButton>().transform.parent = entry.transform;
                 new GameObject("AddFriendMoverBG").AddComponent<UIStateToggleBtn>().transform.parent = entry.transform;
             }
-            // UIHouse.Init's own steps for the message window and the players' default pictures (the rest of the
-            // house is not in this scene)
-            UIHouse house = new GameObject("UIHouse").AddComponent<UIHouse>();
-            PlayerLoop.RunFrame(0.02f);
-            System.Reflection.BindingFlags own = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
-            typeof(UIHouse).GetMethod("LoadingMessageDetailWindow", own).Invoke(house, null);
-            foreach (string picture in new[] { "Default_Boy_Image", "Default_Girl_Iamge" })
-            {
-                typeof(UIHouse).GetField(picture, own).SetValue(house, Resources.Load<Texture2D>("Image/Player/player_boy"));
-            }
+            // the house scene, started by UIHouse.Init, and its button that opens the message centre
+            newGameMain.instance.curScene = newGameMain.GameScene._GAMEHOUSE;
+            HouseTests.HouseScene();
+            UIScrollList list = GameObject.Find("MessageItem_List").GetComponent<UIScrollList>();
             string Shown(int item = 0) => list.GetItem(item).gameObject.transform.Find("Message_Text").GetComponent<SpriteText>().Text;
 
-            house.MessageWindowOpenWindowBtnFunc(null);
+            GameObject.Find("MessageWindowOpenBtn").GetComponent<UIStateToggleBtn>().Tap();
             for (int i = 0; i < 30; i++)
             {
                 PlayerLoop.RunFrame(0.02f);

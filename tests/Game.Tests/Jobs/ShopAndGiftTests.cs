@@ -153,15 +153,18 @@ namespace Game.Tests.Jobs
             Assert.Equal(Hex(SendCallback.C2LS_GetActivityList(2)), Net.Sent[Net.Sent.Count - 1]);
         }
 
-        // M6: a charge gift's Collect button takes its award (activity type 5) once, and only a gift the server
-        // offers (state 0)
+        // M6: a charge gift shows its award (gold|diamonds|goods) by name and count; its Collect button takes the
+        // award (activity type 5) once, and only a gift the server offers (state 0)
         [Fact]
         public void AChargeGiftIsTakenOnceByItsCollectButton()
         {
             Widget<UIGiftPackage>("GiftPackage");
             UIChargeGiftItem gift = Widget<UIChargeGiftItem>("ChargeGift");
             gift.RewardBtnShowText = Widget<SpriteText>("RewardBtnShowText");
-            gift.ShowData = Activity(501, 2, "", "100|0");
+            gift.RewardShowText = Widget<SpriteText>("RewardShowText");
+            gift.LevelRequsestShowText = gift.NeedLevel = gift.RewardText = Widget<SpriteText>("ChargeGiftText");
+            gift.SetRefresh(Activity(501, 2, "", "0|20|0"));
+            Assert.Equal(DogsGameDefines.RewardContextValue + DogsGameDefines.DiamondWord + " X 20", gift.RewardShowText.Text);
             gift.OnClick(null);
             Assert.Empty(Net.Sent);
             Assert.Equal(DogsGameDefines.ActivitCannotGet, ScreenMessage());

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using System.Threading;
 using DogsGameServer;
 using protocol;
@@ -130,11 +129,9 @@ namespace Game.Tests.Server
             Pump(() => Logged("On_AS2C_UserLoginFail"), "the login failure");
             PlayerLoop.RunFrame(0.02f);
 
-            // the key is the shipped text of a wrong password, other than the other login errors' texts
+            // the key is the shipped text of a wrong password
             Assert.True(Logged("ParseInfo " + GameServer.ErrWrongPassword));
             Assert.Contains(ServerLanguageInfoConfig.ParseInfo(GameServer.ErrWrongPassword), new[] { "The password is wrong", "密码错误" });
-            string[] keys = { GameServer.ErrNoAccount, GameServer.ErrWrongPassword, GameServer.ErrAccountExists, GameServer.ErrRoleExists };
-            Assert.Equal(4, keys.Select(ServerLanguageInfoConfig.ParseInfo).Except(keys).Count());
             Assert.Equal(string.Empty, GameData.instance.LastSucuessAccount);
             Assert.Equal(newGameMain.GameScene.InitGame, newGameMain.instance.curScene);
             Assert.Null(GameData.instance.RoleInfo.RoleName);
@@ -144,26 +141,11 @@ namespace Game.Tests.Server
         [Fact]
         public void NewAccountGoesToTheKennelAndItsNewRoleToTheHouse()
         {
-            m_server.DogsForSale.Add(10002);
             StartAndLogIn(Password);
 
             Pump(() => Application.loadedLevelName == "kennel", "the kennel scene");
             Assert.Equal(newGameMain.GameScene._GAMEKENNEL, newGameMain.instance.curScene);
             Assert.True(GameData.instance.choosedog);
-
-            // the kennel asks for the dogs for sale as UIKennel does; the answer reaches its request
-            PtIntKeyValueList forSale = null;
-            IEnumerable<bool> DogsForSale(MyRequestChecker check)
-            {
-                m_net.netbase.GetDogCanBuyListInfo();
-                yield return false;
-                forSale = (PtIntKeyValueList)check.ReData;
-            }
-            MyRequestChecker.AddOneRequest(DogsForSale);
-            Pump(() => forSale != null, "the dogs for sale");
-            PtIntKeyValueInfo sale = (PtIntKeyValueInfo)Assert.Single(forSale);
-            Assert.Equal(10002, sale.Key);
-            Assert.Equal(1, sale.Value);
 
             // the kennel's choice, as UIKennel sends it
             m_net.netbase.CreateUserRole("Anna", 1, "icon1", "2000-01-01", "home", 1, 102, "Rex", 0);

@@ -262,7 +262,6 @@ public class AllPetManager : MonoBehaviour
         StateAIConfig.StateData data = (StateAIConfig.StateData)StateAIConfig.FreeList[Random.Range(0, StateAIConfig.FreeList.Count)];
         if (StateAIConfig.IsFree(data.name))
         {
-            Debuger.Log("RandomIdle " + dog_id + ": " + CurrentSMState + " -> " + data.name);
             SendInstruction(data.name, AI_IDLE_TIME);
         }
     }

@@ -201,7 +201,7 @@ public static class DataAnalysis
             awardDesc = GetAwardName(int.Parse(Items[2])) + " X 1";
         }
 
-        return " ";
+        return awardDesc;
     }
 
     public static Dictionary<string, string> ParseInfo_Format2(string[] PraseStrings, char spliter)

@@ -273,13 +273,13 @@ public partial class GameData : MonoBehaviour
 	//家长监护设置
 	public bool IsPGTalkSet
 	{
-		get { return PlayerPrefs.GetInt("IsPGTalkSet", 0) == 1; }
+		get { return PlayerPrefs.GetInt("IsPGTalkSet", 1) == 1; }
 		set { PlayerPrefs.SetInt("IsPGTalkSet", value ? 1 : 0); PlayerPrefs.Save(); }
 	}
 
 	public bool IsPGMailBox
 	{
-		get { return PlayerPrefs.GetInt("IsPGMailBox", 0) == 1; }
+		get { return PlayerPrefs.GetInt("IsPGMailBox", 1) == 1; }
 		set { PlayerPrefs.SetInt("IsPGMailBox", value ? 1 : 0); PlayerPrefs.Save(); }
 	}
 
