@@ -73,6 +73,7 @@ namespace UnityEngine
 			s_pendingLevel = null;
 			QuitRequested = false;
 			Time.Reset();
+			Input.Reset();
 			Application.ResetState();
 			Resources.ClearCache();
 		}

@@ -136,9 +136,10 @@ namespace Game.Tests.Jobs
             Assert.Equal(DogsGameDefines.ActivityWord, l2.Cur_Show_Name);
         }
 
-        // D practice: when the practice has run out of biscuits (5001), the player buys their pack (98009); the bought
-        // biscuits go to the practice, which holds one out to the dog with the ones left counted, and the next tap
-        // on the biscuit feeds it and asks the motion
+        // D practice: when the practice has run out of biscuits (5001), the player buys their pack (98009, 5 diamonds
+        // of 7); the bought biscuits go to the practice (other goods arriving before them do not), which holds one out
+        // to the dog with the ones left counted, and the next tap on the biscuit feeds it and asks the motion; the
+        // compressed biscuits' pack (98013, 10 diamonds) is not bought with 7
         [Fact]
         public void BiscuitBoughtWhenThePracticeRanOutIsUsedByThePractice()
         {
@@ -155,7 +156,7 @@ namespace Game.Tests.Jobs
             biscuit.scriptWithMethodToInvoke = house;
             biscuit.methodToInvoke = "ShowCookiIsEmpty";
             GameObject.Find("Net_Control").AddComponent<GameTimeManager>();
-            GameData.instance.AccountInfo.Cash = 5;
+            GameData.instance.AccountInfo.Cash = 7;
             GameData.instance.RoleInfo.MemberExpireTime = "2026-01-01 00:00:00";
             Net.Sent.Clear();
 
@@ -163,19 +164,118 @@ namespace Game.Tests.Jobs
             BootAndLoginTests.Tap("UINoteComFirmBtn");
             Assert.Equal(Hex(protocol.MallProto.ClientCallback.SendCallback.C2LS_BuyGoods(0, 98009, 1, EnumMoneyType.EMT_Cash)), Assert.Single(Net.Sent));
             PtCntUserGoodsInfo goods = new PtCntUserGoodsInfo();
-            goods.GoodsID = 5001;
             goods.UniqueID = "b1";
             goods.Num = 5;
             goods.ExpireTime = "";
             goods.C_GoodsName = "";
-            InStream received = Message(1194); // LS2C_ReceiveUserGoods2C: the received goods, then the bag's
-            METHODS.PtCntUserGoodsInfo_Write(received, goods);
-            METHODS.PtCntUserGoodsInfo_Write(received, goods);
-            Receive(received);
-            Assert.Equal("4", left.Text);
+            foreach (int id in new[] { 98009, 5001 })
+            {
+                goods.GoodsID = id;
+                InStream received = Message(1194); // LS2C_ReceiveUserGoods2C: the received goods, then the bag's
+                METHODS.PtCntUserGoodsInfo_Write(received, goods);
+                METHODS.PtCntUserGoodsInfo_Write(received, goods);
+                Receive(received);
+                Assert.Equal(id == 5001 ? "4" : "", left.Text);
+            }
 
             biscuit.Tap();
             Assert.Equal(Hex(protocol.BehaviorProto.ClientCallback.SendCallback.C2LS_DogMotionTrain(101, 0, 0, 0)), Net.Sent.Last());
+            biscuit.data = 5002;
+            biscuit.methodToInvoke = "ShowCookiIsEmpty";
+            biscuit.Tap();
+            BootAndLoginTests.Tap("UINoteComFirmBtn");
+            Assert.Equal(2, Net.Sent.Count);
+        }
+
+        // D practice: the house scene with the practice's biscuit (FoodForPracticeBt beside its count) and the dog,
+        // who knows lie down (2: the gestures "down", "down"), has bones, and 3 biscuits (5001) in the bag; the art
+        // of the gesture "down" (not shipped) gets its Start 200 above its End, 500 in front of the UI camera; the
+        // motion's button as UIPraticeItem binds it
+        UIButton PracticeMotion()
+        {
+            BootAndLoginTests.ExceptionManager();
+            Widget<UIPanel>("Practice Window");
+            PtCntUserDogInfo dog = MyDog();
+            dog.Bones = 5;
+            PtCntUserDogMotionInfo liedown = new PtCntUserDogMotionInfo();
+            liedown.MotionID = 2;
+            dog.MotionList.Add(liedown);
+            PtCntUserGoodsInfo biscuits = new PtCntUserGoodsInfo();
+            biscuits.GoodsID = 5001;
+            biscuits.Num = 3;
+            GameData.instance.RoleInfo.GoodsBag.Add(biscuits);
+            SelectedDog();
+            Transform food = new GameObject("FoodForPractice Item").transform;
+            Widget<SpriteText>("FoodForPracticeNum", food);
+            Widget<UIButton>("FoodForPracticeBt", food);
+            UIHouse house = HouseScene();
+            Transform path = ((GameObject)Resources.Load("New Prefab/Motion/down")).transform;
+            path.position = new Vector3(0f, 0f, 500f);
+            foreach (string part in new[] { "Start", "End" })
+            {
+                Transform end = new GameObject(part).transform;
+                end.parent = path;
+                end.localPosition = new Vector3(0f, part == "Start" ? 100f : -100f, 0f);
+            }
+            UIButton motion = Widget<UIButton>("MotionBt", new GameObject("PraticeItem").transform);
+            motion.Data = (short)2;
+            motion.scriptWithMethodToInvoke = house;
+            motion.methodToInvoke = "PIListClick";
+            Net.Sent.Clear();
+            return motion;
+        }
+
+        // where a part (Start, End) of the gesture's path shown is on the screen
+        static Vector3 OnScreen(string part)
+        {
+            return UIHouse.instance.EZGUI_Camera.WorldToScreenPoint(GameObject.Find("down(Clone)/" + part).transform.position);
+        }
+
+        // a stroke with the mouse: pressed at one point in a frame, let go at another in the next
+        static void Stroke(Vector3 from, Vector3 to)
+        {
+            Input.mousePosition = from;
+            Input.SetMouseButton(0, true);
+            PlayerLoop.RunFrame(0.02f);
+            Input.mousePosition = to;
+            Input.SetMouseButton(0, false);
+            PlayerLoop.RunFrame(0.02f);
+        }
+
+        // D practice: a motion chosen in the practice is drawn, a stroke from the Start to the End of each gesture's
+        // path (let go 60 beside it: great); the dog does it, the rating shows and so do the practice biscuits with
+        // the bag's counts; the biscuit held out and given asks the motion's training with that rating
+        [Fact]
+        public void MotionDrawnAlongItsGesturesIsRatedAndTheBiscuitGivenAsksItsTraining()
+        {
+            PracticeMotion().Tap();
+            Stroke(OnScreen("Start"), OnScreen("End") + new Vector3(60f, 0f, 0f));
+            Stroke(OnScreen("Start"), OnScreen("End") + new Vector3(60f, 0f, 0f));
+            Assert.Equal(AllPetManager._PET_STATE.PET_STAND, newGameMain.instance.selectDogManager.curState);
+            Assert.False(newGameMain.instance.selectDogManager.mDoMotionFaild);
+            for (int i = 0; i < 20; i++)
+            {
+                PlayerLoop.RunFrame(0.02f);
+            }
+            Assert.NotNull(GameObject.Find("Great(Clone)"));
+            Assert.Equal("3", GameObject.Find("5001/FoodForPracticeNum").GetComponent<SpriteText>().Text);
+            Assert.Equal("0", GameObject.Find("5002/FoodForPracticeNum").GetComponent<SpriteText>().Text);
+
+            BootAndLoginTests.Tap("5001/FoodForPracticeBt");
+            BootAndLoginTests.Tap("5001/FoodForPracticeBt");
+            Assert.Equal(Hex(protocol.BehaviorProto.ClientCallback.SendCallback.C2LS_DogMotionTrain(101, 2, 0, 2)), Assert.Single(Net.Sent));
+        }
+
+        // D practice: a stroke drawn the wrong way, from the path's End to its Start, misses it: the motion fails, no
+        // biscuit shows and nothing is asked
+        [Fact]
+        public void StrokeOffThePathFailsTheMotion()
+        {
+            PracticeMotion().Tap();
+            Stroke(OnScreen("End"), OnScreen("Start"));
+            Assert.True(newGameMain.instance.selectDogManager.mDoMotionFaild);
+            Assert.Null(GameObject.Find("5001"));
+            Assert.Empty(Net.Sent);
         }
 
         // D furniture layout: the saved layout's answer moves, removes and adds the room's furniture in GameData;

@@ -233,6 +233,7 @@ public partial class UIHouse : UIBase
 		   return;
 		} 
 		mIsLeftGesture = true;
+		MotionQuality = 0;
 		newGameMain.instance.selectDogManager.mStartFoodForPractice = false;
         newGameMain.instance.selectDogManager.mFoodForPracticeTime = 0f;
         mCurrentSelectedMotion = button.gameObject.transform.parent.gameObject;
@@ -345,6 +346,7 @@ public partial class UIHouse : UIBase
     Vector3 mTempPosition = mMotion.transform.position; 
     mMotion.transform.parent = mObject.transform;
     mMotion.transform.localPosition = mTempPosition;
+    mGesturePath = mMotion;
     return mMotion;
   }
   
@@ -458,10 +460,11 @@ public partial class UIHouse : UIBase
 	noeShow.note1 = note;
 	noeShow.UINoteWindowComFirmDele = (()=>
 		         	{
-			            if (MyExceptionManager.instance.CheckRoleAccount(98009))
+			            if (MyExceptionManager.instance.CheckRoleAccount(goodBuyId))
 			            {
 			              NetControl.instance.netbase.ShopBuyGoods(0, goodBuyId, 1, EnumMoneyType.EMT_Cash);
 			              mBuyCookieButton = btn;
+			              NetUpdate.buyGoodsResultEvent -= HandleBuyGoodsResult;
 			              NetUpdate.buyGoodsResultEvent += HandleBuyGoodsResult;
 			            }
 			            BuyComfirmInfoClear();

@@ -549,6 +549,9 @@ public partial class UIHouse : UIBase
     UIButton mBuyCookieButton;
     List<GameObject> mFoodForPracticeList = new List<GameObject>();
     Dictionary<int, int> mFoodForPracticeNumList = new Dictionary<int, int>();
+    GameObject mGesturePath;
+    bool mIsDrawingGesture;
+    Vector3 mGestureDownPosi;
 
     #endregion
 
@@ -1129,17 +1132,94 @@ public partial class UIHouse : UIBase
         HideCollectMoneyCard(!isHouse);
     }
 
-    /// <summary>  练习时买饼干的结果: 买到后按包里的数量, 用这种饼干接着练习 </summary>
+    /// <summary>  练习时买饼干的结果: 买的这种饼干到了, 按包里的数量, 用这种饼干接着练习 (别的物品不管, 接着等) </summary>
     void HandleBuyGoodsResult(bool result, int getGoodID)
     {
+        int foodid = (int)mBuyCookieButton.data;
+        if (getGoodID != foodid)
+        {
+            return;
+        }
         if (result)
         {
-            int foodid = (int)mBuyCookieButton.data;
             mFoodForPracticeNumList[foodid] = GetBagGoodsNum(foodid);
             mBuyCookieButton.methodToInvoke = "ShowFoodForPractice";
             ShowFoodForPractice(mBuyCookieButton);
         }
         NetUpdate.buyGoodsResultEvent -= HandleBuyGoodsResult;
+    }
+    #endregion
+
+    #region 练习: 划手势
+    /// <summary>  练习动作的手势 (CreateGesturePath 的路径): 按下再松开是一笔, 位置是 EZGUI_Camera 的屏幕坐标 </summary>
+    void Update()
+    {
+        if (mGesturePath == null)
+        {
+            return;
+        }
+        if (GameInput.GetMouseButtonDown(0))
+        {
+            mIsDrawingGesture = true;
+            mGestureDownPosi = GameInput.mousePosition;
+        }
+        else if (mIsDrawingGesture && GameInput.GetMouseButtonUp(0))
+        {
+            mIsDrawingGesture = false;
+            JudgeGesture(mGestureDownPosi, GameInput.mousePosition);
+        }
+    }
+
+    /// <summary>
+    /// 评一笔: 按下离路径起点 (Start), 松开离终点 (End) 都不到路径的长度才算划在路径上, 两个距离之和按 ComputeQuality 评分,
+    /// 一个动作取最差的一笔. 还有手势就显示下一个; 都划完了狗做这个动作, 显示评分和练习饼干. 没划在路径上动作失败.
+    /// </summary>
+    void JudgeGesture(Vector2 down, Vector2 up)
+    {
+        Vector2 start = EZGUI_Camera.WorldToScreenPoint(mGesturePath.transform.Find("Start").position);
+        Vector2 end = EZGUI_Camera.WorldToScreenPoint(mGesturePath.transform.Find("End").position);
+        float length = Vector2.Distance(start, end);
+        Destroy(mGesturePath);
+        mGesturePath = null;
+        if (Vector2.Distance(down, start) >= length || Vector2.Distance(up, end) >= length)
+        {
+            Destroy(GameObject.Find("GestureTrail"));
+            MotionFail();
+            return;
+        }
+        byte quality = ComputeQuality(Vector2.Distance(down, start) + Vector2.Distance(up, end));
+        if (quality > MotionQuality)
+        {
+            MotionQuality = quality;
+        }
+        if (gestureQueue.Count > 0)
+        {
+            CreateGesturePath((string)gestureQueue.Dequeue());
+            return;
+        }
+        Destroy(GameObject.Find("GestureTrail"));
+        newGameMain.instance.ProcessSelectPet().ChangeTrain(PtDogMotionInfoConfig.GetInstructionName(mCurrentSkillID));
+        StartCoroutine(DisplayMotionQuality());
+        ShowFoodForPracticeItems();
+    }
+
+    /// <summary>  练习饼干 (5001 训练饼干, 5002 压缩饼干): 照场景里的饼干 (mFoodForPractice 所在的一项) 各做一个, 显示包里的数量;
+    /// 有饼干点了拿出来喂 (ShowFoodForPractice), 没有点了提示购买 (ShowCookiIsEmpty) </summary>
+    void ShowFoodForPracticeItems()
+    {
+        foreach (int foodid in new int[] { 5001, 5002 })
+        {
+            GameObject item = (GameObject)Instantiate(mFoodForPractice.transform.parent.gameObject);
+            item.name = foodid.ToString();
+            item.transform.parent = mFoodForPractice.transform.parent.parent;
+            mFoodForPracticeNumList[foodid] = GetBagGoodsNum(foodid);
+            item.transform.FindChild("FoodForPracticeNum").GetComponent<SpriteText>().Text = mFoodForPracticeNumList[foodid].ToString();
+            UIButton button = item.transform.FindChild("FoodForPracticeBt").GetComponent<UIButton>();
+            button.data = foodid;
+            button.scriptWithMethodToInvoke = this;
+            button.methodToInvoke = mFoodForPracticeNumList[foodid] > 0 ? "ShowFoodForPractice" : "ShowCookiIsEmpty";
+            mFoodForPracticeList.Add(item);
+        }
     }
     #endregion
 }
