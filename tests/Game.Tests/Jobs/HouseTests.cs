@@ -270,8 +270,10 @@ namespace Game.Tests.Jobs
             Assert.Empty(dog.EquipList);
         }
 
-        // D care: the bag's use button (UIHouse.DailyItemClick) on the shipped care goods: the medicine treats the sick dog
-        // at once; the shampoo takes the dog to the bathroom, whose wash sends it (Logic/MiniGameTests)
+        // D care: the bag's use button (UIHouse.DailyItemClick) on the shipped care goods: the dog runs to its bowl and
+        // eats the food till its time (Data06) is up, drinks the water till the return button; each sends the seconds
+        // eaten and the drops; the medicine treats the sick dog at once; the shampoo takes the dog to the bathroom,
+        // whose wash sends it (Logic/MiniGameTests)
         [Fact]
         public void CareGoodsFromTheBagSendTheirRequests()
         {
@@ -283,8 +285,10 @@ namespace Game.Tests.Jobs
             new GameObject("LoadingLevelControl").AddComponent<LoadingLevelControl>();
             new GameObject("GetDropManager").AddComponent<GetDropManager>();
             Net.Sent.Clear();
+            new GameObject("object_tool_food").transform.position = new Vector3(0, 0, 5);
+            new GameObject("object_tool_water").transform.position = new Vector3(5, 0, 0);
 
-            foreach (int goodsid in new[] { 6001, 4003 })
+            foreach (int goodsid in new[] { 4001, 4002, 6001, 4003 })
             {
                 PtCntUserGoodsInfo goods = new PtCntUserGoodsInfo();
                 goods.GoodsID = goodsid;
@@ -296,8 +300,19 @@ namespace Game.Tests.Jobs
                 use.methodToInvoke = "DailyItemClick";
                 use.Data = goodsid;
                 use.Tap();
+                // 12 s for the food (its 10 s run out), 6 s for the water, then its return button
+                for (int frame = 0; frame < (goodsid == 4001 ? 600 : goodsid == 4002 ? 300 : 0); frame++)
+                {
+                    PlayerLoop.RunFrame(0.02f);
+                }
+                if (goodsid == 4002)
+                {
+                    BootAndLoginTests.Tap("ChangeState Window/DogFoodReturnBtn");
+                }
             }
             Assert.Equal(new[] {
+                Hex(protocol.BehaviorProto.ClientCallback.SendCallback.C2LS_UseDogCareGoods(UserID, 101, 4001, "g4001", 10, 20, 0, 20)),
+                Hex(protocol.BehaviorProto.ClientCallback.SendCallback.C2LS_UseDogCareGoods(UserID, 101, 4002, "g4002", 4, 10, 0, 10)),
                 Hex(protocol.BehaviorProto.ClientCallback.SendCallback.C2LS_TreatDogIllness(UserID, 101, 6001, "g6001")),
             }, Net.Sent);
             Assert.Equal(4003, GameData.instance.UseShampooID);

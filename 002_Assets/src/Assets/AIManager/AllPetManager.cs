@@ -182,6 +182,11 @@ public class AllPetManager : MonoBehaviour
             return;
         mMachine.Update(gameObject);
         UpdateLookAt();
+        //走到食盆/水盆后吃/喝
+        if ((curState == _PET_STATE.PET_MOVETO_FOOD || curState == _PET_STATE.PET_MOVETO_WATER) && CurrentSMState == "Move" && mMachine.CurrentStateFinished)
+        {
+            SendInstruction(curState == _PET_STATE.PET_MOVETO_FOOD ? "eat" : "drink", 0);
+        }
         //家具交互做完
         if (mInFurniInter && mMachine.CurrentStateFinished)
         {
