@@ -257,6 +257,7 @@ namespace Game.Tests.Jobs
             {
                 PlayerLoop.RunFrame(0.02f);
             }
+            Assert.Equal("liedowntouch", newGameMain.instance.selectDogManager.CurrentSMState);
             Assert.NotNull(GameObject.Find("Great(Clone)"));
             Assert.Equal("3", GameObject.Find("5001/FoodForPracticeNum").GetComponent<SpriteText>().Text);
             Assert.Equal("0", GameObject.Find("5002/FoodForPracticeNum").GetComponent<SpriteText>().Text);
@@ -274,6 +275,11 @@ namespace Game.Tests.Jobs
             PracticeMotion().Tap();
             Stroke(OnScreen("End"), OnScreen("Start"));
             Assert.True(newGameMain.instance.selectDogManager.mDoMotionFaild);
+            for (int i = 0; i < 20; i++)
+            {
+                PlayerLoop.RunFrame(0.02f);
+            }
+            Assert.Equal("think", newGameMain.instance.selectDogManager.CurrentSMState);
             Assert.Null(GameObject.Find("5001"));
             Assert.Empty(Net.Sent);
         }
