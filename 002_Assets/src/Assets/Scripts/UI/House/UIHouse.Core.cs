@@ -1179,15 +1179,17 @@ public partial class UIHouse : UIBase
         Vector2 start = EZGUI_Camera.WorldToScreenPoint(mGesturePath.transform.Find("Start").position);
         Vector2 end = EZGUI_Camera.WorldToScreenPoint(mGesturePath.transform.Find("End").position);
         float length = Vector2.Distance(start, end);
+        float offstart = Vector2.Distance(down, start);
+        float offend = Vector2.Distance(up, end);
         Destroy(mGesturePath);
         mGesturePath = null;
-        if (Vector2.Distance(down, start) >= length || Vector2.Distance(up, end) >= length)
+        if (offstart >= length || offend >= length)
         {
             Destroy(GameObject.Find("GestureTrail"));
             MotionFail();
             return;
         }
-        byte quality = ComputeQuality(Vector2.Distance(down, start) + Vector2.Distance(up, end));
+        byte quality = ComputeQuality(offstart + offend);
         if (quality > MotionQuality)
         {
             MotionQuality = quality;
