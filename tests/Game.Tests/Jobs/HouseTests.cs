@@ -187,48 +187,127 @@ namespace Game.Tests.Jobs
             Assert.Equal(2, Net.Sent.Count);
         }
 
-        // D practice: the house scene with the practice's biscuit (FoodForPracticeBt beside its count) and the dog,
-        // who knows lie down (2: the gestures "down", "down"), has bones, and 3 biscuits (5001) in the bag; the art
-        // of the gesture "down" (not shipped) gets its Start 200 above its End, 500 in front of the UI camera; the
-        // motion's button as UIPraticeItem binds it
-        UIButton PracticeMotion()
+        // the house entered as the game enters it (newGameMain.ChangeGameScene through "LoadingLevel"), which puts the
+        // dog in it and the camera behind the dog: "Camera_Target" and the main camera under it, kept from scene to scene
+        static void EnterTheHouse()
         {
-            BootAndLoginTests.ExceptionManager();
-            Widget<UIPanel>("Practice Window");
+            GameObject target = new GameObject("Camera_Target");
+            target.AddComponent<DogsCameraContorl>();
+            new GameObject("Main Camera").AddComponent<Camera>().transform.parent = target.transform;
+            GameObject.Find("GameMain").AddComponent<LoadingLevelControl>();
+            PlayerLoop.RunFrame(0.02f);
+            newGameMain.instance.ChangeGameScene(newGameMain.GameScene._GAMEHOUSE);
+            while (Application.loadedLevelName != "house" || LoadingLevelControl.instance.Load_State != LoadingLevelControl.STATE_IDLE)
+            {
+                PlayerLoop.RunFrame(0.02f);
+            }
+        }
+
+        // D practice: the house scene with the Practice Button, the camera ("Camera_Target" and the main camera), the
+        // practice's biscuit (FoodForPracticeBt beside its count), the motion list's items as the scene holds them
+        // (Style_standtouch and PraticeItem), and the dog, who knows lie down (2: the gestures "down", "down") and play dead
+        // (3: "left", "down" or "right", "down"), has bones, and 3 biscuits (5001) in the bag; the art of each gesture (not
+        // shipped) gets its Start 200 above its End, 500 in front of the UI camera
+        static void PracticeScene()
+        {
             PtCntUserDogInfo dog = MyDog();
             dog.Bones = 5;
-            PtCntUserDogMotionInfo liedown = new PtCntUserDogMotionInfo();
-            liedown.MotionID = 2;
-            dog.MotionList.Add(liedown);
+            foreach (short id in new short[] { 2, 3 })
+            {
+                PtCntUserDogMotionInfo motion = new PtCntUserDogMotionInfo();
+                motion.MotionID = id;
+                dog.MotionList.Add(motion);
+            }
             PtCntUserGoodsInfo biscuits = new PtCntUserGoodsInfo();
             biscuits.GoodsID = 5001;
             biscuits.Num = 3;
             GameData.instance.RoleInfo.GoodsBag.Add(biscuits);
-            SelectedDog();
+            EnterTheHouse();
+            BootAndLoginTests.ExceptionManager();
+            Widget<UIPanel>("Practice Window");
+            Widget<GetDropManager>("GetDropManager");
+            Widget<TextureManager>("TextureManager");
             Transform food = new GameObject("FoodForPractice Item").transform;
             Widget<SpriteText>("FoodForPracticeNum", food);
             Widget<UIButton>("FoodForPracticeBt", food);
-            UIHouse house = HouseScene();
-            Transform path = ((GameObject)Resources.Load("New Prefab/Motion/down")).transform;
-            path.position = new Vector3(0f, 0f, 500f);
-            foreach (string part in new[] { "Start", "End" })
+            foreach (string name in new[] { "Style_standtouch", "PraticeItem" })
             {
-                Transform end = new GameObject(part).transform;
-                end.parent = path;
-                end.localPosition = new Vector3(0f, part == "Start" ? 100f : -100f, 0f);
+                Transform item = ((GameObject)Resources.Load("New Prefab/dogsaction/" + name)).transform;
+                item.gameObject.AddComponent<UIListItemContainer>();
+                UIButton button = Widget<UIButton>("MotionBt", item);
+                SpriteText rate = Widget<SpriteText>("motionrate", item);
+                if (name == "PraticeItem")
+                {
+                    UIPraticeItem pratice = item.gameObject.AddComponent<UIPraticeItem>();
+                    pratice.MotionButton = button;
+                    pratice.SkillNum = rate;
+                    pratice.MotionName = Widget<SpriteText>("MotionName", item);
+                    pratice.DogsStar = Widget<UIDogsStarIcon>("DogsStar", item);
+                    pratice.IconPosi = new GameObject("IconPosi");
+                    pratice.IconPosi.transform.parent = item;
+                }
             }
-            UIButton motion = Widget<UIButton>("MotionBt", new GameObject("PraticeItem").transform);
-            motion.Data = (short)2;
-            motion.scriptWithMethodToInvoke = house;
-            motion.methodToInvoke = "PIListClick";
-            Net.Sent.Clear();
+            HouseScene("PlayerControl Window|Practice Button|UIButton", "PlayerControl Window|PlayerCrlCloseBtn|UIButton",
+                "ChangeState Window|PracticeReturnBtn|UIButton", "-|DailyBehaviour Window|UIPanel", "-|CallDogAttributeSign Window|UIPanel");
+            foreach (string gesture in new[] { "down", "left", "right" })
+            {
+                Transform path = ((GameObject)Resources.Load("New Prefab/Motion/" + gesture)).transform;
+                path.position = new Vector3(0f, 0f, 500f);
+                foreach (string part in new[] { "Start", "End" })
+                {
+                    Transform end = new GameObject(part).transform;
+                    end.parent = path;
+                    end.localPosition = new Vector3(0f, part == "Start" ? 100f : -100f, 0f);
+                }
+            }
+        }
+
+        // the Practice Button tapped and frames run (10 s) till the dog has come and the motion list shows; the button of
+        // the list's item (1: lie down, 2: play dead)
+        static UIButton CallTheDog(int item = 1)
+        {
+            BootAndLoginTests.Tap("PlayerControl Window/Practice Button");
+            for (int i = 0; i < 500; i++)
+            {
+                PlayerLoop.RunFrame(0.02f);
+            }
+            return GameObject.Find("PracticeScrollList").GetComponent<UIScrollList>().GetItem(item).gameObject.GetComponent<UIPraticeItem>().MotionButton;
+        }
+
+        static UIButton PracticeMotion(SentMessages net, int item = 1)
+        {
+            PracticeScene();
+            UIButton motion = CallTheDog(item);
+            net.Sent.Clear();
             return motion;
         }
 
-        // where a part (Start, End) of the gesture's path shown is on the screen
-        static Vector3 OnScreen(string part)
+        // D practice: the Practice Button calls the dog: it runs to the call point, the camera takes the practice pose and
+        // CallDog is sent for the dog; the list holds the first motion (stand) and the dog's motions, lie down's button shows
+        // its first gesture; the player-control bar's close button closes the behaviour window that is open
+        [Fact]
+        public void PracticeButtonCallsTheDogAndListsItsMotions()
         {
-            return UIHouse.instance.EZGUI_Camera.WorldToScreenPoint(GameObject.Find("down(Clone)/" + part).transform.position);
+            PracticeScene();
+            UIStateToggleBtn daily = GameObject.Find("Daily Button").GetComponent<UIStateToggleBtn>();
+            daily.ToggleState();
+            BootAndLoginTests.Tap("PlayerControl Window/PlayerCrlCloseBtn");
+            Assert.Equal(0, daily.StateNum);
+            Net.Sent.Clear();
+
+            UIButton liedown = CallTheDog();
+            Assert.True(Vector3.Distance(DogsCameraContorl.instance.Practice_Dog_Move_Target, newGameMain.instance.selectPetControl.transform.position) < 0.5f);
+            Assert.Equal(Hex(protocol.BehaviorProto.ClientCallback.SendCallback.C2LS_CallDog(101)), Assert.Single(Net.Sent));
+            Assert.Equal(3, GameObject.Find("PracticeScrollList").GetComponent<UIScrollList>().Count);
+            Assert.Null(GameObject.Find("down(Clone)"));
+            liedown.Tap();
+            Assert.NotNull(GameObject.Find("down(Clone)"));
+        }
+
+        // where a part (Start, End) of the gesture's path shown is on the screen
+        static Vector3 OnScreen(string part, string gesture = "down")
+        {
+            return UIHouse.instance.EZGUI_Camera.WorldToScreenPoint(GameObject.Find(gesture + "(Clone)/" + part).transform.position);
         }
 
         // a stroke with the mouse: pressed at one point in a frame, let go at another in the next
@@ -248,7 +327,7 @@ namespace Game.Tests.Jobs
         [Fact]
         public void MotionDrawnAlongItsGesturesIsRatedAndTheBiscuitGivenAsksItsTraining()
         {
-            PracticeMotion().Tap();
+            PracticeMotion(Net).Tap();
             Stroke(OnScreen("Start"), OnScreen("End") + new Vector3(60f, 0f, 0f));
             Stroke(OnScreen("Start"), OnScreen("End") + new Vector3(60f, 0f, 0f));
             Assert.Equal(AllPetManager._PET_STATE.PET_STAND, newGameMain.instance.selectDogManager.curState);
@@ -272,7 +351,7 @@ namespace Game.Tests.Jobs
         [Fact]
         public void StrokeOffThePathFailsTheMotion()
         {
-            PracticeMotion().Tap();
+            PracticeMotion(Net).Tap();
             Stroke(OnScreen("End"), OnScreen("Start"));
             Assert.True(newGameMain.instance.selectDogManager.mDoMotionFaild);
             for (int i = 0; i < 20; i++)
@@ -282,6 +361,27 @@ namespace Game.Tests.Jobs
             Assert.Equal("think", newGameMain.instance.selectDogManager.CurrentSMState);
             Assert.Null(GameObject.Find("5001"));
             Assert.Empty(Net.Sent);
+        }
+
+        // D practice: play dead drawn with the other hand's gestures ("right", "down"; the practice picks a hand at random,
+        // a stroke off the path drops the one picked) makes the dog play dead to the right
+        [Fact]
+        public void PlayDeadDrawnWithTheRightHandsGesturesIsDoneToTheRight()
+        {
+            UIButton playdead = PracticeMotion(Net, 2);
+            playdead.Tap();
+            while (GameObject.Find("right(Clone)") == null)
+            {
+                Stroke(OnScreen("End", "left"), OnScreen("Start", "left"));
+                playdead.Tap();
+            }
+            Stroke(OnScreen("Start", "right"), OnScreen("End", "right"));
+            Stroke(OnScreen("Start"), OnScreen("End"));
+            for (int i = 0; i < 20; i++)
+            {
+                PlayerLoop.RunFrame(0.02f);
+            }
+            Assert.Equal("Rplaydeadtouch", newGameMain.instance.selectDogManager.CurrentSMState);
         }
 
         // D furniture layout: the saved layout's answer moves, removes and adds the room's furniture in GameData;

@@ -187,6 +187,12 @@ public class AllPetManager : MonoBehaviour
         {
             SendInstruction(curState == _PET_STATE.PET_MOVETO_FOOD ? "eat" : "drink", 0);
         }
+        //叫狗: 跑到练习的位置后站着, 相机过渡到练习的位置
+        if (curState == _PET_STATE.PET_PETMOVEING && CurrentSMState == "Move" && mMachine.CurrentStateFinished)
+        {
+            ChangePetState(_PET_STATE.PET_STAND);
+            DogsCameraContorl.instance.CameraMoveForAfterStickStart();
+        }
         //家具交互做完
         if (mInFurniInter && mMachine.CurrentStateFinished)
         {

@@ -145,6 +145,9 @@ public class DogsCameraContorl : MonoBehaviour {
                 if (level_buffer_start)
                     ChangeCameraMoveState(CAMERA_MOVE_STATE.Normal_State);
                 break;
+            case CAMERA_MOVE_STATE.AfterStick_State:
+                CameraMoveForAfterStick();
+                break;
         }
     }
 

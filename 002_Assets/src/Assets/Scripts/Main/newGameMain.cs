@@ -205,6 +205,8 @@ public class newGameMain : MonoBehaviour
         if (select != null)
         {
             SetSelectPet(select.dog_ID, select.user_ID);
+            //the camera takes this scene's start position behind the selected dog
+            DogsCameraContorl.instance.CameraInfoReset();
         }
     }
 

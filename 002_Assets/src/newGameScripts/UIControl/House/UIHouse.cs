@@ -611,6 +611,19 @@ public partial class UIHouse : UIBase
 						GetStateToggleBtnByState (cur_showstate).ToggleState ();
 				}
 		}
+		public void SetPracticeBtnFunction ()
+		{
+				CLoseControlWindowForCallDog ();
+				DogsPractice ();
+				DogsCameraContorl.instance.SetCameraState (DogsCameraContorl.CAMERA_STATE.Call_State);
+				PracticeManager.instance.Call_Dog_State = CallDogState.UnStart;
+				newGameMain.instance.selectDogManager.mAItargetObject.transform.position = DogsCameraContorl.instance.Practice_Dog_Move_Target;
+				newGameMain.instance.selectDogManager.ChangePetState (AllPetManager._PET_STATE.PET_PETMOVEING);
+		}
+		public void PlayerCrlMeunCloseFunction ()
+		{
+				CLoseControlWindowForCallDog ();
+		}
 		public void GoodListCheckUpdate ()
 		{
 				switch (cur_showstate) {

@@ -614,6 +614,7 @@ public partial class UIHouse : UIBase
             instance = null;
             UIPrimierShowHideDelegate = null;
         }
+        NetUpdate.buyGoodsResultEvent -= HandleBuyGoodsResult;
     }
 
     #region 查找控件
@@ -1200,7 +1201,8 @@ public partial class UIHouse : UIBase
             return;
         }
         Destroy(GameObject.Find("GestureTrail"));
-        newGameMain.instance.ProcessSelectPet().ChangeTrain(PtDogMotionInfoConfig.GetInstructionName(mCurrentSkillID));
+        string motion = PtDogMotionInfoConfig.GetInstructionName(mCurrentSkillID);
+        newGameMain.instance.ProcessSelectPet().ChangeTrain(mIsLeftGesture ? motion : "R" + motion.Substring(1));
         StartCoroutine(DisplayMotionQuality());
         ShowFoodForPracticeItems();
     }

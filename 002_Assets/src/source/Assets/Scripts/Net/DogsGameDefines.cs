@@ -968,10 +968,10 @@ public class DogsGameDefines
     public static Vector3 BATHROOM_CAMERA_MOVE_AREA_RIGHTTOP = new Vector3(10f, 0f, 10f);
     public static Vector3 CAMERA_START_OFFSET_BACKYARD = Vector3.zero;
     public static Vector3 CAMERA_START_OFFSET_BATHROOM = Vector3.zero;
-    public static Vector3 CAMERA_START_OFFSET_HOUSE = Vector3.zero;
+    public static Vector3 CAMERA_START_OFFSET_HOUSE = new Vector3(0f, 2f, -6f);
     public static Vector3 CAMERA_START_OFFSET_KENNEL = Vector3.zero;
     public static Vector3 CAMERA_START_OFFSET_PARK = Vector3.zero;
-    public static Vector3 CAMERA_START_OFFSET_RRIENDHOUSE = Vector3.zero;
+    public static Vector3 CAMERA_START_OFFSET_RRIENDHOUSE = new Vector3(0f, 2f, -6f);
     public static Vector3 CAMERA_START_OFFSET_STREET = Vector3.zero;
     public static Vector3 CAMERA_TARGET_OFFSET_BATHROOM = Vector3.zero;
     public static Vector3 CAMERA_TARGET_OFFSET_NORMAL = new Vector3(0f, 0.5f, 0f);

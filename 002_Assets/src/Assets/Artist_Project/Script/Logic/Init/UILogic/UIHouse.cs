@@ -541,6 +541,7 @@ public partial class UIHouse:UIBase
 		ShowHideCameraRotaWindow(true);
 		ShowHideCallDogAttributeSignWindow(true);
 		DogBeenTouchStartCal();
+		ShowMotionListUI();
 	}
 	
 	public void PracticeCheckFrist()
