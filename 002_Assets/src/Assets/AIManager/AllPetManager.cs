@@ -182,6 +182,23 @@ public class AllPetManager : MonoBehaviour
             return;
         mMachine.Update(gameObject);
         UpdateLookAt();
+        //公园: 走到动物区域后寻找, 找完抓(发给服务器), 抓完恢复自由
+        if (curState == _PET_STATE.PET_MOVETO_REGION && CurrentSMState == "Move" && mMachine.CurrentStateFinished)
+        {
+            ChangePetState(_PET_STATE.PET_CATCH_FIND);
+        }
+        else if (curState == _PET_STATE.PET_CATCH_FIND && CurrentSMState == "find" && mMachine.CurrentStateFinished)
+        {
+            ChangePetState(_PET_STATE.PET_CATCH_ANIMAL);
+            UIHouse.instance.ShowCatchProgress();
+            NetControl.instance.netbase.CollectSmallAnimalInPark(dog_id, ParkRayCast.instance.HitRegionInfo.RegionID, ParkRayCast.instance.HitRegionInfo.CaptureTools, 0);
+        }
+        else if (curState == _PET_STATE.PET_CATCH_ANIMAL && CurrentSMState == "catch" && mMachine.CurrentStateFinished)
+        {
+            UIHouse.instance.HideCatchProgress();
+            ChangePetState(_PET_STATE.PET_AI);
+            PracticeManager.instance.Call_Dog_State = CallDogState.Start;
+        }
         //走到食盆/水盆后吃/喝
         if ((curState == _PET_STATE.PET_MOVETO_FOOD || curState == _PET_STATE.PET_MOVETO_WATER) && CurrentSMState == "Move" && mMachine.CurrentStateFinished)
         {

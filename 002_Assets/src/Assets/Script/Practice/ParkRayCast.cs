@@ -82,6 +82,12 @@ public class ParkRayCast : MonoBehaviour
     /// </summary>
     private float calldog_time_cont = 3f;
 
+    void Start()
+    {
+        cur_dog = newGameMain.instance.selectDogManager;
+        mNetBag = toolNum.transform.parent.gameObject;
+    }
+
     // Update is called once per frame
     void Update()
 	{
