@@ -111,8 +111,8 @@ public partial class UIHouse : UIBase
     int query_id;
     UnityEngine.Object PatternItem;
     bool PatternItemListFlag;
-    bool SetPaletteFlag;
-    bool cpb_btn_flag;
+    bool SetPaletteFlag = true;     // 调色板没打开 (CreatePatternSlider 打开)
+    bool cpb_btn_flag = true;       // 等着按下调色板
     bool ColorPaletteInitFlag;
     UIRadioBtn LastCheckIfRb;
     bool[] shopdiamond_isload = new bool[10];
@@ -1151,10 +1151,16 @@ public partial class UIHouse : UIBase
     }
     #endregion
 
-    #region 练习: 划手势
-    /// <summary>  练习动作的手势 (CreateGesturePath 的路径): 按下再松开是一笔, 位置是 EZGUI_Camera 的屏幕坐标 </summary>
+    #region 每帧: 门, 商店列表, 收集窗口, 调色板, 拖家具, 练习手势
+    /// <summary>  每帧: 双击门换场景, 商店列表翻到底加下一件, 收集兑换完关窗口, 调色板取色, 拖家具;
+    /// 然后是练习动作的手势 (CreateGesturePath 的路径): 按下再松开是一笔, 位置是 EZGUI_Camera 的屏幕坐标 </summary>
     void Update()
     {
+        OpenTheDoorUpdate();
+        ShopListCheckUpdate();
+        CheckForCloseUpdate();
+        SetColorPaletteUpdate();
+        DragFurniUpdate();
         if (mGesturePath == null)
         {
             return;
@@ -1168,6 +1174,31 @@ public partial class UIHouse : UIBase
         {
             mIsDrawingGesture = false;
             JudgeGesture(mGestureDownPosi, GameInput.mousePosition);
+        }
+    }
+
+    /// <summary>  背包里没用的家具按下后 (FurniBtnClick) 拖出界面: 墙纸 地板 地毯直接换上, 别的家具创建后跟着手指移动; 没拖出界面就松开了不放 </summary>
+    void DragFurniUpdate()
+    {
+        if (!DragFurni)
+        {
+            return;
+        }
+        if (!GameInput.GetMouseButton(0))
+        {
+            DragFurni = false;
+        }
+        else if (!UIManager.instance.DidAnyPointerHitUI())
+        {
+            DragFurni = false;
+            if (isbuild)
+            {
+                Furni_Build(DragFurniId, DragFurniUnique);
+            }
+            else
+            {
+                CreateAndMoveFurni(DragFurniId, DragFurniUnique);
+            }
         }
     }
 
