@@ -585,6 +585,78 @@ namespace Game.Tests.Jobs
             Assert.Equal(Hex(protocol.StreetProto.ClientCallback.SendCallback.C2MS_LbsAddrExplore(0, 101, 0)), Assert.Single(Net.Sent));
         }
 
+        // D collect: a small animal caught at home drops a shell (51001), the last one the sofa's exchange (31001) needs;
+        // picked up, it shows the collect window with the bag's counts; when it has flown there and is counted, the
+        // window closes in the next frame
+        [Fact]
+        public void CollectWindowClosesTheFrameAfterTheDropIsCounted()
+        {
+            BootAndLoginTests.ExceptionManager();
+            MyDog();
+            SelectedDog();
+            GameObject camera = new GameObject("Main Camera");
+            camera.AddComponent<Camera>();
+            camera.transform.position = new Vector3(0f, 2f, -6f);
+            Widget<TextureManager>("TextureManager");
+            Widget<GetDropManager>("GetDropManager");
+            foreach (int id in new[] { 51001, 51002, 51003, 51004 })
+            {
+                PtCntUserGoodsInfo goods = new PtCntUserGoodsInfo();
+                goods.GoodsID = id;
+                goods.Num = id == 51001 ? 2 : 3;
+                GameData.instance.RoleInfo.GoodsBag.Add(goods);
+                string name = GoodsManager.instance.Collect_GetDictInfo(id).Icon;
+                ((GameObject)Resources.Load("New Prefab/Collect/" + name)).AddComponent<UIButton>();
+            }
+            // the shell's drop as its art holds it: the model with its animation and DropControl
+            GameObject model = new GameObject("shell");
+            model.transform.parent = ((GameObject)Resources.Load("01_Particles/Object/item/shell_01")).transform;
+            model.AddComponent<Animation>();
+            model.AddComponent<DropControl>();
+            ((GameObject)Resources.Load("01_Particles/Object/Tool/getgold")).AddComponent<ParticleSystem>();
+            // the collect window, 500 in front of the UI camera: the icons' places and counts, the exchange's goods
+            UIPanel collect = Widget<UIPanel>("Collect Window");
+            for (int i = 1; i <= 4; i++)
+            {
+                Transform place = new GameObject("CollectIconPosi" + i).transform;
+                place.parent = collect.transform;
+                place.position = new Vector3(i * 60f, 0f, 0f);
+                Widget<SpriteText>("CollectNum" + i, collect.transform);
+            }
+            new GameObject("ExChangeIconPosi").transform.parent = collect.transform;
+            Widget<SpriteText>("ExChangeNameText", collect.transform);
+            collect.transform.position = new Vector3(0f, 0f, 500f);
+            HouseScene();
+
+            // LS2C_CaptureSmallAnimalInHomeOK: dog, the butterfly, exp, the goods dropped
+            InStream caught = Message(0x89E);
+            caught.WriteInt(101);
+            caught.WriteInt(1);
+            caught.WriteInt(0);
+            caught.WriteUShort(1);
+            PtCntUserGoodsInfo shell = new PtCntUserGoodsInfo();
+            shell.GoodsID = 51001;
+            shell.Num = 1;
+            shell.UniqueID = "";
+            shell.ExpireTime = "";
+            shell.C_GoodsName = "";
+            METHODS.PtCntUserGoodsInfo_Write(caught, shell);
+            Receive(caught);
+            for (int i = 0; i < 100 && collect.LastTransition != UIPanelManager.SHOW_MODE.BringInForward; i++)
+            {
+                PlayerLoop.RunFrame(0.02f);
+            }
+            Assert.Equal("2/3", GameObject.Find("Collect Window/CollectNum1").GetComponent<SpriteText>().Text);
+            for (int i = 0; i < 500 && GameObject.Find("drop_collect_furni") != null; i++)
+            {
+                Assert.Equal(UIPanelManager.SHOW_MODE.BringInForward, collect.LastTransition);
+                PlayerLoop.RunFrame(0.02f);
+            }
+            Assert.Equal("3/3", GameObject.Find("Collect Window/CollectNum1").GetComponent<SpriteText>().Text);
+            PlayerLoop.RunFrame(0.02f);
+            Assert.Equal(UIPanelManager.SHOW_MODE.BringInBack, collect.LastTransition);
+        }
+
         // D exchange: a free exchange goes to the server in the way its config gives; one that costs diamonds waits
         // for the player's yes
         [Fact]
