@@ -274,10 +274,8 @@ namespace Game.Tests.Jobs
             Assert.Equal(Hex(protocol.PremierProto.ClientCallback.SendCallback.C2LS_AskRob(9)), Assert.Single(Net.Sent));
         }
 
-        // K5 friend's dog: in a friend's house the interaction opened on his dog runs the action of a Lvl button and
-        // asks the server for it without diamonds; a Fail with key 20 shows the diamond note, whose yes asks with them
-        [Fact]
-        public void FriendDogActionAsksTheInteractionAndTheDiamondNoteAsksItWithDiamonds()
+        // my dog 101 in the house of friend 9, with his dog 201, and the house screen with the interaction's widgets
+        UIHouse FriendsHouse()
         {
             BootAndLoginTests.ExceptionManager();
             BootAndLoginTests.NoteWindow();
@@ -298,7 +296,15 @@ namespace Game.Tests.Jobs
                 "-|RelationshipDisplay|UIProgressBar", "RelationshipDisplay|Lvl1InteractBt|UIButton", "RelationshipDisplay|Lvl2InteractBt|UIButton",
                 "RelationshipDisplay|Lvl3InteractBt|UIButton", "RelationshipDisplay|Lvl4InteractBt|UIButton");
             Net.Sent.Clear();
+            return house;
+        }
 
+        // K5 friend's dog: in a friend's house the interaction opened on his dog runs the action of a Lvl button and
+        // asks the server for it without diamonds; a Fail with key 20 shows the diamond note, whose yes asks with them
+        [Fact]
+        public void FriendDogActionAsksTheInteractionAndTheDiamondNoteAsksItWithDiamonds()
+        {
+            UIHouse house = FriendsHouse();
             house.ShowFriendDogInterUI(GameObject.Find("PetControl_9_201"));
             HelperTool.FindChildGameObject(GameObject.Find("FriendDogInter"), "Lvl1InteractBt").GetComponent<UIButton>().Tap();
             Assert.Equal(Hex(protocol.BehaviorProto.ClientCallback.SendCallback.C2LS_DogInteractive(101, 9, 201, 0)), Assert.Single(Net.Sent));
@@ -316,6 +322,47 @@ namespace Game.Tests.Jobs
             Assert.Equal("No energy: 5 diamonds?", BootAndLoginTests.Text("UINoteText1"));
             BootAndLoginTests.Tap("UINoteComFirmBtn");
             Assert.Equal(Hex(protocol.BehaviorProto.ClientCallback.SendCallback.C2LS_DogInteractive(101, 9, 201, 1)), Net.Sent.Last());
+        }
+
+        // K6 mating: the breed button on his dog, my dog's mate, starts the mating of both dogs and asks the server for
+        // it (DogCopulation); a pregnant answer shows on both dogs, one that is not shows the failed mating's note
+        [Fact]
+        public void MatingWithTheFriendsDogAsksTheServerAndShowsItsAnswer()
+        {
+            UIHouse house = FriendsHouse();
+            PtCntUserDogInfo mine = GameData.instance.GetCntDogInfoByDogID(101);
+            PtCntUserDogInfo his = (PtCntUserDogInfo)GameData.instance.VisitUserRoleInfo.DogList[0];
+            mine.LastCopulationTime = his.LastCopulationTime = "2000-01-01";
+            mine.C_BaseCharm = his.C_BaseCharm = 10;
+            mine.Gender = 1;
+            mine.MarryState = (byte)MarriageState.Pregnant;
+            mine.MateUserID = 9;
+            mine.MateUserDogID = 201;
+            GameObject breed = (GameObject)Resources.Load("UI/Button/BreedInteractBt");
+            breed.AddComponent<UIButton>();
+            breed.AddComponent<SpriteText>();
+
+            foreach (byte pregnant in new byte[] { 1, 0 })
+            {
+                PlayerLoop.RunFrame(DogsGameDefines.SameDogInteractTime);
+                Net.Sent.Clear();
+                house.ShowFriendDogInterUI(GameObject.Find("PetControl_9_201"));
+                BootAndLoginTests.Tap("BreedInteractBtName");
+                Assert.Equal(Hex(protocol.MarryProto.ClientCallback.SendCallback.C2LS_DogCopulation(101, 9, 201, 0, 0)), Assert.Single(Net.Sent));
+                InStream ok = Message(2629); // LS2C_DogCopulationOK: my dog, the user, his dog, drug, cash, cash used, result, losses
+                foreach (int value in new[] { 101, 9, 201, 0 })
+                {
+                    ok.WriteInt(value);
+                }
+                ok.WriteByte(0);
+                ok.WriteInt(0);
+                ok.WriteByte(pregnant);
+                ok.WriteInt(5);
+                Receive(ok);
+            }
+            Assert.Equal("PetControl_7_101", GameObject.Find("pregnant_1(Clone)").transform.root.name);
+            Assert.Equal("PetControl_9_201", GameObject.Find("pregnant_2(Clone)").transform.root.name);
+            Assert.Equal(DogsGameDefines.COMPULATION_FAIL + DogsGameDefines.NotePregnentTime.Replace("X", "5") + DogsShowInfo.GetDogMaxFetationlosstimes(20), ScreenMessage());
         }
     }
 }

@@ -387,6 +387,7 @@ public partial class UIHouse : UIBase
 			selectDogManager.mCanFriendInter = false;
 			newGameMain.instance.selectDogManager.mCanFriendInter = false;
 			newGameMain.instance.selectDogManager.mIsInFriendInteract = true;
+			DogCopulationToServer();
 	}
 	
 	public void DogCopulationToServer()
