@@ -1190,7 +1190,7 @@ public class UIChatBroad : UIBase, IDataBackUp<BackUpChatBroadExchangePageInfo> 
 				
 				UIButton ReportBtn = HelperTool.FindChildGameObject(mCurSingleBroad.gameObject,"ReportBtnWithBroad").GetComponent<UIButton>();
 				ReportBtn.scriptWithMethodToInvoke = this;
-				ReportBtn.methodToInvoke = "ReportButtonClick";
+				ReportBtn.methodToInvoke = "Click_Report";
 				ReportBtn.Text = DogsGameDefines.ReportString;
 				
 				//复制批文
@@ -1282,7 +1282,7 @@ public class UIChatBroad : UIBase, IDataBackUp<BackUpChatBroadExchangePageInfo> 
 		PushBtn.Text = DogsGameDefines.Comment_Btn_Show_Text;
 		UIButton ReportBtn = HelperTool.FindChildGameObject(Ret.gameObject,"ReportBtnWithBroad").GetComponent<UIButton>();
 		ReportBtn.scriptWithMethodToInvoke = this;
-		ReportBtn.methodToInvoke = "ReportButtonClick";
+		ReportBtn.methodToInvoke = "Click_Report";
 		ReportBtn.Text = DogsGameDefines.ReportString;
 		//复制批文
 		HelperTool.FindChildGameObject(Ret.gameObject,"WMesgSenderLevelText").GetComponent<SpriteText>().Text = level;
