@@ -84,6 +84,8 @@ namespace Game.Tests.Jobs
             Transform registration = Widget<UIPanel>("Registration Window").transform;
             Widget<UIButton>("RegiConfirmBtn", registration);
             Widget<UIButton>("RegiCancelBtn", registration);
+            Widget<UIButton>("InputAccountColseBtn", registration);
+            Widget<UIButton>("InputPassWordColseBtn", registration);
             foreach (string panel in new[] { "Protect Window", "FindPwPal", "GameStart Window" })
             {
                 Widget<UIPanel>(panel);
@@ -256,13 +258,20 @@ namespace Game.Tests.Jobs
         }
 
         // B2 UILogin.RegiConfirm: a password under six characters is refused; a good account is registered and,
-        // when the server confirms it (AS2C_UserRegAccountOK), remembered and filled into the login fields
+        // when the server confirms it (AS2C_UserRegAccountOK), remembered and filled into the login fields; each
+        // field's close button clears that field
         [Fact]
         public void RegistrationIsCheckedAndTheNewAccountFillsTheLogin()
         {
             LoginScene();
             MyTextField account = GameObject.Find("InputAccount").GetComponent<MyTextField>();
             MyTextField password = GameObject.Find("InputPassWord").GetComponent<MyTextField>();
+            account.Text = "typo@example.com";
+            password.Text = "typo";
+            Tap("InputAccountColseBtn");
+            Assert.Equal(new[] { string.Empty, "typo" }, new[] { account.Text, password.Text });
+            Tap("InputPassWordColseBtn");
+            Assert.Equal(string.Empty, password.Text);
             account.Text = "new@example.com";
             password.Text = "12345";
             Tap("RegiConfirmBtn");

@@ -865,6 +865,20 @@ public class UILogin : UIBase
 		InputPassWord.Text = string.Empty;
 	}
 	
+	//注册界面输入框的清除按钮: 清除各自的输入框
+	public void CloseInputClick(UIButton btn)
+	{
+		switch(btn.name)
+		{
+			case "InputAccountColseBtn":
+				InputAccount.Text = string.Empty;
+				break;
+			case "InputPassWordColseBtn":
+				InputPassWord.Text = string.Empty;
+				break;
+		}
+	}
+	
 	public void RegisterGame(UIButton btn)
 	{
         Fun_BackToLoginBtn();
