@@ -192,6 +192,32 @@ namespace Game.Tests.Jobs
             Assert.Equal("secret1", Net.m_password);
         }
 
+        // A7 also: a refused reconnect (PS2C_ReconnUseXcodeFail) logs in again with the account in use, through the
+        // AutoReLoginPart that newGameMain.NetworkInterruptForReStart adds; a second one, through the part it has
+        [Fact]
+        public void EachRefusedReconnectLogsInAgain()
+        {
+            Net.m_account = "dog@example.com";
+            InStream fail = new InStream();
+            fail.WriteShort(1955);
+            PtKeyValueInfo error = new PtKeyValueInfo();
+            error.Key = "1";
+            error.Value = "xcode";
+            METHODS.PtKeyValueInfo_Write(fail, error);
+            fail.WriteInt(UserID);
+            fail.WriteString("xcode");
+            fail.WriteLong(0);
+            for (int i = 0; i < 2; i++)
+            {
+                Net.m_pasAddr = string.Empty;
+                Net.OnReceive(0, fail.GetByteStream());
+                PlayerLoop.RunFrame(0.02f);
+                PlayerLoop.RunFrame(0.1f);
+                Assert.Equal(DogsGameDefines.LAST_GAME_NETWORK_IP, Net.m_pasAddr);
+            }
+            Assert.Equal("dog@example.com", Net.m_account);
+        }
+
         // A8 InfoExChange.SetPlayerInfo: the player shown is the visited one in a friend's house, the own role elsewhere
         [Fact]
         public void PlayerShownIsTheVisitedOneInAFriendsHouse()

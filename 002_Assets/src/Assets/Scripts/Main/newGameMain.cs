@@ -449,6 +449,10 @@ public class newGameMain : MonoBehaviour
         {
             gameObject.AddComponent<AutoReLoginPart>();
         }
+        else
+        {
+            GetComponent<AutoReLoginPart>().GameLoginForNI(null);
+        }
     }
 
     // log out: close the link and go back to the start scene
