@@ -16,6 +16,7 @@ namespace DogsGameServer
 	{
 		static readonly byte[] XorKey = { 0x35, 0x6D, 0xB6 };
 		const int KeepAliveMs = 10000;	// the client drops a link that is silent for 20 s
+		const string LongAgo = "1900-01-01 00:00:00";	// long past, for the role's and dogs' times that the client parses: not a member, never mated
 
 		readonly GameServer m_server;
 		readonly Socket m_socket;
@@ -492,6 +493,7 @@ namespace DogsGameServer
 			role.Birthday = m_server.RoleBirthday;
 			role.Level = 1;
 			role.C_GoldBagMax = 1000;	// above the gold bag's 0: the player window says "Gold bag limited" at the limit
+			role.MemberExpireTime = LongAgo;
 			return role;
 		}
 
@@ -513,6 +515,8 @@ namespace DogsGameServer
 				dog.NickName = m_server.Dogs[i].NickName;
 				dog.Gender = m_server.Dogs[i].Gender;
 				dog.GetTime = m_server.RegTime;
+				dog.LastBonesCalcTime = LongAgo;
+				dog.LastCopulationTime = LongAgo;
 				list.Add(dog);
 			}
 			return list;
