@@ -84,6 +84,8 @@ namespace Game.Tests.Jobs
             Transform registration = Widget<UIPanel>("Registration Window").transform;
             Widget<UIButton>("RegiConfirmBtn", registration);
             Widget<UIButton>("RegiCancelBtn", registration);
+            Widget<UIButton>("InputAccountColseBtn", registration);
+            Widget<UIButton>("InputPassWordColseBtn", registration);
             foreach (string panel in new[] { "Protect Window", "FindPwPal", "GameStart Window" })
             {
                 Widget<UIPanel>(panel);
@@ -190,6 +192,32 @@ namespace Game.Tests.Jobs
             Assert.Equal("secret1", Net.m_password);
         }
 
+        // A7 also: a refused reconnect (PS2C_ReconnUseXcodeFail) logs in again with the account in use, through the
+        // AutoReLoginPart that newGameMain.NetworkInterruptForReStart adds; a second one, through the part it has
+        [Fact]
+        public void EachRefusedReconnectLogsInAgain()
+        {
+            Net.m_account = "dog@example.com";
+            InStream fail = new InStream();
+            fail.WriteShort(1955);
+            PtKeyValueInfo error = new PtKeyValueInfo();
+            error.Key = "1";
+            error.Value = "xcode";
+            METHODS.PtKeyValueInfo_Write(fail, error);
+            fail.WriteInt(UserID);
+            fail.WriteString("xcode");
+            fail.WriteLong(0);
+            for (int i = 0; i < 2; i++)
+            {
+                Net.m_pasAddr = string.Empty;
+                Net.OnReceive(0, fail.GetByteStream());
+                PlayerLoop.RunFrame(0.02f);
+                PlayerLoop.RunFrame(0.1f);
+                Assert.Equal(DogsGameDefines.LAST_GAME_NETWORK_IP, Net.m_pasAddr);
+            }
+            Assert.Equal("dog@example.com", Net.m_account);
+        }
+
         // A8 InfoExChange.SetPlayerInfo: the player shown is the visited one in a friend's house, the own role elsewhere
         [Fact]
         public void PlayerShownIsTheVisitedOneInAFriendsHouse()
@@ -256,13 +284,20 @@ namespace Game.Tests.Jobs
         }
 
         // B2 UILogin.RegiConfirm: a password under six characters is refused; a good account is registered and,
-        // when the server confirms it (AS2C_UserRegAccountOK), remembered and filled into the login fields
+        // when the server confirms it (AS2C_UserRegAccountOK), remembered and filled into the login fields; each
+        // field's close button clears that field
         [Fact]
         public void RegistrationIsCheckedAndTheNewAccountFillsTheLogin()
         {
             LoginScene();
             MyTextField account = GameObject.Find("InputAccount").GetComponent<MyTextField>();
             MyTextField password = GameObject.Find("InputPassWord").GetComponent<MyTextField>();
+            account.Text = "typo@example.com";
+            password.Text = "typo";
+            Tap("InputAccountColseBtn");
+            Assert.Equal(new[] { string.Empty, "typo" }, new[] { account.Text, password.Text });
+            Tap("InputPassWordColseBtn");
+            Assert.Equal(string.Empty, password.Text);
             account.Text = "new@example.com";
             password.Text = "12345";
             Tap("RegiConfirmBtn");
