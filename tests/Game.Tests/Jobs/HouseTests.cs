@@ -410,6 +410,56 @@ namespace Game.Tests.Jobs
             Assert.Equal(5, sets[0].PosX);
         }
 
+        // a bag item of the furniture list as UIHouse.CreateFurniOfUserHouse makes it: named by its unique id, not in
+        // use, its time bar full, its Good_Bg bound to FurniBtnClick (on the press)
+        static UIButton BagFurniture(string unique, int goodsid)
+        {
+            UIListItemContainer item = Widget<UIListItemContainer>(unique);
+            item.Data = false;
+            Widget<UIProgressBar>("Good_TimeLimit", item.transform).Value = 1f;
+            new GameObject("Good_Used").transform.parent = item.transform;
+            UIButton press = Widget<UIButton>("Good_Bg", item.transform);
+            press.scriptWithMethodToInvoke = UIHouse.instance;
+            press.methodToInvoke = "FurniBtnClick";
+            press.Data = goodsid;
+            GameObject.Find("PlayerControl Window/Good_List").GetComponent<UIScrollList>().AddItem(item);
+            return press;
+        }
+
+        // D furniture: a bag item pressed and the pointer held over the room (off the UI): the wallpaper (32001) goes on
+        // the house's wall and its item shows in use; the sofa (31001) is created in "Furniture" and FurniControlManager
+        // moves it with the pointer. The scene's "Furniture Manager" finds "Furniture" and the wall and floor meshes; the
+        // sofa's model holds its FurniControl
+        [Fact]
+        public void FurnitureDraggedFromTheBagGoesIntoTheRoom()
+        {
+            BootAndLoginTests.ExceptionManager();
+            new GameObject("Furniture");
+            Renderer wall = Widget<Renderer>("wall_01");
+            Widget<Renderer>("floor_02");
+            Widget<FurniControlManager>("Furniture Manager");
+            ((GameObject)Resources.Load("01_GameObject/furnitureModel/furniture/sofa_01")).AddComponent<FurniControl>();
+            newGameMain.instance.curScene = newGameMain.GameScene._GAMEHOUSE;
+            HouseScene("-|PlayerFurniContorl Window|UIPanel");
+            Input.mousePosition = new Vector3(Screen.width / 2, Screen.height / 2, 0f);
+
+            Input.SetMouseButton(0, true);
+            BagFurniture("w1", 32001).Tap();
+            PlayerLoop.RunFrame(0.02f);
+            Assert.Equal("wall_01", wall.material.mainTexture.name);
+            Assert.Equal(-5f, GameObject.Find("w1/Good_Used").transform.localPosition.z);
+
+            Input.SetMouseButton(0, false);
+            PlayerLoop.RunFrame(0.02f);
+            Input.SetMouseButton(0, true);
+            BagFurniture("s1", 31001).Tap();
+            PlayerLoop.RunFrame(0.02f);
+            Input.mousePosition += new Vector3(50f, 0f, 0f);
+            PlayerLoop.RunFrame(0.02f);
+            Assert.Equal(FURNI_STATE.Furni_Moving, FurniControlManager.instance.Furni_State);
+            Assert.Same(GameObject.Find("Furniture/s1_31001").GetComponent<FurniControl>(), FurniControlManager.instance.Cur_Furni);
+        }
+
         // D tattoo: the drawn pattern joins the dog's patterns and the ones it covers leave; clearing adds none
         [Fact]
         public void DrawnPatternReplacesTheCoveredOnes()
