@@ -74,6 +74,11 @@ public static class Player
 
 		new GameObject("Public L2 Panel").AddComponent<UIL2TypeWindow>();
 
+		// the follow camera, kept from scene to scene, with the main camera under it
+		GameObject target = new GameObject("Camera_Target");
+		target.AddComponent<DogsCameraContorl>();
+		new GameObject("Main Camera").AddComponent<Camera>().transform.parent = target.transform;
+
 		if (loginScreen)
 		{
 			new GameObject("UI Container").AddComponent<UILogin>();
