@@ -410,26 +410,12 @@ namespace Game.Tests.Jobs
             Assert.Equal(5, sets[0].PosX);
         }
 
-        // a bag item of the furniture list as UIHouse.CreateFurniOfUserHouse makes it: named by its unique id, not in
-        // use, its time bar full, its Good_Bg bound to FurniBtnClick (on the press)
-        static UIButton BagFurniture(string unique, int goodsid)
-        {
-            UIListItemContainer item = Widget<UIListItemContainer>(unique);
-            item.Data = false;
-            Widget<UIProgressBar>("Good_TimeLimit", item.transform).Value = 1f;
-            new GameObject("Good_Used").transform.parent = item.transform;
-            UIButton press = Widget<UIButton>("Good_Bg", item.transform);
-            press.scriptWithMethodToInvoke = UIHouse.instance;
-            press.methodToInvoke = "FurniBtnClick";
-            press.Data = goodsid;
-            GameObject.Find("PlayerControl Window/Good_List").GetComponent<UIScrollList>().AddItem(item);
-            return press;
-        }
-
-        // D furniture: a bag item pressed and the pointer held over the room (off the UI): the wallpaper (32001) goes on
-        // the house's wall and its item shows in use; the sofa (31001) is created in "Furniture" and FurniControlManager
-        // moves it with the pointer. The scene's "Furniture Manager" finds "Furniture" and the wall and floor meshes; the
-        // sofa's model holds its FurniControl
+        // D furniture: the Furniture Button opens the furniture window, whose list (Furn_all) shows the bag's wallpaper
+        // (32001) and sofa (31001) as CreateFurniOfUserHouse makes them; an item pressed and the pointer held over the
+        // room (off the UI): the wallpaper goes on the house's wall and its item shows in use; the sofa is created in
+        // "Furniture" and FurniControlManager moves it with the pointer. The scene's "Furniture Manager" finds
+        // "Furniture" and the wall and floor meshes; the sofa's model holds its FurniControl, the list's item prefab
+        // (Good_BG2) its parts, each furniture icon its button
         [Fact]
         public void FurnitureDraggedFromTheBagGoesIntoTheRoom()
         {
@@ -439,12 +425,46 @@ namespace Game.Tests.Jobs
             Widget<Renderer>("floor_02");
             Widget<FurniControlManager>("Furniture Manager");
             ((GameObject)Resources.Load("01_GameObject/furnitureModel/furniture/sofa_01")).AddComponent<FurniControl>();
+            Widget<SmallAnimCreate>("SmallAnimCreate");
+            Widget<TextureManager>("TextureManager");
+            new GameObject("camera_1");
+            GameObject target = new GameObject("Camera_Target");
+            target.AddComponent<DogsCameraContorl>();
+            new GameObject("Main Camera").AddComponent<Camera>().transform.parent = target.transform;
+            Transform item = ((GameObject)Resources.Load("New Prefab/LittleSquareItem/Good_BG2")).transform;
+            item.gameObject.AddComponent<UIListItemContainer>();
+            Widget<UIProgressBar>("Good_TimeLimit", item);
+            Widget<UIButton>("GoodClear_Btn", item);
+            Widget<UIButton>("Good_Bg", item);
+            new GameObject("Good_Used").transform.parent = item;
+            Widget<SpriteText>("GoodBuffer_1", item);
+            foreach (string icon in new[] { "wall_01", "sofa_01" })
+            {
+                ((GameObject)Resources.Load("New Prefab/furniture/" + icon)).AddComponent<UIButton>();
+            }
+            NetBase login = new NetBase(); // the login answer's server time
+            GameObject.Find("Net_Control").AddComponent<GameTimeManager>().SetServerTime("2026-12-10 12:00:00", login);
+            login.Destroy();
+            foreach (int id in new[] { 32001, 31001 })
+            {
+                PtCntUserGoodsInfo goods = new PtCntUserGoodsInfo();
+                goods.GoodsID = id;
+                goods.UniqueID = id == 32001 ? "w1" : "s1";
+                goods.Num = 1;
+                goods.ExpireTime = "2027-01-01 00:00:00";
+                GameData.instance.RoleInfo.GoodsBag.Add(goods);
+            }
             newGameMain.instance.curScene = newGameMain.GameScene._GAMEHOUSE;
-            HouseScene("-|PlayerFurniContorl Window|UIPanel");
+            HouseScene("-|PlayerFurniContorl Window|UIPanel", "-|Furniture Window|UIPanel", "-|FurnitureBehaviour Window|UIPanel");
+            GameObject.Find("Furniture Button").GetComponent<UIStateToggleBtn>().ToggleState();
+            for (int i = 0; i < 20; i++)
+            {
+                PlayerLoop.RunFrame(0.02f);
+            }
             Input.mousePosition = new Vector3(Screen.width / 2, Screen.height / 2, 0f);
 
             Input.SetMouseButton(0, true);
-            BagFurniture("w1", 32001).Tap();
+            GameObject.Find("Good_List/w1/Good_Bg").GetComponent<UIButton>().Tap();
             PlayerLoop.RunFrame(0.02f);
             Assert.Equal("wall_01", wall.material.mainTexture.name);
             Assert.Equal(-5f, GameObject.Find("w1/Good_Used").transform.localPosition.z);
@@ -452,7 +472,7 @@ namespace Game.Tests.Jobs
             Input.SetMouseButton(0, false);
             PlayerLoop.RunFrame(0.02f);
             Input.SetMouseButton(0, true);
-            BagFurniture("s1", 31001).Tap();
+            GameObject.Find("Good_List/s1/Good_Bg").GetComponent<UIButton>().Tap();
             PlayerLoop.RunFrame(0.02f);
             Input.mousePosition += new Vector3(50f, 0f, 0f);
             PlayerLoop.RunFrame(0.02f);

@@ -844,7 +844,22 @@ public partial class UIHouse : UIBase
     {
         go = GameObject.Find("Furn_all");
         Furn_all = go.GetComponent<UIRadioBtn>();
+        Furn_all.SetValueChangedDelegate(FurnitureRadioButtonSelected);
         furniture_state = FURNITURE_STATE.Empty_State;
+    }
+
+    /// <summary>  选中"全部"家具 (同衣服, 日常列表): 列出房间里和背包里的全部家具 </summary>
+    void FurnitureRadioButtonSelected(IUIObject obj)
+    {
+        UIRadioBtn rbtn = (UIRadioBtn)obj;
+        if (!rbtn.Value)
+            return;
+        RecycleFlag = false;
+        ChangeFurnitureState(FURNITURE_STATE.Furni_All);
+        good_list.ClearList(true);
+        Furni_List.Clear();
+        Furni_Index = 0;
+        CreateFurnitureItem();
     }
 
     void ChangeFurnitureState(FURNITURE_STATE state)
