@@ -187,20 +187,23 @@ namespace Game.Tests.Jobs
             Assert.Equal(2, Net.Sent.Count);
         }
 
-        // the house entered as the game enters it (newGameMain.ChangeGameScene through "LoadingLevel"), which puts the
-        // dog in it and the camera behind the dog: "Camera_Target" and the main camera under it, kept from scene to scene
-        static void EnterTheHouse()
+        // the follow camera, kept from scene to scene: "Camera_Target" and the main camera under it
+        static void FollowCamera()
         {
             GameObject target = new GameObject("Camera_Target");
             target.AddComponent<DogsCameraContorl>();
             new GameObject("Main Camera").AddComponent<Camera>().transform.parent = target.transform;
+        }
+
+        // the house entered as the game enters it (newGameMain.ChangeGameScene through "LoadingLevel"), which puts the
+        // dog in it and the follow camera behind the dog
+        static void EnterTheHouse()
+        {
+            FollowCamera();
             GameObject.Find("GameMain").AddComponent<LoadingLevelControl>();
             PlayerLoop.RunFrame(0.02f);
             newGameMain.instance.ChangeGameScene(newGameMain.GameScene._GAMEHOUSE);
-            while (Application.loadedLevelName != "house" || LoadingLevelControl.instance.Load_State != LoadingLevelControl.STATE_IDLE)
-            {
-                PlayerLoop.RunFrame(0.02f);
-            }
+            Start.GameMainTests.RunUntilLoaded("house");
         }
 
         // D practice: the house scene with the Practice Button, the camera ("Camera_Target" and the main camera), the
@@ -428,9 +431,7 @@ namespace Game.Tests.Jobs
             Widget<SmallAnimCreate>("SmallAnimCreate");
             Widget<TextureManager>("TextureManager");
             new GameObject("camera_1");
-            GameObject target = new GameObject("Camera_Target");
-            target.AddComponent<DogsCameraContorl>();
-            new GameObject("Main Camera").AddComponent<Camera>().transform.parent = target.transform;
+            FollowCamera();
             Transform item = ((GameObject)Resources.Load("New Prefab/LittleSquareItem/Good_BG2")).transform;
             item.gameObject.AddComponent<UIListItemContainer>();
             Widget<UIProgressBar>("Good_TimeLimit", item);

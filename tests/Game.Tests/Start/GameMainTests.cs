@@ -38,7 +38,8 @@ namespace Game.Tests.Start
             PlayerLoop.RunFrame(0.02f);
         }
 
-        static List<string> RunUntilLoaded(string level)
+        // frames run till the level is loaded and the loading is over; the levels seen on the way
+        internal static List<string> RunUntilLoaded(string level)
         {
             List<string> seen = new List<string>();
             for (int i = 0; i < 20 && (Application.loadedLevelName != level || LoadingLevelControl.instance.Load_State != LoadingLevelControl.STATE_IDLE); i++)
