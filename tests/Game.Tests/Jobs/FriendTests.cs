@@ -299,15 +299,28 @@ namespace Game.Tests.Jobs
             return house;
         }
 
-        // K5 friend's dog: in a friend's house the interaction opened on his dog runs the action of a Lvl button and
-        // asks the server for it without diamonds; a Fail with key 20 shows the diamond note, whose yes asks with them
+        // the state machine's states of my dog and of his dog 201, after a few frames
+        static string[] DogStates()
+        {
+            for (int i = 0; i < 5; i++)
+            {
+                PlayerLoop.RunFrame(0.02f);
+            }
+            return new[] { newGameMain.instance.selectDogManager.CurrentSMState, GameObject.Find("PetControl_9_201").GetComponentInChildren<AllPetManager>().CurrentSMState };
+        }
+
+        // K5 friend's dog: in a friend's house the interaction opened on his dog has both dogs wait by each other, then
+        // runs the action of a Lvl button (his dog replies) and asks the server for it without diamonds; a Fail with key
+        // 20 shows the diamond note, whose yes asks with them; the return button frees both dogs
         [Fact]
         public void FriendDogActionAsksTheInteractionAndTheDiamondNoteAsksItWithDiamonds()
         {
             UIHouse house = FriendsHouse();
             house.ShowFriendDogInterUI(GameObject.Find("PetControl_9_201"));
+            Assert.Equal(new[] { "friendidle", "friendidle" }, DogStates());
             HelperTool.FindChildGameObject(GameObject.Find("FriendDogInter"), "Lvl1InteractBt").GetComponent<UIButton>().Tap();
             Assert.Equal(Hex(protocol.BehaviorProto.ClientCallback.SendCallback.C2LS_DogInteractive(101, 9, 201, 0)), Assert.Single(Net.Sent));
+            Assert.Equal(new[] { "sniff", "sniffback" }, DogStates());
 
             InStream fail = Message(1243); // LS2C_DogInteractiveFail: the error, my dog, the visited user, his dog, cash
             PtKeyValueInfo error = new PtKeyValueInfo();
@@ -322,10 +335,15 @@ namespace Game.Tests.Jobs
             Assert.Equal("No energy: 5 diamonds?", BootAndLoginTests.Text("UINoteText1"));
             BootAndLoginTests.Tap("UINoteComFirmBtn");
             Assert.Equal(Hex(protocol.BehaviorProto.ClientCallback.SendCallback.C2LS_DogInteractive(101, 9, 201, 1)), Net.Sent.Last());
+
+            BootAndLoginTests.Tap("CommonReturnBtn");
+            Assert.Equal(new[] { "stand", "stand" }, DogStates());
+            AllPetManager his = GameObject.Find("PetControl_9_201").GetComponentInChildren<AllPetManager>();
+            Assert.Equal(new[] { AllPetManager._PET_STATE.PET_AI, AllPetManager._PET_STATE.PET_AI }, new[] { newGameMain.instance.selectDogManager.curState, his.curState });
         }
 
-        // K6 mating: the breed button on his dog, my dog's mate, starts the mating of both dogs and asks the server for
-        // it (DogCopulation); a pregnant answer shows on both dogs, one that is not shows the failed mating's note
+        // K6 mating: the breed button on his dog, my dog's mate, starts the mating of both dogs (my dog mates, his
+        // replies) and asks the server for it (DogCopulation); a pregnant answer shows on both dogs, one that is not shows the failed mating's note
         [Fact]
         public void MatingWithTheFriendsDogAsksTheServerAndShowsItsAnswer()
         {
@@ -349,6 +367,7 @@ namespace Game.Tests.Jobs
                 house.ShowFriendDogInterUI(GameObject.Find("PetControl_9_201"));
                 BootAndLoginTests.Tap("BreedInteractBtName");
                 Assert.Equal(Hex(protocol.MarryProto.ClientCallback.SendCallback.C2LS_DogCopulation(101, 9, 201, 0, 0)), Assert.Single(Net.Sent));
+                Assert.Equal(new[] { "mate", "sniffback" }, DogStates());
                 InStream ok = Message(2629); // LS2C_DogCopulationOK: my dog, the user, his dog, drug, cash, cash used, result, losses
                 foreach (int value in new[] { 101, 9, 201, 0 })
                 {

@@ -70,8 +70,8 @@ public class AllPetManager : MonoBehaviour
         { _PET_STATE.PET_ILLNESS, "ill" },
         { _PET_STATE.PET_CATCH_FIND, "find" },
         { _PET_STATE.PET_CATCH_ANIMAL, "catch" },
-        { _PET_STATE.PET_FRIEDN_IDLE, "stand" },
-        { _PET_STATE.PET_FRIEDN_INTERACT_IDLE, "stand" },
+        { _PET_STATE.PET_FRIEDN_IDLE, "friendidle" },
+        { _PET_STATE.PET_FRIEDN_INTERACT_IDLE, "friendidle" },
         { _PET_STATE.PET_STREET_IDLE, "streetstand" },
         { _PET_STATE.PET_STREETEVENT, "streetstand" },
     };
