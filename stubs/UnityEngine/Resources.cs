@@ -105,7 +105,7 @@ namespace UnityEngine
 			string p = path.ToLowerInvariant();
 			if (p.Contains("prefab")) return typeof(GameObject);
 			if (p.Contains("material") || p.Contains("atlases")) return typeof(Material);
-			if (p.StartsWith("image/") || p.Contains("/floor/") || p.Contains("/wall/")) return typeof(Texture2D);
+			if (p.StartsWith("image/") || p.StartsWith("01_arts/pattern/") || p.Contains("/floor/") || p.Contains("/wall/")) return typeof(Texture2D);
 			if (p.StartsWith("01_sound/")) return typeof(AudioClip);
 			return typeof(GameObject);
 		}

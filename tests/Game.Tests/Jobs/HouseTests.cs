@@ -286,8 +286,9 @@ namespace Game.Tests.Jobs
         }
 
         // D practice: the Practice Button calls the dog: it runs to the call point, the camera takes the practice pose and
-        // CallDog is sent for the dog; the list holds the first motion (stand) and the dog's motions, lie down's button shows
-        // its first gesture; the player-control bar's close button closes the behaviour window that is open
+        // CallDog is sent for the dog, whose energy shows; the list holds the first motion (stand) and the dog's motions,
+        // lie down's button shows its first gesture; the player-control bar's close button closes the behaviour window
+        // that is open
         [Fact]
         public void PracticeButtonCallsTheDogAndListsItsMotions()
         {
@@ -302,6 +303,7 @@ namespace Game.Tests.Jobs
             Assert.True(Vector3.Distance(DogsCameraContorl.instance.Practice_Dog_Move_Target, newGameMain.instance.selectPetControl.transform.position) < 0.5f);
             Assert.Equal(Hex(protocol.BehaviorProto.ClientCallback.SendCallback.C2LS_CallDog(101)), Assert.Single(Net.Sent));
             Assert.Equal(3, GameObject.Find("PracticeScrollList").GetComponent<UIScrollList>().Count);
+            Assert.StartsWith("5/", GameObject.Find("CallDogsEnergyBar").GetComponent<SpriteText>().Text);
             Assert.Null(GameObject.Find("down(Clone)"));
             liedown.Tap();
             Assert.NotNull(GameObject.Find("down(Clone)"));
@@ -481,7 +483,8 @@ namespace Game.Tests.Jobs
             Assert.Same(GameObject.Find("Furniture/s1_31001").GetComponent<FurniControl>(), FurniControlManager.instance.Cur_Furni);
         }
 
-        // D tattoo: the drawn pattern joins the dog's patterns and the ones it covers leave; clearing adds none
+        // D tattoo: the Beauty map item lists the patterns, and the tapped one's art goes on the dog's body; the drawn
+        // pattern joins the dog's patterns and the ones it covers leave; clearing adds none
         [Fact]
         public void DrawnPatternReplacesTheCoveredOnes()
         {
@@ -489,6 +492,29 @@ namespace Game.Tests.Jobs
             PtCntUserDogPatternInfo old = new PtCntUserDogPatternInfo();
             old.PatternID = 5;
             dog.PatternList.Add(old);
+            EnterTheHouse();
+            BootAndLoginTests.ExceptionManager();
+            foreach (string name in new[] { "pattern_item", "pattern_0" })
+            {
+                Transform item = ((GameObject)Resources.Load("New Prefab/LittleSquareItem/" + name)).transform;
+                item.gameObject.AddComponent<UIListItemContainer>();
+                Widget<UIButton>("pic", item);
+                Widget<SpriteText>("name", item);
+                Widget<SpriteText>("price", item);
+                Widget<UIStateToggleBtn>("Icon", item);
+            }
+            foreach (int id in new[] { 1, 2 })
+            {
+                GameData.instance.PatternMallList[id] = new PtCntPatternMallInfo();
+            }
+            HouseScene();
+            BootAndLoginTests.Tap("Item_Beauty");
+            for (int i = 0; i < 10; i++)
+            {
+                PlayerLoop.RunFrame(0.02f);
+            }
+            GameObject.Find("Good_List").GetComponent<UIScrollList>().GetItem(2).transform.Find("pic").GetComponent<UIButton>().Tap();
+            Assert.Equal("heart(Clone)", GameObject.Find("dog_body").GetComponent<SkinnedMeshRenderer>().sharedMaterial.GetTexture("_DecalTex").name);
 
             Receive(DrawPattern(7, "0.1,0.2,1,1,1", 5));
             PtCntUserDogPatternInfo drawn = (PtCntUserDogPatternInfo)Assert.Single(dog.PatternList);

@@ -205,6 +205,7 @@ public class newGameMain : MonoBehaviour
         if (select != null)
         {
             SetSelectPet(select.dog_ID, select.user_ID);
+            InfoExChange.instance.SetDogsInfo();
             //the camera takes this scene's start position behind the selected dog
             DogsCameraContorl.instance.CameraInfoReset();
         }

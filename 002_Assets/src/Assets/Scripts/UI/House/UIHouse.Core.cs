@@ -138,7 +138,7 @@ public partial class UIHouse : UIBase
     UnityEngine.Object ExchangeContainerSource;
     Vector3 ExchangeGoodLogoPosi;
     UnityEngine.Object ExchangeInfoResource;
-    bool can_open_door;
+    bool can_open_door = true;
     float[] collectGoodPosiList;
     Exchange_State exchange_state;
     RaycastHit hitdoor;
