@@ -343,7 +343,8 @@ namespace Game.Tests.Jobs
         }
 
         // K6 mating: the breed button on his dog, my dog's mate, starts the mating of both dogs (my dog mates, his
-        // replies) and asks the server for it (DogCopulation); a pregnant answer shows on both dogs, one that is not shows the failed mating's note
+        // replies) and asks the server for it (DogCopulation); a pregnant answer shows on both dogs, one that is not
+        // shows the failed mating's note
         [Fact]
         public void MatingWithTheFriendsDogAsksTheServerAndShowsItsAnswer()
         {
