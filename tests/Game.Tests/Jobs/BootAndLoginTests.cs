@@ -505,13 +505,15 @@ namespace Game.Tests.Jobs
         }
 
         // C1 UIKennel: a new account's kennel lists the dogs the server offers; the dog chosen from the list stands
-        // in the kennel, the adopt confirm creates the role with it and the typed name and sex, and the server's
-        // answer takes the player to the house with that dog, its state machine and avatar running
+        // in the kennel with the camera behind it, the adopt confirm creates the role with it and the typed name and
+        // sex, and the server's answer takes the player to the house with that dog, its state machine and avatar
+        // running
         [Fact]
         public void KennelCreatesTheRoleWithTheChosenDogAndGoesToTheHouse()
         {
             GameTimeManager clock = GameObject.Find("Net_Control").AddComponent<GameTimeManager>();
             GameObject.Find("GameMain").AddComponent<LoadingLevelControl>();
+            HouseTests.FollowCamera();
             newGameMain.instance.curScene = newGameMain.GameScene._GAMEKENNEL;
             GameData.instance.choosedog = true;
             KennelScene();
@@ -538,6 +540,8 @@ namespace Game.Tests.Jobs
             GameObject.Find("husky").transform.Find("Dog_Bg").GetComponent<UIButton>().Tap();
             PlayerLoop.RunFrame(0.02f);
             Assert.Equal("husky", newGameMain.instance.selectPetModel.name);
+            PlayerLoop.RunFrame(0.02f);
+            Start.GameMainTests.SelectedDogIsInFrontOfTheCamera();
 
             GameObject.Find("InputDogName").GetComponent<UITextField>().Text = "Rex";
             GameObject.Find("Boy").GetComponent<UIRadioBtn>().Tap();

@@ -344,7 +344,7 @@ namespace Game.Tests.Jobs
 
         // K6 mating: the breed button on his dog, my dog's mate, starts the mating of both dogs (my dog mates, his
         // replies) and asks the server for it (DogCopulation); a pregnant answer shows on both dogs, one that is not
-        // shows the failed mating's note
+        // shows the failed mating's note; the return button frees both dogs
         [Fact]
         public void MatingWithTheFriendsDogAsksTheServerAndShowsItsAnswer()
         {
@@ -383,6 +383,11 @@ namespace Game.Tests.Jobs
             Assert.Equal("PetControl_7_101", GameObject.Find("pregnant_1(Clone)").transform.root.name);
             Assert.Equal("PetControl_9_201", GameObject.Find("pregnant_2(Clone)").transform.root.name);
             Assert.Equal(DogsGameDefines.COMPULATION_FAIL + DogsGameDefines.NotePregnentTime.Replace("X", "5") + DogsShowInfo.GetDogMaxFetationlosstimes(20), ScreenMessage());
+
+            BootAndLoginTests.Tap("CommonReturnBtn");
+            Assert.Equal(new[] { "stand", "stand" }, DogStates());
+            AllPetManager hisdog = GameObject.Find("PetControl_9_201").GetComponentInChildren<AllPetManager>();
+            Assert.Equal(new[] { AllPetManager._PET_STATE.PET_AI, AllPetManager._PET_STATE.PET_AI }, new[] { newGameMain.instance.selectDogManager.curState, hisdog.curState });
         }
     }
 }

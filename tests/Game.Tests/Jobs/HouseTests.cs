@@ -188,7 +188,7 @@ namespace Game.Tests.Jobs
         }
 
         // the follow camera, kept from scene to scene: "Camera_Target" and the main camera under it
-        static void FollowCamera()
+        internal static void FollowCamera()
         {
             GameObject target = new GameObject("Camera_Target");
             target.AddComponent<DogsCameraContorl>();
@@ -491,6 +491,7 @@ namespace Game.Tests.Jobs
             PtCntUserDogInfo dog = MyDog();
             PtCntUserDogPatternInfo old = new PtCntUserDogPatternInfo();
             old.PatternID = 5;
+            old.PatternPos = "0,0";
             dog.PatternList.Add(old);
             EnterTheHouse();
             BootAndLoginTests.ExceptionManager();
@@ -546,13 +547,24 @@ namespace Game.Tests.Jobs
             return msg;
         }
 
-        // D cloth: a cloth worn up joins the dog's equipment, taken off it leaves
+        // D cloth: the dog entering the house wears its equipment (the hat on the bone its BONE names) and its pattern
+        // on its body; a cloth worn up joins the dog's equipment, taken off it leaves
         [Fact]
         public void ClothWornUpAndTakenOffFollowsTheDogsEquipment()
         {
             PtCntUserDogInfo dog = MyDog();
-            SelectedDog();
+            PtCntUserDogEquipInfo hat = new PtCntUserDogEquipInfo();
+            hat.EquipID = 21001;
+            hat.UniqueID = "u0";
+            dog.EquipList.Add(hat);
+            PtCntUserDogPatternInfo heart = new PtCntUserDogPatternInfo();
+            heart.C_PatternName = "heart";
+            heart.PatternPos = "0.1,0.2";
+            dog.PatternList.Add(heart);
+            EnterTheHouse();
             PlayerLoop.RunFrame(0.02f);
+            Assert.Equal("Bip01 Head", HelperTool.FindChildGameObject(newGameMain.instance.selectPetModel, "hat_01").transform.parent.name);
+            Assert.Equal("heart(Clone)", GameObject.Find("dog_body").GetComponent<SkinnedMeshRenderer>().sharedMaterial.GetTexture("_DecalTex").name);
 
             // LS2C_DogWearUpOK: dog, the equipment
             InStream up = Message(0x527);
@@ -562,7 +574,7 @@ namespace Game.Tests.Jobs
             cloth.UniqueID = "u1";
             METHODS.PtCntUserDogEquipInfo_Write(up, cloth);
             Receive(up);
-            Assert.Equal("u1", ((PtCntUserDogEquipInfo)Assert.Single(dog.EquipList)).UniqueID);
+            Assert.Equal(new[] { "u0", "u1" }, dog.EquipList.Cast<PtCntUserDogEquipInfo>().Select(equip => equip.UniqueID));
 
             // LS2C_DogWearDownOK: dog, goods, unique id
             InStream down = Message(0x52A);
@@ -570,7 +582,7 @@ namespace Game.Tests.Jobs
             down.WriteInt(21001);
             down.WriteString("u1");
             Receive(down);
-            Assert.Empty(dog.EquipList);
+            Assert.Equal("u0", ((PtCntUserDogEquipInfo)Assert.Single(dog.EquipList)).UniqueID);
         }
 
         // D care: the bag's use button (UIHouse.DailyItemClick) on the shipped care goods: the dog runs to its bowl and

@@ -21,6 +21,7 @@ namespace Game.Tests.Start
         // the boot objects of the first scene, as the player makes them
         static void StartGame(params PtCntUserDogInfo[] dogs)
         {
+            Jobs.HouseTests.FollowCamera();
             GameObject net = new GameObject("Net_Control");
             net.AddComponent<NetControl>();
             net.AddComponent<GameTimeManager>();
@@ -50,6 +51,17 @@ namespace Game.Tests.Start
             return seen;
         }
 
+        // the selected dog as the main camera sees it: on the screen, in front, as far along the ground as the start
+        // offset puts the camera behind it
+        internal static void SelectedDogIsInFrontOfTheCamera()
+        {
+            Vector3 dog = newGameMain.instance.selectPetControl.transform.position;
+            Vector3 camera = Camera.main.transform.position;
+            Vector3 seen = Camera.main.WorldToScreenPoint(dog);
+            Assert.True(seen.z > 0f && seen.x > 0f && seen.x < Screen.width && seen.y > 0f && seen.y < Screen.height, seen.ToString());
+            Assert.Equal(6f, Vector2.Distance(new Vector2(camera.x, camera.z), new Vector2(dog.x, dog.z)), 0.5f);
+        }
+
         [Fact]
         public void ChangeGameSceneReachesTheHouseThroughLoadingKeepingNetControl()
         {
@@ -76,12 +88,22 @@ namespace Game.Tests.Start
             Assert.Same(dog.petModel, newGameMain.instance.selectPetModel);
         }
 
+        // the dog selected at home is the one placed in the friend's house; on each entry the camera takes its start
+        // position behind the scene's selected dog and follows it
         [Fact]
         public void TheSelectedDogGoesAlongToTheFriendsHouse()
         {
             StartGame(Dog(101, 10001), Dog(103, 10003));
             newGameMain.instance.ChangeGameScene(newGameMain.GameScene._GAMEHOUSE);
             RunUntilLoaded("house");
+            SelectedDogIsInFrontOfTheCamera();
+            // the camera follows the house's dog where it goes (5 s)
+            newGameMain.instance.selectPetControl.transform.position = new Vector3(4f, 0f, 4f);
+            for (int i = 0; i < 250; i++)
+            {
+                PlayerLoop.RunFrame(0.02f);
+            }
+            SelectedDogIsInFrontOfTheCamera();
             newGameMain.instance.SetSelectPet(103, 7);
 
             // NetInteraction.On_LS2C_VisitFriendOK_Send1 / Send3, then the visit
@@ -101,6 +123,7 @@ namespace Game.Tests.Start
             Assert.NotNull(GameObject.Find("PetControl_9_201"));
             Assert.Null(GameObject.Find("PetControl_7_101"));
             Assert.Equal(103, newGameMain.instance.selectDogManager.dog_id);
+            SelectedDogIsInFrontOfTheCamera();
         }
     }
 }

@@ -174,6 +174,20 @@ public class AllPetManager : MonoBehaviour
         INIT_FLAG = false;
         RecordObject();
         alteravatar = new AlterAvatar(this, gameObject, dog_id, user_id, dog_itemid);
+        //放到场景的狗穿上它的装备, 显示它的颜色和花纹(没有狗信息的狗, 如狗舍的, 不变)
+        PtCntUserDogInfo info = GetUserDogInfo(user_id, dog_id);
+        if (info != null)
+        {
+            foreach (PtCntUserDogEquipInfo equip in info.EquipList)
+            {
+                alteravatar.AvatarInit(equip);
+            }
+            alteravatar.CheckShowOutFit();
+            if (IsNeedPatternAndColor)
+            {
+                ChangeDogColor(info.Color);
+            }
+        }
     }
 
     void Update()

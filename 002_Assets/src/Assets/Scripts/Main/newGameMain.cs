@@ -206,7 +206,8 @@ public class newGameMain : MonoBehaviour
         {
             SetSelectPet(select.dog_ID, select.user_ID);
             InfoExChange.instance.SetDogsInfo();
-            //the camera takes this scene's start position behind the selected dog
+            //the camera looks at the selected dog and takes this scene's start position behind it
+            DogsCameraContorl.instance.ChangeCameraMoveState(DogsCameraContorl.CAMERA_MOVE_STATE.ChangeDog_State);
             DogsCameraContorl.instance.CameraInfoReset();
         }
     }

@@ -368,6 +368,7 @@ public partial class UIHouse : UIBase
 	
 	void RunMakeDogState()
 	{
+			CommonReturnBtnShow ( BreakInteract );
 			mMakeDogTarget = curSelectDogInfo.UserDogID;
 			TotalCharm = curSelectDogInfo.C_BaseCharm + curMainDogInfo.C_BaseCharm;
 			AllPetManager selectDogManager = mSelectedFriendDog.GetComponentInChildren ( typeof ( AllPetManager ) ) as AllPetManager;

@@ -751,6 +751,7 @@ public class UIKennel : UIBase
         newGameMain.instance.selectPetControl.transform.position = Vector3.zero;
         newGameMain.instance.selectDogManager.mShadowTransform.position = Vector3.zero;
         DogsCameraContorl.instance.ChangeCameraMoveState(DogsCameraContorl.CAMERA_MOVE_STATE.ChangeDog_State);
+        DogsCameraContorl.instance.CameraInfoReset();
     }
 
 
