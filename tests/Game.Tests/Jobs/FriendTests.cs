@@ -309,6 +309,15 @@ namespace Game.Tests.Jobs
             return new[] { newGameMain.instance.selectDogManager.CurrentSMState, GameObject.Find("PetControl_9_201").GetComponentInChildren<AllPetManager>().CurrentSMState };
         }
 
+        // the return button taps: both dogs stand, free (PET_AI)
+        static void ReturnFreesBothDogs()
+        {
+            BootAndLoginTests.Tap("CommonReturnBtn");
+            Assert.Equal(new[] { "stand", "stand" }, DogStates());
+            AllPetManager his = GameObject.Find("PetControl_9_201").GetComponentInChildren<AllPetManager>();
+            Assert.Equal(new[] { AllPetManager._PET_STATE.PET_AI, AllPetManager._PET_STATE.PET_AI }, new[] { newGameMain.instance.selectDogManager.curState, his.curState });
+        }
+
         // K5 friend's dog: in a friend's house the interaction opened on his dog has both dogs wait by each other, then
         // runs the action of a Lvl button (his dog replies) and asks the server for it without diamonds; a Fail with key
         // 20 shows the diamond note, whose yes asks with them; the return button frees both dogs
@@ -336,10 +345,7 @@ namespace Game.Tests.Jobs
             BootAndLoginTests.Tap("UINoteComFirmBtn");
             Assert.Equal(Hex(protocol.BehaviorProto.ClientCallback.SendCallback.C2LS_DogInteractive(101, 9, 201, 1)), Net.Sent.Last());
 
-            BootAndLoginTests.Tap("CommonReturnBtn");
-            Assert.Equal(new[] { "stand", "stand" }, DogStates());
-            AllPetManager his = GameObject.Find("PetControl_9_201").GetComponentInChildren<AllPetManager>();
-            Assert.Equal(new[] { AllPetManager._PET_STATE.PET_AI, AllPetManager._PET_STATE.PET_AI }, new[] { newGameMain.instance.selectDogManager.curState, his.curState });
+            ReturnFreesBothDogs();
         }
 
         // K6 mating: the breed button on his dog, my dog's mate, starts the mating of both dogs (my dog mates, his
@@ -384,10 +390,7 @@ namespace Game.Tests.Jobs
             Assert.Equal("PetControl_9_201", GameObject.Find("pregnant_2(Clone)").transform.root.name);
             Assert.Equal(DogsGameDefines.COMPULATION_FAIL + DogsGameDefines.NotePregnentTime.Replace("X", "5") + DogsShowInfo.GetDogMaxFetationlosstimes(20), ScreenMessage());
 
-            BootAndLoginTests.Tap("CommonReturnBtn");
-            Assert.Equal(new[] { "stand", "stand" }, DogStates());
-            AllPetManager hisdog = GameObject.Find("PetControl_9_201").GetComponentInChildren<AllPetManager>();
-            Assert.Equal(new[] { AllPetManager._PET_STATE.PET_AI, AllPetManager._PET_STATE.PET_AI }, new[] { newGameMain.instance.selectDogManager.curState, hisdog.curState });
+            ReturnFreesBothDogs();
         }
     }
 }

@@ -185,7 +185,7 @@ public class AllPetManager : MonoBehaviour
             alteravatar.CheckShowOutFit();
             if (IsNeedPatternAndColor)
             {
-                ChangeDogColor(info.Color);
+                ResetOrignalDogColor();
             }
         }
     }
