@@ -28,13 +28,7 @@ namespace Game.Tests.Jobs
         // the screen messages as MyExceptionManager shows them (its text prefab and the EZ GUI camera)
         internal static void ScreenMessages()
         {
-            new GameObject("EZGUI_Camera").AddComponent<Camera>();
-            new GameObject("ConnectRolling");
-            ((GameObject)Resources.Load("New Prefab/public/MessageNoteText")).AddComponent<SpriteText>();
-            GameObject root = new GameObject("MessageRoot");
-            GameObject manager = new GameObject("MyExceptionManager");
-            manager.transform.parent = root.transform;
-            manager.AddComponent<MyExceptionManager>();
+            BootAndLoginTests.ExceptionManager();
             PlayerLoop.RunFrame(0.02f);
         }
 

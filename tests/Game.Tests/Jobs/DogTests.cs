@@ -46,19 +46,6 @@ namespace Game.Tests.Jobs
             GameData.instance.RoleInfo.GoodsBag.Add(goods);
         }
 
-        // the screen messages as MyExceptionManager shows them (its text prefab and the EZ GUI camera)
-        static void ScreenMessages()
-        {
-            new GameObject("EZGUI_Camera").AddComponent<Camera>();
-            new GameObject("ConnectRolling");
-            ((GameObject)Resources.Load("New Prefab/public/MessageNoteText")).AddComponent<SpriteText>();
-            GameObject root = new GameObject("MessageRoot");
-            GameObject manager = new GameObject("MyExceptionManager");
-            manager.transform.parent = root.transform;
-            manager.AddComponent<MyExceptionManager>();
-            PlayerLoop.RunFrame(0.02f);
-        }
-
         // a motion of the action page's list, as DogsActionShelfList shows it for the dog's motions
         static UIDogsActionItem ActionItem(PtCntUserDogInfo dog, int index)
         {
@@ -103,7 +90,7 @@ namespace Game.Tests.Jobs
         [Fact]
         public void MotionNeedsItsPreviousMotion()
         {
-            ScreenMessages();
+            ClanTests.ScreenMessages();
             UIDogsActionItem liedown = ActionItem(SelectedDog(), 1);
 
             liedown.OnClick(null);
@@ -117,7 +104,7 @@ namespace Game.Tests.Jobs
         [Fact]
         public void GrowPotionFromTheBagLetsTheDogLearnTheMotion()
         {
-            ScreenMessages();
+            ClanTests.ScreenMessages();
             BootAndLoginTests.NoteWindow();
             PtCntUserDogInfo dog = SelectedDog();
             dog.Maturity = 90;
@@ -153,7 +140,7 @@ namespace Game.Tests.Jobs
         [Fact]
         public void DogChosenForDonationIsGivenOnConfirm()
         {
-            ScreenMessages();
+            ClanTests.ScreenMessages();
             BootAndLoginTests.L2Window();
             BootAndLoginTests.NoteWindow();
             SelectedDog().State = 1; // in the kennel, not out in the scene
@@ -202,7 +189,7 @@ namespace Game.Tests.Jobs
         [Fact]
         public void RenamedDogTakesItsNewNameFromTheServer()
         {
-            ScreenMessages();
+            ClanTests.ScreenMessages();
             SelectedDog();
             Goods((int)SpecialTool.DogNameCard);
             UIDogsChangeContent page = ChangePage();
@@ -227,7 +214,7 @@ namespace Game.Tests.Jobs
         [Fact]
         public void RenameNeedsACardAndAMarriedDogKeepsItsSex()
         {
-            ScreenMessages();
+            ClanTests.ScreenMessages();
             PtCntUserDogInfo dog = SelectedDog();
             dog.State = 1;
             UIDogsChangeContent page = ChangePage();
@@ -300,7 +287,7 @@ namespace Game.Tests.Jobs
         [Fact]
         public void InheritFromALaterGenerationTakesTheGivingDogAway()
         {
-            ScreenMessages();
+            ClanTests.ScreenMessages();
             SelectedDog().Generations = 1;
             Posterity(0);
             GameData.instance.RoleInfo.Gold = 100000;
@@ -328,7 +315,7 @@ namespace Game.Tests.Jobs
         [Fact]
         public void InheritRefusesAMarriedDogTooLittleGoldAndNoLaterGeneration()
         {
-            ScreenMessages();
+            ClanTests.ScreenMessages();
             SelectedDog().Generations = 1;
             PtCntUserDogInfo posterity = Posterity(1);
             GameData.instance.RoleInfo.Gold = 99999;
@@ -469,7 +456,7 @@ namespace Game.Tests.Jobs
         [Fact]
         public void StarCardMixOffersTheCardsOfTheDogsStarAndAsksTheBreedsCard()
         {
-            ScreenMessages();
+            ClanTests.ScreenMessages();
             SelectedDog().DogQuality = 1;
             StarCardGoods(StarCard, "0", "1", "1-star card");
             StarCardGoods(OtherStarCard, "0", "2", "2-star card");
@@ -551,7 +538,7 @@ namespace Game.Tests.Jobs
         [Fact]
         public void DogChangeAsksTheCostAndGoesWithThatMuchGold()
         {
-            ScreenMessages();
+            ClanTests.ScreenMessages();
             SelectedDog();
             OtherDog(103, 10002, 0, "Ace");
             GameData.instance.RoleInfo.Gold = 29999;
@@ -611,7 +598,7 @@ namespace Game.Tests.Jobs
         [Fact]
         public void StarDogOffersTheSameBreedAndStarAndMixesForTheAskedCost()
         {
-            ScreenMessages();
+            ClanTests.ScreenMessages();
             SelectedDog().DogQuality = 3;
             OtherDog(103, 10001, 3, "Twin");
             OtherDog(104, 10001, 2, "Pup");

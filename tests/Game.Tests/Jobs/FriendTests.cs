@@ -109,27 +109,11 @@ namespace Game.Tests.Jobs
             return dog;
         }
 
-        // the house screen as UIHouse.Init finds it (see Logic/MiniGameTests), with the game clock of "Net_Control",
-        // the tutorial of "UI Container" and the screen messages of MyExceptionManager
+        // the house screen of HouseTests, with the game clock of "Net_Control"
         static UIHouse HouseUI()
         {
             NetControl.instance.gameObject.AddComponent<GameTimeManager>();
-            GameObject camera = new GameObject("EZGUI_Camera");
-            camera.AddComponent<Camera>();
-            GameObject container = new GameObject("UI Container");
-            container.transform.parent = camera.transform;
-            container.AddComponent<UITutorial>();
-            new GameObject("WaitConectingWindow").AddComponent<UIPanel>();
-            new GameObject("ConnectProtect Window").AddComponent<UIPanel>();
-            new GameObject("UI_loadingroll");
-            new GameObject("ConnectRolling");
-            ((GameObject)Resources.Load("New Prefab/public/MessageNoteText")).AddComponent<SpriteText>();
-            GameObject manager = new GameObject("MyExceptionManager");
-            manager.transform.parent = new GameObject("MessageRoot").transform;
-            manager.AddComponent<MyExceptionManager>();
-            UIHouse house = new GameObject("UIHouse").AddComponent<UIHouse>();
-            PlayerLoop.RunFrame(0.02f);
-            return house;
+            return HouseTests.HouseUI();
         }
 
         // K2 friend receiver: the pages of the friend list fill GameData's friends; logins, relation changes and a

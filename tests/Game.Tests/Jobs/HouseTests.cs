@@ -50,13 +50,13 @@ namespace Game.Tests.Jobs
             newGameMain.instance.SetSelectPet(101, UserID);
         }
 
-        // the house screen as UIHouse.Init finds it (see Logic/MiniGameTests), with the tutorial of "UI Container"
-        static UIHouse HouseUI()
+        // the house screen as UIHouse.Init finds it (see Logic/MiniGameTests), with the screen messages of
+        // MyExceptionManager and the tutorial of "UI Container"
+        internal static UIHouse HouseUI()
         {
-            GameObject camera = new GameObject("EZGUI_Camera");
-            camera.AddComponent<Camera>();
+            BootAndLoginTests.ExceptionManager();
             GameObject container = new GameObject("UI Container");
-            container.transform.parent = camera.transform;
+            container.transform.parent = GameObject.Find("EZGUI_Camera").transform;
             container.AddComponent<UITutorial>();
             new GameObject("WaitConectingWindow").AddComponent<UIPanel>();
             new GameObject("ConnectProtect Window").AddComponent<UIPanel>();

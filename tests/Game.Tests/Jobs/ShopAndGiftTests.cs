@@ -20,12 +20,7 @@ namespace Game.Tests.Jobs
             // the game clock on Net_Control, set from the server's time as NetBase sets it
             GameObject.Find("Net_Control").AddComponent<GameTimeManager>();
             // the screen messages (MyExceptionManager under "MessageRoot", as in the first scene)
-            new GameObject("EZGUI_Camera").AddComponent<Camera>();
-            new GameObject("ConnectRolling");
-            ((GameObject)Resources.Load("New Prefab/public/MessageNoteText")).AddComponent<SpriteText>();
-            GameObject manager = new GameObject("MyExceptionManager");
-            manager.transform.parent = new GameObject("MessageRoot").transform;
-            manager.AddComponent<MyExceptionManager>();
+            BootAndLoginTests.ExceptionManager();
             PlayerLoop.RunFrame(0.02f);
             NetBase timesource = new NetBase();
             GameTimeManager.instance.SetServerTime(Now.ToString("yyyy-MM-dd HH:mm:ss"), timesource);

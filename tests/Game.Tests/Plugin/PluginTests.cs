@@ -30,13 +30,7 @@ namespace Game.Tests.Plugin
             GameData.instance.SetUserRoleList(role);
             GameData.instance.AccountInfo.LoginName = "dog@example.com";
 
-            new GameObject("EZGUI_Camera").AddComponent<Camera>();
-            new GameObject("ConnectRolling");
-            ((GameObject)Resources.Load("New Prefab/public/MessageNoteText")).AddComponent<SpriteText>();
-            GameObject messages = new GameObject("MessageRoot");
-            GameObject manager = new GameObject("MyExceptionManager");
-            manager.transform.parent = messages.transform;
-            manager.AddComponent<MyExceptionManager>();
+            Jobs.BootAndLoginTests.ExceptionManager();
             PlayerLoop.RunFrame(0.02f);
 
             PluginAgent agent = PluginAgent.Instance;
