@@ -707,14 +707,7 @@ namespace Game.Tests.Jobs
         [Fact]
         public void RankingChartTabAsksItsRankingAndShowsTheServersRows()
         {
-            ClanTests.ScreenMessages();
-            GameObject container = new GameObject("UI Container");
-            container.transform.parent = GameObject.Find("EZGUI_Camera").transform;
-            container.AddComponent<UITutorial>();
-            new GameObject("WaitConectingWindow").AddComponent<UIPanel>();
-            new GameObject("ConnectProtect Window").AddComponent<UIPanel>();
-            new GameObject("UI_loadingroll");
-            new GameObject("UIHouse").AddComponent<UIHouse>();
+            HouseTests.HouseUI();
             UIL2TypeWindow l2 = BootAndLoginTests.L2Window();
             GameObject tabs = new GameObject("L2Tabs");
             l2.L2Type_rb = new[] { Child<UIRadioBtn>(tabs, "Tab0"), Child<UIRadioBtn>(tabs, "Tab1") };
