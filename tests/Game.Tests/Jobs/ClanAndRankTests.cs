@@ -294,13 +294,6 @@ namespace Game.Tests.Jobs
             Assert.Equal(0, GameData.instance.RoleInfo.GuildScore);
         }
 
-        static T Part<T>(Component item, string name) where T : Component
-        {
-            T part = Widget<T>(name);
-            part.transform.parent = item.transform;
-            return part;
-        }
-
         // a shelf list of the clan screens as its prefab holds it: the scroll list, a shelf prefab and an item prefab
         static TList ShelfList<TList, TItem, TData>(TItem item) where TList : BaseMyShelfList<TItem, TData> where TItem : BaseMyListDateItem<TData>
         {
@@ -332,14 +325,14 @@ namespace Game.Tests.Jobs
             GameData.instance.UpdateRoleClanInfo(Guild(UserID), false);
             ClanShowInfo.instance.MyGuildInfo = Guild(UserID);
             UIClanMemberItem item = Widget<UIClanMemberItem>("ClanMemberItem");
-            item.SignInInfo = Part<SpriteText>(item, "SignInInfo");
-            item.Name = Part<SpriteText>(item, "Name");
-            item.ID = Part<SpriteText>(item, "ID");
-            item.LevelBtn = Part<UIButton>(item, "LevelBtn");
-            item.KickOutBtn = Part<UIButton>(item, "KickOutBtn");
-            item.ChangeLeaderBtn = Part<UIButton>(item, "ChangeLeaderBtn");
-            item.PlayerPhoto = Part<SimpleSprite>(item, "PlayerPhoto");
-            item.contributeTimes = Part<SpriteText>(item, "contributeTimes");
+            item.SignInInfo = Widget<SpriteText>("SignInInfo", item.transform);
+            item.Name = Widget<SpriteText>("Name", item.transform);
+            item.ID = Widget<SpriteText>("ID", item.transform);
+            item.LevelBtn = Widget<UIButton>("LevelBtn", item.transform);
+            item.KickOutBtn = Widget<UIButton>("KickOutBtn", item.transform);
+            item.ChangeLeaderBtn = Widget<UIButton>("ChangeLeaderBtn", item.transform);
+            item.PlayerPhoto = Widget<SimpleSprite>("PlayerPhoto", item.transform);
+            item.contributeTimes = Widget<SpriteText>("contributeTimes", item.transform);
             UIClanMember screen = Widget<UIClanMember>("ClanMember");
             screen.ClanList = ShelfList<UIClanMemberList, UIClanMemberItem, GuildMemberData>(item);
             PlayerLoop.RunFrame(0.02f);
@@ -449,12 +442,12 @@ namespace Game.Tests.Jobs
             applies.Add(Apply(9, "max"));
             ClanShowInfo.instance.ClanApply.ProcessData(applies, 1);
             UIClanManagerItem item = Widget<UIClanManagerItem>("ClanManagerItem");
-            item.Name = Part<SpriteText>(item, "Name");
-            item.ID = Part<SpriteText>(item, "ID");
-            item.LevelBtn = Part<UIButton>(item, "LevelBtn");
-            item.AgreeText = Part<SpriteText>(item, "AgreeText");
-            item.RefuseText = Part<SpriteText>(item, "RefuseText");
-            item.PlayerPhoto = Part<SimpleSprite>(item, "PlayerPhoto");
+            item.Name = Widget<SpriteText>("Name", item.transform);
+            item.ID = Widget<SpriteText>("ID", item.transform);
+            item.LevelBtn = Widget<UIButton>("LevelBtn", item.transform);
+            item.AgreeText = Widget<SpriteText>("AgreeText", item.transform);
+            item.RefuseText = Widget<SpriteText>("RefuseText", item.transform);
+            item.PlayerPhoto = Widget<SimpleSprite>("PlayerPhoto", item.transform);
             UIClanManager screen = Widget<UIClanManager>("ClanManager");
             screen.ClanList = ShelfList<UIClanManagerList, UIClanManagerItem, PtGuildJoinApplyInfo>(item);
             PlayerLoop.RunFrame(0.02f);
@@ -561,14 +554,14 @@ namespace Game.Tests.Jobs
         public void FeedQueryListsEachClanFollowedByItsMembers()
         {
             UIFeedQueryItem item = Widget<UIFeedQueryItem>("FeedQueryItem");
-            item.clanquerynametext = Part<SpriteText>(item, "clanquerynametext");
-            item.clanquerylevtxt = Part<SpriteText>(item, "clanquerylevtxt");
-            item.rank_tx1 = Part<SpriteText>(item, "rank_tx1");
-            item.rank_tx2 = Part<SpriteText>(item, "rank_tx2");
-            item.rank_tx3 = Part<SpriteText>(item, "rank_tx3");
-            item.rank_tx4 = Part<SpriteText>(item, "rank_tx4");
-            item.ImageViewInfo = Part<UIButton>(item, "ImageViewInfo");
-            item.PlayerPhoto = Part<SimpleSprite>(item, "PlayerPhoto");
+            item.clanquerynametext = Widget<SpriteText>("clanquerynametext", item.transform);
+            item.clanquerylevtxt = Widget<SpriteText>("clanquerylevtxt", item.transform);
+            item.rank_tx1 = Widget<SpriteText>("rank_tx1", item.transform);
+            item.rank_tx2 = Widget<SpriteText>("rank_tx2", item.transform);
+            item.rank_tx3 = Widget<SpriteText>("rank_tx3", item.transform);
+            item.rank_tx4 = Widget<SpriteText>("rank_tx4", item.transform);
+            item.ImageViewInfo = Widget<UIButton>("ImageViewInfo", item.transform);
+            item.PlayerPhoto = Widget<SimpleSprite>("PlayerPhoto", item.transform);
             UIFeedQuery screen = Widget<UIFeedQuery>("FeedQuery");
             screen.ClanList = ShelfList<UIFeedQueryList, UIFeedQueryItem, FeedQueryShowInfo>(item);
             PlayerLoop.RunFrame(0.02f);
@@ -605,12 +598,6 @@ namespace Game.Tests.Jobs
             MyRequestChecker.ClearReq();
         }
 
-        static T Child<T>(GameObject parent, string name) where T : Component
-        {
-            GameObject go = new GameObject(name);
-            go.transform.parent = parent.transform;
-            return go.AddComponent<T>();
-        }
 
         // the trophy list as its prefab holds it: the scroll list, a shelf prefab and an item prefab
         static UIClanThrophyList TrophyList()
@@ -626,12 +613,12 @@ namespace Game.Tests.Jobs
             list.ShelfPrefab.Prefab = shelf;
             GameObject itemobj = new GameObject("TrophyRankItem");
             UITrophyRankItem item = itemobj.AddComponent<UITrophyRankItem>();
-            item.rank_tx1 = Child<SpriteText>(itemobj, "rank_tx1");
-            item.rank_tx2 = Child<SpriteText>(itemobj, "rank_tx2");
-            item.rank_tx3 = Child<SpriteText>(itemobj, "rank_tx3");
-            item.rank_tx4 = Child<SpriteText>(itemobj, "rank_tx4");
-            item.ranking_icon = Child<UIStateToggleBtn>(itemobj, "ranking_icon");
-            item.ImageViewInfo = Child<UIButton>(itemobj, "ImageViewInfo");
+            item.rank_tx1 = Widget<SpriteText>("rank_tx1", itemobj.transform);
+            item.rank_tx2 = Widget<SpriteText>("rank_tx2", itemobj.transform);
+            item.rank_tx3 = Widget<SpriteText>("rank_tx3", itemobj.transform);
+            item.rank_tx4 = Widget<SpriteText>("rank_tx4", itemobj.transform);
+            item.ranking_icon = Widget<UIStateToggleBtn>("ranking_icon", itemobj.transform);
+            item.ImageViewInfo = Widget<UIButton>("ImageViewInfo", itemobj.transform);
             list.ItemPrefab.Prefab = itemobj;
             return list;
         }
@@ -691,14 +678,14 @@ namespace Game.Tests.Jobs
             {
                 if (mover.transform.Find(text) == null)
                 {
-                    Child<SpriteText>(mover, text);
+                    Widget<SpriteText>(text, mover.transform);
                 }
             }
             if (mover.transform.Find("Iconranking") == null)
             {
-                Child<UIStateToggleBtn>(mover, "Iconranking");
-                Child<SimpleSprite>(mover, "Ranking_PlayerImage");
-                Child<UIButton>(mover, "RankerLevel");
+                Widget<UIStateToggleBtn>("Iconranking", mover.transform);
+                Widget<SimpleSprite>("Ranking_PlayerImage", mover.transform);
+                Widget<UIButton>("RankerLevel", mover.transform);
             }
         }
 
@@ -710,7 +697,7 @@ namespace Game.Tests.Jobs
             HouseTests.HouseUI();
             UIL2TypeWindow l2 = BootAndLoginTests.L2Window();
             GameObject tabs = new GameObject("L2Tabs");
-            l2.L2Type_rb = new[] { Child<UIRadioBtn>(tabs, "Tab0"), Child<UIRadioBtn>(tabs, "Tab1") };
+            l2.L2Type_rb = new[] { Widget<UIRadioBtn>("Tab0", tabs.transform), Widget<UIRadioBtn>("Tab1", tabs.transform) };
             GameObject chart = new GameObject("RankingChartList");
             chart.AddComponent<UIScrollList>();
             chart.AddComponent<MyScrollList>().Mover_List = chart.GetComponent<UIScrollList>();

@@ -148,9 +148,9 @@ namespace Game.Tests.Jobs
             page.gameObject.AddComponent<UIPanel>();
             foreach (string text in new[] { "DogsDonationShowText", "DogsDonationNum", "DogsAtributeShowText", "DogsAtributeValueText", "ComfirmBtnText", "CancelBtnText" })
             {
-                page.GetType().GetField(text).SetValue(page, Part<SpriteText>(page, text));
+                page.GetType().GetField(text).SetValue(page, Widget<SpriteText>(text, page.transform));
             }
-            page.SlectDonationDogsList = Part<MyScrollList>(page, "SlectDonationDogsList");
+            page.SlectDonationDogsList = Widget<MyScrollList>("SlectDonationDogsList", page.transform);
             page.SlectDonationDogsList.Mover_List = page.SlectDonationDogsList.gameObject.AddComponent<UIScrollList>();
             GameObject card = new GameObject("DogsCard");
             foreach (Component part in new Component[] { Widget<SpriteText>("DogsCardName"), Widget<SpriteText>("DogsCardMarriage"), Widget<SpriteText>("DogsCardGen"),
@@ -444,12 +444,6 @@ namespace Game.Tests.Jobs
             bar.Detail_SlectList.GetItem(index).gameObject.transform.Find("SelectionBtn").GetComponent<UIButton>().Tap();
         }
 
-        static T Part<T>(MonoBehaviour item, string name) where T : Component
-        {
-            T part = Widget<T>(name);
-            part.transform.parent = item.transform;
-            return part;
-        }
 
         // G2: the chooser offers the bag's star cards of the dog's star; with five chosen the mix asks for the
         // breed's next-star card; the server's yes renews the page
@@ -477,13 +471,13 @@ namespace Game.Tests.Jobs
             shelf.Posi = new GameObject[5];
             for (int i = 0; i < 5; i++)
             {
-                shelf.Posi[i] = Part<Transform>(shelf, "Posi" + i).gameObject;
+                shelf.Posi[i] = Widget<Transform>("Posi" + i, shelf.transform).gameObject;
             }
             page.ShelfPrefab = new MyPrefabObj();
             page.ShelfPrefab.Prefab = shelf.gameObject;
             UIMixedUpCardsItem card = Widget<UIMixedUpCardsItem>("CardItem");
-            card.CardName = Part<SpriteText>(card, "CardName");
-            card.IconPosi = Part<Transform>(card, "IconPosi").gameObject;
+            card.CardName = Widget<SpriteText>("CardName", card.transform);
+            card.IconPosi = Widget<Transform>("IconPosi", card.transform).gameObject;
             page.DataPrefab = new MyPrefabObj();
             page.DataPrefab.Prefab = card.gameObject;
             page.Show(null);
@@ -554,8 +548,8 @@ namespace Game.Tests.Jobs
             page.ShelfPrefab = new MyPrefabObj();
             page.ShelfPrefab.Prefab = Widget<BaseMyUIShelfObj>("Shelf").gameObject;
             UIMixeUpChangeItem item = Widget<UIMixeUpChangeItem>("ChangeItem");
-            item.CardName = Part<SpriteText>(item, "CardName");
-            item.IconPosi = Part<Transform>(item, "IconPosi").gameObject;
+            item.CardName = Widget<SpriteText>("CardName", item.transform);
+            item.IconPosi = Widget<Transform>("IconPosi", item.transform).gameObject;
             item.doginfo = new PtCntUserDogInfo();
             page.DataPrefab = new MyPrefabObj();
             page.DataPrefab.Prefab = item.gameObject;
@@ -616,8 +610,8 @@ namespace Game.Tests.Jobs
             page.ShelfPrefab = new MyPrefabObj();
             page.ShelfPrefab.Prefab = Widget<BaseMyUIShelfObj>("Shelf").gameObject;
             UIMixedStarDogItem item = Widget<UIMixedStarDogItem>("StarDogItem");
-            item.CardName = Part<SpriteText>(item, "CardName");
-            item.IconPosi = Part<Transform>(item, "IconPosi").gameObject;
+            item.CardName = Widget<SpriteText>("CardName", item.transform);
+            item.IconPosi = Widget<Transform>("IconPosi", item.transform).gameObject;
             item.doginfo = new PtCntUserDogInfo();
             page.DataPrefab = new MyPrefabObj();
             page.DataPrefab.Prefab = item.gameObject;

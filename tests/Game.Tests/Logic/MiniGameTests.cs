@@ -53,18 +53,12 @@ namespace Game.Tests.Logic
             return ((GameObject)Resources.Load(path)).transform;
         }
 
-        static T Widget<T>(Transform parent, string name) where T : Component
-        {
-            GameObject go = new GameObject(name);
-            go.transform.parent = parent;
-            return go.AddComponent<T>();
-        }
 
         static void Labels(Transform parent, params string[] names)
         {
             foreach (string name in names)
             {
-                Widget<SpriteText>(parent, name);
+                Widget<SpriteText>(name, parent);
             }
         }
 
@@ -87,7 +81,7 @@ namespace Game.Tests.Logic
             Dog(newGameMain.GameScene._GAMEHOUSE);
             HouseUI();
             Transform window = Prefab("New Prefab/MainHouseUI/HeadBall Window");
-            Widget<UIPanel>(window, "HB_PropPanel");
+            Widget<UIPanel>("HB_PropPanel", window);
             Labels(window, "HB_Prop", "HB_Score", "HB_TopScore", "HB_TopScoreIcon", "HB_ScoreIcon", "HB_GameProp");
             GameData.instance.GameToy_ID = ToyID; // as UIHouse.PlayToy leaves it
             new GameObject("object_toy_ball").AddComponent<HeadBallManager>();
@@ -105,7 +99,7 @@ namespace Game.Tests.Logic
             Dog(newGameMain.GameScene._GAMEHOUSE);
             HouseUI();
             Transform window = Prefab("New Prefab/MainHouseUI/RopeSkip Window");
-            Widget<UIPanel>(window, "RS_PropPanel");
+            Widget<UIPanel>("RS_PropPanel", window);
             Labels(window, "RS_Prop", "RS_Score", "RS_TopScore", "RS_TopScoreIcon", "RS_ScoreIcon", "RS_GameProp");
             GameData.instance.GameToy_ID = ToyID;
             GameObject toy = new GameObject("object_toy_rope");
@@ -145,7 +139,7 @@ namespace Game.Tests.Logic
             Dog(newGameMain.GameScene._GAMEHOUSE);
             HouseUI();
             Transform window = Prefab("New Prefab/MainHouseUI/RopeSkip Window");
-            Widget<UIPanel>(window, "RS_PropPanel");
+            Widget<UIPanel>("RS_PropPanel", window);
             Labels(window, "RS_Prop", "RS_Score", "RS_TopScore", "RS_TopScoreIcon", "RS_ScoreIcon", "RS_GameProp");
             Transform rope = Prefab("01_GameObject/Object/Toy/object_toy_rope");
             rope.gameObject.AddComponent<AudioSource>();
@@ -163,7 +157,7 @@ namespace Game.Tests.Logic
             GameObject.Find("PetControl_7_101").transform.position = new Vector3(3, 0, 4);
 
             // the bag's item as UIHouse.CreateGoodOfGoodsBag makes it: named by the goods' unique id
-            UIButton use = Widget<UIButton>(new GameObject("r1").transform, "Good_Bg");
+            UIButton use = Widget<UIButton>("Good_Bg", new GameObject("r1").transform);
             use.scriptWithMethodToInvoke = UIHouse.instance;
             use.methodToInvoke = "DailyItemClick";
             use.Data = ToyID;
@@ -202,7 +196,7 @@ namespace Game.Tests.Logic
             AllPetManager dog = Dog(newGameMain.GameScene._GAMEHOUSE);
             HouseUI();
             Transform window = Prefab("New Prefab/MainHouseUI/GuessCup Window");
-            Widget<UIPanel>(window, "GC_PropPanel");
+            Widget<UIPanel>("GC_PropPanel", window);
             Labels(window, "GC_Prop", "GC_Score", "GC_TopScore", "GC_TopScoreIcon", "GC_ScoreIcon", "GC_GameProp");
             new GameObject("desktop").transform.parent = Prefab("01_GameObject/Object/Tool/fitment_furniture_table");
             GameData.instance.GameToy_ID = ToyID;
@@ -261,10 +255,10 @@ namespace Game.Tests.Logic
             Dog(newGameMain.GameScene._GAMEHOUSE);
             HouseUI();
             Transform window = Prefab("New Prefab/MainHouseUI/PushBall Window");
-            Widget<UIButton>(window, "PushBallReturnBtn");
-            Widget<UIPanel>(window, "PB_PropPanel");
+            Widget<UIButton>("PushBallReturnBtn", window);
+            Widget<UIPanel>("PB_PropPanel", window);
             Labels(window, "PB_Prop", "PB_Score", "PB_TopScore", "PB_TopScoreIcon", "PB_ScoreIcon", "PB_GameProp");
-            Widget<ParticleSystem>(Prefab("01_GameObject/Object/Tool/object_tool_arrow"), "Shockwave");
+            Widget<ParticleSystem>("Shockwave", Prefab("01_GameObject/Object/Tool/object_tool_arrow"));
             GameData.instance.GameToy_ID = ToyID;
             new GameObject("object_toy_pushball").AddComponent<PushBallManager>();
 
@@ -301,19 +295,19 @@ namespace Game.Tests.Logic
             new GameObject("LoadingLevelControl").AddComponent<LoadingLevelControl>();
             // the wheel's window: the tip, the start button and the plate's twelve sectors
             Transform window = Prefab("New Prefab/MainHouseUI/Turnplate Window");
-            Widget<SpriteText>(window, "TS_Prop");
-            Widget<UIButton>(window, "TS_BG");
+            Widget<SpriteText>("TS_Prop", window);
+            Widget<UIButton>("TS_BG", window);
             Transform plate = new GameObject("TS_TrunPlate").transform;
             plate.parent = window;
             for (int i = 0; i < 12; i++)
             {
                 new GameObject(i.ToString()).transform.parent = plate;
-                Widget<SpriteText>(plate, i + "_text");
+                Widget<SpriteText>(i + "_text", plate);
             }
             // the reward note's icon of gold
             Transform gold = Prefab("New Prefab/property Task/gold");
             gold.gameObject.AddComponent<UIButton>();
-            Widget<SpriteText>(gold, "control_text");
+            Widget<SpriteText>("control_text", gold);
             new GameObject("UI Container").AddComponent<UIContest>();
 
             NetStreet.instance.On_LS2C_StreetFightOverOK(1, 1, 4, 1, 10, new PtIntKeyValueList(), 100, 20,
@@ -379,8 +373,8 @@ namespace Game.Tests.Logic
             new GameObject("WashingCleanBar").AddComponent<UIProgressBar>();
             new GameObject("ShampooBar").AddComponent<UIProgressBar>();
             Transform rota = new GameObject("CameraRota Window").transform;
-            Widget<UIButton>(rota, "CameraRotaLeftBtn");
-            Widget<UIButton>(rota, "CameraRotaRightBtn");
+            Widget<UIButton>("CameraRotaLeftBtn", rota);
+            Widget<UIButton>("CameraRotaRightBtn", rota);
             new GameObject("BathTutorialArrow").AddComponent<UIButton>();
             new GameObject("LeftShampooNumText").AddComponent<SpriteText>();
             PlayerLoop.RunFrame(0.1f);

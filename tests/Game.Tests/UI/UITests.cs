@@ -10,19 +10,13 @@ namespace Game.Tests.UI
     // the screens' base UIBase (Start -> Init, buttons wired by name) and the paged shelf lists (BaseMyShelfList)
     public class UITests : SceneTest
     {
-        static T Child<T>(GameObject parent, string name) where T : Component
-        {
-            GameObject go = new GameObject(name);
-            go.transform.parent = parent.transform;
-            return go.AddComponent<T>();
-        }
 
         // the park's "ChangeSceneWindow" with its "GoHomeBtn", and the park screen on the UI container
         static UIButton ParkScene(out UIPark park)
         {
             GameObject window = new GameObject("ChangeSceneWindow");
             window.AddComponent<UIPanel>();
-            UIButton gohome = Child<UIButton>(window, "GoHomeBtn");
+            UIButton gohome = Widget<UIButton>("GoHomeBtn", window.transform);
             park = new GameObject("UI Container").AddComponent<UIPark>();
             return gohome;
         }
@@ -44,7 +38,7 @@ namespace Game.Tests.UI
         public void ButtonNotInTheSceneIsLeftAlone()
         {
             GameObject window = new GameObject("ChangeSceneWindow");
-            UIButton other = Child<UIButton>(window, "OtherBtn");
+            UIButton other = Widget<UIButton>("OtherBtn", window.transform);
             new GameObject("UI Container").AddComponent<UIPark>();
 
             PlayerLoop.RunFrame(0.02f);
@@ -105,12 +99,12 @@ namespace Game.Tests.UI
 
             GameObject itemobj = new GameObject("FeedRankItem");
             UIFeedRankItem item = itemobj.AddComponent<UIFeedRankItem>();
-            item.rank_tx1 = Child<SpriteText>(itemobj, "rank_tx1");
-            item.rank_tx2 = Child<SpriteText>(itemobj, "rank_tx2");
-            item.rank_tx3 = Child<SpriteText>(itemobj, "rank_tx3");
-            item.rank_tx4 = Child<SpriteText>(itemobj, "rank_tx4");
-            item.ranking_icon = Child<UIStateToggleBtn>(itemobj, "ranking_icon");
-            item.ImageViewInfo = Child<UIButton>(itemobj, "ImageViewInfo");
+            item.rank_tx1 = Widget<SpriteText>("rank_tx1", itemobj.transform);
+            item.rank_tx2 = Widget<SpriteText>("rank_tx2", itemobj.transform);
+            item.rank_tx3 = Widget<SpriteText>("rank_tx3", itemobj.transform);
+            item.rank_tx4 = Widget<SpriteText>("rank_tx4", itemobj.transform);
+            item.ranking_icon = Widget<UIStateToggleBtn>("ranking_icon", itemobj.transform);
+            item.ImageViewInfo = Widget<UIButton>("ImageViewInfo", itemobj.transform);
             list.ItemPrefab.Prefab = itemobj;
             return list;
         }
