@@ -235,30 +235,37 @@ namespace Game.Tests.Jobs
         }
     
 
-        // the inherit page of the mix-up window as its prefab holds it, the dog chooser (SelectectionBar) beside it
+        // a page of the mix-up window (inherit, change, star dog) as its prefab holds it: the widgets each of these
+        // pages has under the same names, the shelf, and the list item (its card name, icon place and dog) as the data
+        // prefab; then shown
+        static T MixUpPage<T>(string name, MonoBehaviour item) where T : BaseUIContent
+        {
+            T page = Widget<T>(name);
+            dynamic widgets = page;
+            widgets.BtnShowText = Widget<SpriteText>("BtnShowText");
+            widgets.DogsInheritText = Widget<SpriteText>("DogsInheritText");
+            widgets.ResubltText = Widget<SpriteText>("ResubltText");
+            widgets.NeedDogsGenerationText = Widget<SpriteText>("NeedDogsGenerationText");
+            widgets.SignBtn = Widget<UIStateToggleBtn>("SignBtn");
+            widgets.DogsShelfPosi = new GameObject("DogsShelfPosi");
+            widgets.ChooseCentrePosi = new GameObject("ChooseCentrePosi");
+            widgets.ShelfPrefab = new MyPrefabObj();
+            widgets.ShelfPrefab.Prefab = Widget<BaseMyUIShelfObj>("Shelf").gameObject;
+            dynamic parts = item;
+            parts.CardName = Widget<SpriteText>("CardName", item.transform);
+            parts.IconPosi = Widget<Transform>("IconPosi", item.transform).gameObject;
+            parts.doginfo = new PtCntUserDogInfo();
+            widgets.DataPrefab = new MyPrefabObj();
+            widgets.DataPrefab.Prefab = item.gameObject;
+            page.Show(null);
+            return page;
+        }
+
+        // the inherit page of the mix-up window, the dog chooser (SelectectionBar) beside it
         static UIDogsInheritContent InheritPage()
         {
             Widget<SelectectionBar>("SelectectionBar");
-            UIDogsInheritContent page = Widget<UIDogsInheritContent>("DogsInherit");
-            page.BtnShowText = Widget<SpriteText>("BtnShowText");
-            page.DogsInheritText = Widget<SpriteText>("DogsInheritText");
-            page.ResubltText = Widget<SpriteText>("ResubltText");
-            page.NeedDogsGenerationText = Widget<SpriteText>("NeedDogsGenerationText");
-            page.SignBtn = Widget<UIStateToggleBtn>("SignBtn");
-            page.DogsShelfPosi = new GameObject("DogsShelfPosi");
-            page.ChooseCentrePosi = new GameObject("ChooseCentrePosi");
-            page.ShelfPrefab = new MyPrefabObj();
-            page.ShelfPrefab.Prefab = Widget<BaseMyUIShelfObj>("Shelf").gameObject;
-            UIMixedUpInheritItem item = Widget<UIMixedUpInheritItem>("InheritItem");
-            item.CardName = Widget<SpriteText>("CardName");
-            item.CardName.transform.parent = item.transform;
-            item.IconPosi = new GameObject("IconPosi");
-            item.IconPosi.transform.parent = item.transform;
-            item.doginfo = new PtCntUserDogInfo();
-            page.DataPrefab = new MyPrefabObj();
-            page.DataPrefab.Prefab = item.gameObject;
-            page.Show(null);
-            return page;
+            return MixUpPage<UIDogsInheritContent>("DogsInherit", Widget<UIMixedUpInheritItem>("InheritItem"));
         }
 
         static PtCntUserDogInfo Posterity(byte marrystate)
@@ -537,23 +544,7 @@ namespace Game.Tests.Jobs
             OtherDog(103, 10002, 0, "Ace");
             GameData.instance.RoleInfo.Gold = 29999;
             Chooser();
-            UIDogChangeContent page = Widget<UIDogChangeContent>("DogChange");
-            page.DogsInheritText = Widget<SpriteText>("DogsInheritText");
-            page.NeedDogsGenerationText = Widget<SpriteText>("NeedDogsGenerationText");
-            page.ResubltText = Widget<SpriteText>("ResubltText");
-            page.BtnShowText = Widget<SpriteText>("BtnShowText");
-            page.SignBtn = Widget<UIStateToggleBtn>("SignBtn");
-            page.DogsShelfPosi = new GameObject("DogsShelfPosi");
-            page.ChooseCentrePosi = new GameObject("ChooseCentrePosi");
-            page.ShelfPrefab = new MyPrefabObj();
-            page.ShelfPrefab.Prefab = Widget<BaseMyUIShelfObj>("Shelf").gameObject;
-            UIMixeUpChangeItem item = Widget<UIMixeUpChangeItem>("ChangeItem");
-            item.CardName = Widget<SpriteText>("CardName", item.transform);
-            item.IconPosi = Widget<Transform>("IconPosi", item.transform).gameObject;
-            item.doginfo = new PtCntUserDogInfo();
-            page.DataPrefab = new MyPrefabObj();
-            page.DataPrefab.Prefab = item.gameObject;
-            page.Show(null);
+            UIDogChangeContent page = MixUpPage<UIDogChangeContent>("DogChange", Widget<UIMixeUpChangeItem>("ChangeItem"));
             UIButton chosen = Widget<UIButton>("SelectionBtn");
             chosen.Data = 103;
             page.Click_RecevierSelect(chosen);
@@ -599,23 +590,7 @@ namespace Game.Tests.Jobs
             OtherDog(105, 10002, 3, "Ace");
             GameData.instance.RoleInfo.Gold = 50000;
             SelectectionBar bar = Chooser();
-            UIStarDogContent page = Widget<UIStarDogContent>("StarDog");
-            page.DogsInheritText = Widget<SpriteText>("DogsInheritText");
-            page.NeedDogsGenerationText = Widget<SpriteText>("NeedDogsGenerationText");
-            page.ResubltText = Widget<SpriteText>("ResubltText");
-            page.BtnShowText = Widget<SpriteText>("BtnShowText");
-            page.SignBtn = Widget<UIStateToggleBtn>("SignBtn");
-            page.DogsShelfPosi = new GameObject("DogsShelfPosi");
-            page.ChooseCentrePosi = new GameObject("ChooseCentrePosi");
-            page.ShelfPrefab = new MyPrefabObj();
-            page.ShelfPrefab.Prefab = Widget<BaseMyUIShelfObj>("Shelf").gameObject;
-            UIMixedStarDogItem item = Widget<UIMixedStarDogItem>("StarDogItem");
-            item.CardName = Widget<SpriteText>("CardName", item.transform);
-            item.IconPosi = Widget<Transform>("IconPosi", item.transform).gameObject;
-            item.doginfo = new PtCntUserDogInfo();
-            page.DataPrefab = new MyPrefabObj();
-            page.DataPrefab.Prefab = item.gameObject;
-            page.Show(null);
+            UIStarDogContent page = MixUpPage<UIStarDogContent>("StarDog", Widget<UIMixedStarDogItem>("StarDogItem"));
 
             page.ChooseCentrePosi.GetComponentInChildren<UIMixedStarDogItem>().OnClick(null);
             Assert.Equal(new[] { "Twin" }, Offered(bar));
