@@ -599,30 +599,6 @@ namespace Game.Tests.Jobs
         }
 
 
-        // the trophy list as its prefab holds it: the scroll list, a shelf prefab and an item prefab
-        static UIClanThrophyList TrophyList()
-        {
-            GameObject listobj = new GameObject("ClanThrophyList");
-            UIScrollList mover = listobj.AddComponent<UIScrollList>();
-            MyScrollList scroll = listobj.AddComponent<MyScrollList>();
-            scroll.Mover_List = mover;
-            UIClanThrophyList list = listobj.AddComponent<UIClanThrophyList>();
-            list.MyShelfList = scroll;
-            GameObject shelf = new GameObject("Shelf");
-            shelf.AddComponent<BaseMyUIShelfObj>();
-            list.ShelfPrefab.Prefab = shelf;
-            GameObject itemobj = new GameObject("TrophyRankItem");
-            UITrophyRankItem item = itemobj.AddComponent<UITrophyRankItem>();
-            item.rank_tx1 = Widget<SpriteText>("rank_tx1", itemobj.transform);
-            item.rank_tx2 = Widget<SpriteText>("rank_tx2", itemobj.transform);
-            item.rank_tx3 = Widget<SpriteText>("rank_tx3", itemobj.transform);
-            item.rank_tx4 = Widget<SpriteText>("rank_tx4", itemobj.transform);
-            item.ranking_icon = Widget<UIStateToggleBtn>("ranking_icon", itemobj.transform);
-            item.ImageViewInfo = Widget<UIButton>("ImageViewInfo", itemobj.transform);
-            list.ItemPrefab.Prefab = itemobj;
-            return list;
-        }
-
         static InStream UserRankPage(int page, int pagetotal, params string[] names)
         {
             InStream msg = new InStream();
@@ -646,7 +622,8 @@ namespace Game.Tests.Jobs
         public void TrophyRankingAsksPagesUpToTheLastAndShowsTheirRows()
         {
             UIClanThrophy screen = new GameObject("ClanThrophy").AddComponent<UIClanThrophy>();
-            screen.ClanList = TrophyList();
+            screen.ClanList = UI.UITests.RankList<UIClanThrophyList, UITrophyRankItem, PtUserRankInfo>("ClanThrophyList",
+                "TrophyRankItem");
             PlayerLoop.RunFrame(0.02f);
 
             screen.Show(null);

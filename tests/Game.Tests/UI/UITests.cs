@@ -83,30 +83,34 @@ namespace Game.Tests.UI
             Assert.Equal(LoadingLevelControl.SCENE_LOAD_STATE.LoadingLevel, loading.Load_State);
         }
 
-        // a feed-rank list as its prefab holds it: the scroll list, a shelf prefab and an item prefab (UIFeedRankItem)
-        static UIFeedRankList FeedRankList()
+        // a rank list (feed rank, clan trophy) as its prefab holds it: the scroll list, a shelf prefab and an item
+        // prefab with the rank texts, icon and view button that both rank items hold under the same names
+        internal static TList RankList<TList, TItem, TData>(string name, string itemname)
+            where TList : BaseMyShelfList<TItem, TData> where TItem : BaseMyListDateItem<TData>
         {
-            GameObject listobj = new GameObject("FeedRankList");
+            GameObject listobj = new GameObject(name);
             UIScrollList mover = listobj.AddComponent<UIScrollList>();
             MyScrollList scroll = listobj.AddComponent<MyScrollList>();
             scroll.Mover_List = mover;
-            UIFeedRankList list = listobj.AddComponent<UIFeedRankList>();
+            TList list = listobj.AddComponent<TList>();
             list.MyShelfList = scroll;
+            list.ShelfPrefab.Prefab = Widget<BaseMyUIShelfObj>("Shelf").gameObject;
 
-            GameObject shelf = new GameObject("Shelf");
-            shelf.AddComponent<BaseMyUIShelfObj>();
-            list.ShelfPrefab.Prefab = shelf;
-
-            GameObject itemobj = new GameObject("FeedRankItem");
-            UIFeedRankItem item = itemobj.AddComponent<UIFeedRankItem>();
-            item.rank_tx1 = Widget<SpriteText>("rank_tx1", itemobj.transform);
-            item.rank_tx2 = Widget<SpriteText>("rank_tx2", itemobj.transform);
-            item.rank_tx3 = Widget<SpriteText>("rank_tx3", itemobj.transform);
-            item.rank_tx4 = Widget<SpriteText>("rank_tx4", itemobj.transform);
-            item.ranking_icon = Widget<UIStateToggleBtn>("ranking_icon", itemobj.transform);
-            item.ImageViewInfo = Widget<UIButton>("ImageViewInfo", itemobj.transform);
-            list.ItemPrefab.Prefab = itemobj;
+            TItem item = Widget<TItem>(itemname);
+            dynamic parts = item;
+            parts.rank_tx1 = Widget<SpriteText>("rank_tx1", item.transform);
+            parts.rank_tx2 = Widget<SpriteText>("rank_tx2", item.transform);
+            parts.rank_tx3 = Widget<SpriteText>("rank_tx3", item.transform);
+            parts.rank_tx4 = Widget<SpriteText>("rank_tx4", item.transform);
+            parts.ranking_icon = Widget<UIStateToggleBtn>("ranking_icon", item.transform);
+            parts.ImageViewInfo = Widget<UIButton>("ImageViewInfo", item.transform);
+            list.ItemPrefab.Prefab = item.gameObject;
             return list;
+        }
+
+        static UIFeedRankList FeedRankList()
+        {
+            return RankList<UIFeedRankList, UIFeedRankItem, PtSpointVieInfo>("FeedRankList", "FeedRankItem");
         }
 
         static List<PtSpointVieInfo> Guilds(int count)
