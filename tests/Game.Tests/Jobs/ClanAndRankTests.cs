@@ -294,8 +294,10 @@ namespace Game.Tests.Jobs
             Assert.Equal(0, GameData.instance.RoleInfo.GuildScore);
         }
 
-        // a shelf list of the clan screens as its prefab holds it: the scroll list, a shelf prefab and an item prefab
-        static TList ShelfList<TList, TItem, TData>(TItem item) where TList : BaseMyShelfList<TItem, TData> where TItem : BaseMyListDateItem<TData>
+        // a shelf list of the clan and rank screens as its prefab holds it: the scroll list, a shelf prefab and an item
+        // prefab
+        internal static TList ShelfList<TList, TItem, TData>(TItem item)
+            where TList : BaseMyShelfList<TItem, TData> where TItem : BaseMyListDateItem<TData>
         {
             GameObject listobj = new GameObject(typeof(TList).Name);
             MyScrollList scroll = listobj.AddComponent<MyScrollList>();
@@ -622,8 +624,8 @@ namespace Game.Tests.Jobs
         public void TrophyRankingAsksPagesUpToTheLastAndShowsTheirRows()
         {
             UIClanThrophy screen = new GameObject("ClanThrophy").AddComponent<UIClanThrophy>();
-            screen.ClanList = UI.UITests.RankList<UIClanThrophyList, UITrophyRankItem, PtUserRankInfo>("ClanThrophyList",
-                "TrophyRankItem");
+            screen.ClanList = ClanTests.ShelfList<UIClanThrophyList, UITrophyRankItem, PtUserRankInfo>(
+                UI.UITests.RankItem<UITrophyRankItem>("TrophyRankItem"));
             PlayerLoop.RunFrame(0.02f);
 
             screen.Show(null);

@@ -83,20 +83,11 @@ namespace Game.Tests.UI
             Assert.Equal(LoadingLevelControl.SCENE_LOAD_STATE.LoadingLevel, loading.Load_State);
         }
 
-        // a rank list (feed rank, clan trophy) as its prefab holds it: the scroll list, a shelf prefab and an item
-        // prefab with the rank texts, icon and view button that both rank items hold under the same names
-        internal static TList RankList<TList, TItem, TData>(string name, string itemname)
-            where TList : BaseMyShelfList<TItem, TData> where TItem : BaseMyListDateItem<TData>
+        // a rank item (feed rank, clan trophy) as its prefab holds it: the rank texts, icon and view button that both
+        // rank items hold under the same names
+        internal static TItem RankItem<TItem>(string name) where TItem : MonoBehaviour
         {
-            GameObject listobj = new GameObject(name);
-            UIScrollList mover = listobj.AddComponent<UIScrollList>();
-            MyScrollList scroll = listobj.AddComponent<MyScrollList>();
-            scroll.Mover_List = mover;
-            TList list = listobj.AddComponent<TList>();
-            list.MyShelfList = scroll;
-            list.ShelfPrefab.Prefab = Widget<BaseMyUIShelfObj>("Shelf").gameObject;
-
-            TItem item = Widget<TItem>(itemname);
+            TItem item = Widget<TItem>(name);
             dynamic parts = item;
             parts.rank_tx1 = Widget<SpriteText>("rank_tx1", item.transform);
             parts.rank_tx2 = Widget<SpriteText>("rank_tx2", item.transform);
@@ -104,13 +95,14 @@ namespace Game.Tests.UI
             parts.rank_tx4 = Widget<SpriteText>("rank_tx4", item.transform);
             parts.ranking_icon = Widget<UIStateToggleBtn>("ranking_icon", item.transform);
             parts.ImageViewInfo = Widget<UIButton>("ImageViewInfo", item.transform);
-            list.ItemPrefab.Prefab = item.gameObject;
-            return list;
+            return item;
         }
 
+        // a feed-rank list as its prefab holds it, with its rank item
         static UIFeedRankList FeedRankList()
         {
-            return RankList<UIFeedRankList, UIFeedRankItem, PtSpointVieInfo>("FeedRankList", "FeedRankItem");
+            return Jobs.ClanTests.ShelfList<UIFeedRankList, UIFeedRankItem, PtSpointVieInfo>(
+                RankItem<UIFeedRankItem>("FeedRankItem"));
         }
 
         static List<PtSpointVieInfo> Guilds(int count)
