@@ -41,6 +41,19 @@ namespace Game.Tests.Jobs
             return go.AddComponent<T>();
         }
 
+        // a screen that signs or takes a gift (benefit, present, sign-in): the sign texts and button that these screens
+        // hold under the same names
+        static T SignScreen<T>(string name) where T : BaseUIContent
+        {
+            T screen = Screen<T>(name);
+            dynamic widgets = screen;
+            widgets.SignInText = Widget<SpriteText>("SignInText");
+            widgets.SignNumText = Widget<SpriteText>("SignNumText");
+            widgets.BtnShowText = Widget<SpriteText>("BtnShowText");
+            widgets.SignBtn = Widget<UIStateToggleBtn>("SignBtn");
+            return screen;
+        }
+
         static PtCntActivityInfo Activity(int id, byte state, string param, string award)
         {
             PtCntActivityInfo info = new PtCntActivityInfo();
@@ -83,11 +96,7 @@ namespace Game.Tests.Jobs
         [Fact]
         public void TheDailyBenefitIsTakenOnceADay()
         {
-            UIBenefitContent screen = Screen<UIBenefitContent>("Benefit");
-            screen.SignInText = Widget<SpriteText>("SignInText");
-            screen.SignNumText = Widget<SpriteText>("SignNumText");
-            screen.BtnShowText = Widget<SpriteText>("BtnShowText");
-            screen.SignBtn = Widget<UIStateToggleBtn>("SignBtn");
+            UIBenefitContent screen = SignScreen<UIBenefitContent>("Benefit");
             screen.Show(null);
             Assert.Equal(Hex(SendCallback.C2LS_GetActivityList(3)), Net.Sent[Net.Sent.Count - 1]);
 
@@ -204,11 +213,7 @@ namespace Game.Tests.Jobs
         [Fact]
         public void ThePresentActivityShowsItsGoodsAndIsTakenOnce()
         {
-            UISendGiftContent screen = Screen<UISendGiftContent>("SendGift");
-            screen.SignInText = Widget<SpriteText>("SignInText");
-            screen.SignNumText = Widget<SpriteText>("SignNumText");
-            screen.BtnShowText = Widget<SpriteText>("BtnShowText");
-            screen.SignBtn = Widget<UIStateToggleBtn>("SignBtn");
+            UISendGiftContent screen = SignScreen<UISendGiftContent>("SendGift");
             screen.Show(null);
             Assert.Equal(Hex(SendCallback.C2LS_GetPresentActivityInfo(4)), Net.Sent[Net.Sent.Count - 1]);
 
@@ -308,12 +313,8 @@ namespace Game.Tests.Jobs
         [Fact]
         public void SignInIsOfferedTheDayAfterTheLastOne()
         {
-            UISignInContent screen = Screen<UISignInContent>("SignIn");
-            screen.SignInText = Widget<SpriteText>("SignInText");
-            screen.SignNumText = Widget<SpriteText>("SignNumText");
-            screen.BtnShowText = Widget<SpriteText>("BtnShowText");
+            UISignInContent screen = SignScreen<UISignInContent>("SignIn");
             screen.NextSignText = Widget<SpriteText>("NextSignText").gameObject.AddComponent<CountDownText>();
-            screen.SignBtn = Widget<UIStateToggleBtn>("SignBtn");
             screen.Show(null);
             Assert.Equal(Hex(SendCallback.C2LS_QuerySignInTimes()), Net.Sent[Net.Sent.Count - 1]);
 
@@ -332,12 +333,8 @@ namespace Game.Tests.Jobs
         [Fact]
         public void SignInIsRefusedOnTheDayOfTheLastOne()
         {
-            UISignInContent screen = Screen<UISignInContent>("SignIn");
-            screen.SignInText = Widget<SpriteText>("SignInText");
-            screen.SignNumText = Widget<SpriteText>("SignNumText");
-            screen.BtnShowText = Widget<SpriteText>("BtnShowText");
+            UISignInContent screen = SignScreen<UISignInContent>("SignIn");
             screen.NextSignText = Widget<SpriteText>("NextSignText").gameObject.AddComponent<CountDownText>();
-            screen.SignBtn = Widget<UIStateToggleBtn>("SignBtn");
             screen.Show(null);
             InStream times = Message(2757);
             times.WriteByte(3);
