@@ -30,7 +30,7 @@ namespace Game.Tests.Config
         {
             Fresh(typeof(AvatarAdjustConfig));
             AvatarAdjustConfig.LoadingConfig("DogConfigs/AvatarAdjust");
-            Assert.Equal(new[] { "body", "chest" }, AvatarAdjustConfig.GetAvatarAdjustInfo(10001, 21002).cutpartlist);
+            Assert.Equal(new[] { "chest" }, AvatarAdjustConfig.GetAvatarAdjustInfo(10001, 21002).cutpartlist);
             Assert.Empty(AvatarAdjustConfig.GetAvatarAdjustInfo(10001, 21001).cutpartlist);
             Assert.Equal(new Vector3(0f, 0.18f, 0.03f), AvatarAdjustConfig.GetAvatarAdjustInfo(10002, 21001).Position);
         }

@@ -195,6 +195,28 @@ namespace Game.Tests.Jobs
             new GameObject("Main Camera").AddComponent<Camera>().transform.parent = target.transform;
         }
 
+        // the bag's list item (Good_BG2) with its parts, the buttons of the goods' icons (under their folder), and the
+        // game clock that their time limits run on
+        static void BagItem(string folder, params string[] icons)
+        {
+            Transform item = ((GameObject)Resources.Load("New Prefab/LittleSquareItem/Good_BG2")).transform;
+            item.gameObject.AddComponent<UIListItemContainer>();
+            Widget<UIProgressBar>("Good_TimeLimit", item);
+            Widget<UIButton>("GoodClear_Btn", item);
+            Widget<UIButton>("Good_Bg", item);
+            new GameObject("Good_Used").transform.parent = item;
+            Widget<SpriteText>("GoodBuffer_1", item);
+            foreach (string icon in icons)
+            {
+                ((GameObject)Resources.Load(folder + icon)).AddComponent<UIButton>();
+            }
+            GameObject.Find("Net_Control").AddComponent<GameTimeManager>();
+            PlayerLoop.RunFrame(0.02f);
+            NetBase login = new NetBase(); // the login answer's server time
+            GameTimeManager.instance.SetServerTime("2026-12-10 12:00:00", login);
+            login.Destroy();
+        }
+
         // the house entered as the game enters it (newGameMain.ChangeGameScene through "LoadingLevel"), which puts the
         // dog in it and the follow camera behind the dog
         static void EnterTheHouse()
@@ -434,20 +456,7 @@ namespace Game.Tests.Jobs
             Widget<TextureManager>("TextureManager");
             new GameObject("camera_1");
             FollowCamera();
-            Transform item = ((GameObject)Resources.Load("New Prefab/LittleSquareItem/Good_BG2")).transform;
-            item.gameObject.AddComponent<UIListItemContainer>();
-            Widget<UIProgressBar>("Good_TimeLimit", item);
-            Widget<UIButton>("GoodClear_Btn", item);
-            Widget<UIButton>("Good_Bg", item);
-            new GameObject("Good_Used").transform.parent = item;
-            Widget<SpriteText>("GoodBuffer_1", item);
-            foreach (string icon in new[] { "wall_01", "sofa_01" })
-            {
-                ((GameObject)Resources.Load("New Prefab/furniture/" + icon)).AddComponent<UIButton>();
-            }
-            NetBase login = new NetBase(); // the login answer's server time
-            GameObject.Find("Net_Control").AddComponent<GameTimeManager>().SetServerTime("2026-12-10 12:00:00", login);
-            login.Destroy();
+            BagItem("New Prefab/furniture/", "wall_01", "sofa_01");
             foreach (int id in new[] { 32001, 31001 })
             {
                 PtCntUserGoodsInfo goods = new PtCntUserGoodsInfo();
@@ -483,17 +492,25 @@ namespace Game.Tests.Jobs
             Assert.Same(GameObject.Find("Furniture/s1_31001").GetComponent<FurniControl>(), FurniControlManager.instance.Cur_Furni);
         }
 
-        // D tattoo: the Beauty map item lists the patterns, and the tapped one's art goes on the dog's body; the drawn
-        // pattern joins the dog's patterns and the ones it covers leave; clearing adds none
+        // D tattoo: the Beauty map item lists the patterns, and the tapped one's art goes on the dog's body, also after
+        // a wear answer for a dog in a coat (21002, which covers its chest); its cancel and the return button put the
+        // dog's own pattern back; the drawn pattern joins the dog's patterns and the ones it covers leave; clearing adds none
         [Fact]
         public void DrawnPatternReplacesTheCoveredOnes()
         {
             PtCntUserDogInfo dog = MyDog();
             PtCntUserDogPatternInfo old = new PtCntUserDogPatternInfo();
             old.PatternID = 5;
+            old.C_PatternName = "star";
             old.PatternPos = "0,0";
             dog.PatternList.Add(old);
+            PtCntUserDogEquipInfo coat = new PtCntUserDogEquipInfo();
+            coat.EquipID = 21002;
+            coat.UniqueID = "c0";
+            dog.EquipList.Add(coat);
             EnterTheHouse();
+            PlayerLoop.RunFrame(0.02f);
+            Receive(WearUp(21001, "u1"));
             BootAndLoginTests.ExceptionManager();
             foreach (string name in new[] { "pattern_item", "pattern_0" })
             {
@@ -516,6 +533,9 @@ namespace Game.Tests.Jobs
             }
             GameObject.Find("Good_List").GetComponent<UIScrollList>().GetItem(2).transform.Find("pic").GetComponent<UIButton>().Tap();
             Assert.Equal("heart(Clone)", GameObject.Find("dog_body").GetComponent<SkinnedMeshRenderer>().sharedMaterial.GetTexture("_DecalTex").name);
+            BootAndLoginTests.Tap("BottomFrameLeftBtn");
+            BootAndLoginTests.Tap("CommonReturnBtn");
+            Assert.Equal("star(Clone)", newGameMain.instance.selectPetModel.GetComponent<SkinnedMeshRenderer>().sharedMaterial.GetTexture("_DecalTex").name);
 
             Receive(DrawPattern(7, "0.1,0.2,1,1,1", 5));
             PtCntUserDogPatternInfo drawn = (PtCntUserDogPatternInfo)Assert.Single(dog.PatternList);
@@ -524,6 +544,18 @@ namespace Game.Tests.Jobs
 
             Receive(DrawPattern(0, " ", 7));
             Assert.Empty(dog.PatternList);
+        }
+
+        // LS2C_DogWearUpOK: dog 101, the equipment
+        static InStream WearUp(int equipid, string unique)
+        {
+            InStream msg = Message(0x527);
+            msg.WriteInt(101);
+            PtCntUserDogEquipInfo equip = new PtCntUserDogEquipInfo();
+            equip.EquipID = equipid;
+            equip.UniqueID = unique;
+            METHODS.PtCntUserDogEquipInfo_Write(msg, equip);
+            return msg;
         }
 
         // LS2C_DogDrawPatternOK: dog, goods, goods unique id, reset all, pattern, its place, cash, gold, the removed
@@ -548,7 +580,9 @@ namespace Game.Tests.Jobs
         }
 
         // D cloth: the dog entering the house wears its equipment (the hat on the bone its BONE names) and its pattern
-        // on its body; a cloth worn up joins the dog's equipment, taken off it leaves
+        // on its body; the wardrobe (the Clothes Button's list) shows the worn hat and the bagged coat with their time
+        // left (Data02, their lifetime); a row's tap wears the coat up or takes the hat off; worn up, the coat joins the
+        // dog's equipment, taken off the hat leaves
         [Fact]
         public void ClothWornUpAndTakenOffFollowsTheDogsEquipment()
         {
@@ -556,7 +590,14 @@ namespace Game.Tests.Jobs
             PtCntUserDogEquipInfo hat = new PtCntUserDogEquipInfo();
             hat.EquipID = 21001;
             hat.UniqueID = "u0";
+            hat.ExpireTime = "2027-01-01 00:00:00";
             dog.EquipList.Add(hat);
+            PtCntUserGoodsInfo coat = new PtCntUserGoodsInfo();
+            coat.GoodsID = 21002;
+            coat.UniqueID = "c1";
+            coat.Num = 1;
+            coat.ExpireTime = "2027-01-01 00:00:00";
+            GameData.instance.RoleInfo.GoodsBag.Add(coat);
             PtCntUserDogPatternInfo heart = new PtCntUserDogPatternInfo();
             heart.C_PatternName = "heart";
             heart.PatternPos = "0.1,0.2";
@@ -566,23 +607,34 @@ namespace Game.Tests.Jobs
             Assert.Equal("Bip01 Head", HelperTool.FindChildGameObject(newGameMain.instance.selectPetModel, "hat_01").transform.parent.name);
             Assert.Equal("heart(Clone)", GameObject.Find("dog_body").GetComponent<SkinnedMeshRenderer>().sharedMaterial.GetTexture("_DecalTex").name);
 
-            // LS2C_DogWearUpOK: dog, the equipment
-            InStream up = Message(0x527);
-            up.WriteInt(101);
-            PtCntUserDogEquipInfo cloth = new PtCntUserDogEquipInfo();
-            cloth.EquipID = 21001;
-            cloth.UniqueID = "u1";
-            METHODS.PtCntUserDogEquipInfo_Write(up, cloth);
-            Receive(up);
-            Assert.Equal(new[] { "u0", "u1" }, dog.EquipList.Cast<PtCntUserDogEquipInfo>().Select(equip => equip.UniqueID));
+            BootAndLoginTests.ExceptionManager();
+            BagItem("New Prefab/clothes/", "hat_01", "coat_01");
+            Widget<TextureManager>("TextureManager");
+            HouseScene("-|ColthBehaviour Window|UIPanel");
+            GameObject.Find("Clothes Button").GetComponent<UIStateToggleBtn>().ToggleState();
+            for (int i = 0; i < 20; i++)
+            {
+                PlayerLoop.RunFrame(0.02f);
+            }
+            UIScrollList rows = GameObject.Find("Good_List").GetComponent<UIScrollList>();
+            Assert.Equal(new[] { "u0", "c1" }, Enumerable.Range(0, rows.Count).Select(i => rows.GetItem(i).gameObject.name));
+            Assert.InRange(GameObject.Find("c1/Good_TimeLimit").GetComponent<UIProgressBar>().Value, 0.3f, 0.4f);
+            GameObject.Find("Good_List/c1/Good_Bg").GetComponent<UIButton>().Tap();
+            Assert.Equal(Hex(protocol.BehaviorProto.ClientCallback.SendCallback.C2LS_DogWearUp(101, 21002, "c1")), Net.Sent.Last());
+            GameObject.Find("Good_List/u0/Good_Bg").GetComponent<UIButton>().Tap();
+            Assert.Equal(Hex(protocol.BehaviorProto.ClientCallback.SendCallback.C2LS_DogWearDown(101, 21001, "u0")), Net.Sent.Last());
+
+            Receive(WearUp(21002, "c1"));
+            Assert.Equal(new[] { "u0", "c1" }, dog.EquipList.Cast<PtCntUserDogEquipInfo>().Select(equip => equip.UniqueID));
+            Assert.NotNull(newGameMain.instance.selectPetModel.GetComponent<SkinnedMeshRenderer>().sharedMaterial);
 
             // LS2C_DogWearDownOK: dog, goods, unique id
             InStream down = Message(0x52A);
             down.WriteInt(101);
             down.WriteInt(21001);
-            down.WriteString("u1");
+            down.WriteString("u0");
             Receive(down);
-            Assert.Equal("u0", ((PtCntUserDogEquipInfo)Assert.Single(dog.EquipList)).UniqueID);
+            Assert.Equal("c1", ((PtCntUserDogEquipInfo)Assert.Single(dog.EquipList)).UniqueID);
         }
 
         // D care: the bag's use button (UIHouse.DailyItemClick) on the shipped care goods: the dog runs to its bowl and
