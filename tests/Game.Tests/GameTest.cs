@@ -76,6 +76,16 @@ namespace Game.Tests
             Net.OnReceive(0, outer.GetByteStream());
         }
 
+        // the game clock on Net_Control, past its Start (which clears the time), at the server time the login answer gives
+        protected static void GameClock()
+        {
+            GameObject.Find("Net_Control").AddComponent<GameTimeManager>();
+            PlayerLoop.RunFrame(0.02f);
+            NetBase login = new NetBase(); // the login answer's server time
+            GameTimeManager.instance.SetServerTime("2026-12-10 12:00:00", login);
+            login.Destroy();
+        }
+
         // the bytes of a message as a SendCallback makes it, in the form Sent keeps them
         protected static string Hex(byte[] msg)
         {

@@ -129,9 +129,7 @@ namespace Game.Tests.Jobs
         public void FreeSignInGoesOnceADayAndTheAnswerRaisesTheClan()
         {
             ScreenMessages();
-            NetBase login = new NetBase(); // the login answer's server time
-            GameObject.Find("Net_Control").AddComponent<GameTimeManager>().SetServerTime("2026-12-10 12:00:00", login);
-            login.Destroy();
+            GameClock();
             GameData.instance.RoleInfo.InGuildID = GuildID;
             ClanShowInfo.instance.MyGuildInfo = Guild(99);
             UIClanSign screen = Widget<UIClanSign>("ClanSign");
@@ -517,9 +515,7 @@ namespace Game.Tests.Jobs
         public void FeedingTheGodDogShowsItsCharmAndTheNextFeedsCost()
         {
             ScreenMessages();
-            NetBase login = new NetBase(); // the login answer's server time
-            GameObject.Find("Net_Control").AddComponent<GameTimeManager>().SetServerTime("2026-12-10 12:00:00", login);
-            login.Destroy();
+            GameClock();
             GameData.instance.UpdateRoleClanInfo(Guild(99), false);
             GameData.instance.RoleInfo.Gold = 10000;
             UIClanFeed screen = Widget<UIClanFeed>("ClanFeed");

@@ -195,8 +195,7 @@ namespace Game.Tests.Jobs
             new GameObject("Main Camera").AddComponent<Camera>().transform.parent = target.transform;
         }
 
-        // the bag's list item (Good_BG2) with its parts, the buttons of the goods' icons (under their folder), and the
-        // game clock that their time limits run on
+        // the bag's list item (Good_BG2) with its parts, and the buttons of the goods' icons (under their folder)
         static void BagItem(string folder, params string[] icons)
         {
             Transform item = ((GameObject)Resources.Load("New Prefab/LittleSquareItem/Good_BG2")).transform;
@@ -210,11 +209,6 @@ namespace Game.Tests.Jobs
             {
                 ((GameObject)Resources.Load(folder + icon)).AddComponent<UIButton>();
             }
-            GameObject.Find("Net_Control").AddComponent<GameTimeManager>();
-            PlayerLoop.RunFrame(0.02f);
-            NetBase login = new NetBase(); // the login answer's server time
-            GameTimeManager.instance.SetServerTime("2026-12-10 12:00:00", login);
-            login.Destroy();
         }
 
         // the house entered as the game enters it (newGameMain.ChangeGameScene through "LoadingLevel"), which puts the
@@ -457,6 +451,7 @@ namespace Game.Tests.Jobs
             new GameObject("camera_1");
             FollowCamera();
             BagItem("New Prefab/furniture/", "wall_01", "sofa_01");
+            GameClock();
             foreach (int id in new[] { 32001, 31001 })
             {
                 PtCntUserGoodsInfo goods = new PtCntUserGoodsInfo();
@@ -609,6 +604,7 @@ namespace Game.Tests.Jobs
 
             BootAndLoginTests.ExceptionManager();
             BagItem("New Prefab/clothes/", "hat_01", "coat_01");
+            GameClock();
             Widget<TextureManager>("TextureManager");
             HouseScene("-|ColthBehaviour Window|UIPanel");
             GameObject.Find("Clothes Button").GetComponent<UIStateToggleBtn>().ToggleState();

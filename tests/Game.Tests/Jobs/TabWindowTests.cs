@@ -89,11 +89,7 @@ namespace Game.Tests.Jobs
             benefit.SignNumText = Widget<SpriteText>("SignNumText");
             benefit.SignBtn = Widget<UIStateToggleBtn>("SignBtn");
             BaseUIContent[] pages = Window<UIActivity>("UIActivity", "FirstRecharge", "Benefit", "SendGift", "GiftPackage");
-            GameObject.Find("Net_Control").AddComponent<GameTimeManager>();
-            PlayerLoop.RunFrame(0.02f);
-            NetBase login = new NetBase(); // the login answer's server time
-            GameTimeManager.instance.SetServerTime("2026-12-10 12:00:00", login);
-            login.Destroy();
+            GameClock();
 
             BaseUIContent.SelectOne("UIActivity", 0);
             ActivityAnswer(1, 1, "", "");
