@@ -240,7 +240,7 @@ public class LocalizationManager
         DateTime tDate;
         if (DateTime.TryParse(date, out tDate))
         {
-            if (LanguageSign == LanguageType.English)
+            if (LanguageSign != LanguageType.SimplifiedChinese && LanguageSign != LanguageType.TraditionalChinese)
             {
                 return string.Format(GetCultureInfo("en-US"), GetEnTransFormat(type), (object)tDate);
             }
