@@ -339,7 +339,7 @@ public class UIGameSupport : MyL2BaseContent {
 			if(tb.name == "music_btn"){
 				GameData.instance.Ismusic=false;
 			}
-			if(tb.name == "KaKaoIcon_btn"){
+			if(tb.name == "KakaoIcon_btn"){
 				OpCloseKakaoIcon(false);
 			}
 			break;
@@ -364,7 +364,7 @@ public class UIGameSupport : MyL2BaseContent {
 			if(tb.name == "music_btn"){
 				GameData.instance.Ismusic=true;
 			}
-			if(tb.name == "KaKaoIcon_btn"){
+			if(tb.name == "KakaoIcon_btn"){
 				OpCloseKakaoIcon(true);
 			}
 			break;
@@ -561,7 +561,7 @@ public class UIGameSupport : MyL2BaseContent {
 				MyExceptionManager.instance.ShowOneMessageToScreen(DogsGameDefines.STopSettingFunctionText.Replace ("|", DogsGameDefines.HideClothNote));
 			}
 			break;
-		case "KaKaoIcon_btn":
+		case "KakaoIcon_btn":
 			if(ison){
 				MyExceptionManager.instance.ShowOneMessageToScreen(DogsGameDefines.OPenSettingFunctionText.Replace ("|", DogsGameDefines.HideKakaoText));
 			}else{
