@@ -144,8 +144,8 @@ public class BehaviourLookAt : BehaviourInterface
         XmlNodeList xmlNodeList = element.ChildNodes;
         for (int i = 0; i < xmlNodeList.Count; i++)
         {
-            XmlElement ele = (XmlElement)xmlNodeList[i];
-            if (ele.Name == "animation")
+            XmlElement ele = xmlNodeList[i] as XmlElement;
+            if (ele != null && ele.Name == "animation")
             {
                 mAnimPose = ele.GetAttribute("name");
                 mAnimLoopTime = int.Parse(ele.GetAttribute("looptime"));
