@@ -653,21 +653,21 @@ public class DogsShowInfo
 		
 		if(days<=20)
 		{
-			return (days/20).ToString()+"%";
+			return (days*100/20).ToString()+"%";
 		}
 		else if(days<=45)
 		{
-			return ((days-20)/25).ToString()+"%";
+			return ((days-20)*100/25).ToString()+"%";
 		}
 		else if(days <=90)
 		{
-			return ((days-45)/45).ToString()+"%";
+			return ((days-45)*100/45).ToString()+"%";
 		}
 		else if(days <=150)
 		{
-			return ((days-90)/150).ToString()+"%";
+			return ((days-90)*100/60).ToString()+"%";
 		}else{
-			return "("+1+"%)";
+			return "("+100+"%)";
 		}
 	}
 	
