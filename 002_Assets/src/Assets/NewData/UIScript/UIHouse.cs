@@ -338,6 +338,11 @@ public partial class UIHouse : UIBase{
             }
         }
         //设置页面指派器      
+        if (count % 8 != 0)
+        {
+            shopitem_list.AddItem(diamond_items[(count - 1) / 8]);
+            shopdiamond_list[(int)shopdiamond_state].Add(diamond_items[(count - 1) / 8]);
+        }
         SetPointPageSlider(ShopPointerBtnS);
     }
 
@@ -401,6 +406,11 @@ public partial class UIHouse : UIBase{
             }
         }
         //设置页面指派器      
+        if (count % 8 != 0)
+        {
+            shopitem_list.AddItem(diamond_items[(count - 1) / 8]);
+            shopdiamond_list[(int)shopdiamond_state].Add(diamond_items[(count - 1) / 8]);
+        }
         SetPointPageSlider(ShopPointerBtnS);
     }
 
