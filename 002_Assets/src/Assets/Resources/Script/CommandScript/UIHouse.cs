@@ -505,7 +505,7 @@ public partial class UIHouse : UIBase
 		{
 			AllPetManager selectDogManager = mSelectedFriendDog.GetComponentInChildren ( typeof ( AllPetManager ) ) as AllPetManager;
 			int userid = GameData.instance.VisitUserRoleInfo.UserID;
-			if ( GameData.instance.FriendList[userid].RelationShip >= ( int ) relation )
+			if ( ( GameData.instance.FriendList.ContainsKey ( userid ) ? GameData.instance.FriendList[userid].RelationShip : 0 ) >= ( int ) relation )
 			{
 				CommonReturnBtnShow ( BreakInteract );
 				selectDogManager.mFriendTargDog = newGameMain.instance.selectPetModel.gameObject;
