@@ -255,6 +255,8 @@ public class PushBallManager : MonoBehaviour
 
     private void GameExit()
     {
+        if (pb_state == PUSHBALL_STATE.GameOver_State)
+            return;
         ChangePushBallState(PUSHBALL_STATE.GameOver_State);
         Anim_GO.animation.CrossFade("golden_pushball_stand_p");
         StartCoroutine(pushball_stand(Anim_GO.animation["golden_pushball_stand_p"].length));
