@@ -123,7 +123,7 @@ public class UIPlayerMainInfo:MyShowDataContent<PlayerLShowInfo>{
 		}
 		else
 		{
-			PlayerGoldBagCountDownText.Text = " ";
+			ShowOrHideAcessGoldBagTime(false);
 		}
 	}
 	
