@@ -434,6 +434,8 @@ public class UITutorial : MonoBehaviour
 			TutorialArrow.transform.localScale = new Vector3(1,1,1);
 		}
 
+		ShowTutorial = true;
+		ShowTutorialArrow = true;
         if (TaskIcon == null)
         {
             TaskIcon = GameObject.Find("PlayerTask Window");
@@ -478,6 +480,10 @@ public class UITutorial : MonoBehaviour
 
 		ShowTutorial = true;
 		ShowTutorialArrow = true;
+		if(ShowTutorialWord && TutorialWord!=null)
+		{
+			TutorialWord.transform.localScale = new Vector3(0,0,0);
+		}
 		ShowTutorialWord = false;
 	}
 
