@@ -71,7 +71,7 @@ public class GoodsExchangeConfig
 			{
 				gei.UseGoodsID[gi] = Convert.ToInt32(sub.GetAttribute("UseGoodsID" + gi));
 				gei.UseGoodsNum[gi] = Convert.ToInt32(sub.GetAttribute("UseGoodsNum" + gi));
-				GetGoodList.Add(gei.UseGoodsID[gi],gei.TargetGoodsID);
+				GetGoodList[gei.UseGoodsID[gi]] = gei.TargetGoodsID;
 			}
 			sortedList.Add(gei);
 		}
