@@ -607,7 +607,7 @@ public static class DataAnalysis
         Num = Num % 86400;
         limit.hour = (int)(Num / 3600);
         Num = Num % 3600;
-        limit.month = (int)(Num / 60);
+        limit.minute = (int)(Num / 60);
         Num = Num % 60;
         limit.second = Num;
         return limit;
