@@ -308,10 +308,13 @@ public class BehaviourTouch : BehaviourInterface
 			                }
 			                else
 			                {
-			                    mOwnerAnim[mHeadAnim].layer = 1;
-			                    mOwnerAnim[mHeadAnim].wrapMode = WrapMode.Loop;
-			                    mOwnerAnim[mHeadAnim].speed = 1;
-			                    mOwnerAnim.CrossFade(mHeadAnim,0.3f);
+			                    if(mOwnerAnim[mHeadAnim] != null)
+			                    {
+			                        mOwnerAnim[mHeadAnim].layer = 1;
+			                        mOwnerAnim[mHeadAnim].wrapMode = WrapMode.Loop;
+			                        mOwnerAnim[mHeadAnim].speed = 1;
+			                        mOwnerAnim.CrossFade(mHeadAnim,0.3f);
+			                    }
 			
 			                    mOwnerAnim[mCurrentDragAnim].layer = 0;
 			                    mOwnerAnim[mCurrentDragAnim].wrapMode = WrapMode.Loop;
@@ -345,7 +348,7 @@ public class BehaviourTouch : BehaviourInterface
                 
                 //  the end of the touch point
                 mCurrentDragBone = string.Empty;
-                mCurrentDragAnim = null;
+                mCurrentDragAnim = string.Empty;
             
 			}
 		}
