@@ -53,6 +53,7 @@ public class NetRank: protocol.RankProto.ClientRequest.IReceiveRequest
         Debuger.Log("On_RS2C_GetGameRankFail");
         if (UIHouse.instance != null)
         {
+            UIHouse.instance.OPCloseConectingWaiting(false, true);
             UIHouse.instance.ExceptionWindowShow(ServerLanguageInfoConfig.ParseInfo(errinfo.Value), false);
         }
     }
