@@ -114,6 +114,10 @@ public class NetTask : protocol.TaskProto.ClientRequest.IReceiveRequest
     public void On_LS2C_DirectFinishTaskFail(PtKeyValueInfo errinfo, int taskid, int sessionID)
     {
         Debuger.Log("On_LS2C_DirectFinishTaskFail");
+        if (UIHouse.instance != null)
+        {
+            UIHouse.instance.OPCloseConectingWaiting(false, false);
+        }
     }
     /// <summary>
     /// 直接完成某条任务请求响应成功
