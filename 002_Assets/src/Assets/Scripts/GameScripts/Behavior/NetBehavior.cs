@@ -755,7 +755,7 @@ public class NetBehavior:protocol.BehaviorProto.ClientRequest.IReceiveRequest {
             if (weargoodsuniqueid == ((PtCntUserDogEquipInfo)lDogInfo.EquipList[i]).UniqueID)
             {
                 lDogInfo.EquipList.RemoveAt(i);
-                return;
+                break;
             }
         }
 
