@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections;
 using System.Xml;
+using System.Globalization;
 
 public static class GrowInfoConfig
 {
@@ -32,7 +33,7 @@ public static class GrowInfoConfig
             GrowCell gc = new GrowCell();
             gc.from = int.Parse(propertyE.GetAttribute("from"));
             gc.to = int.Parse(propertyE.GetAttribute("to"));
-            gc.size = float.Parse(propertyE.GetAttribute("size"));
+            gc.size = float.Parse(propertyE.GetAttribute("size"), CultureInfo.InvariantCulture);
             gc.describe = propertyE.GetAttribute(LocalizationManager.GetGrowInfoDescribe());
             mInfoList.Add(gc);
         }
