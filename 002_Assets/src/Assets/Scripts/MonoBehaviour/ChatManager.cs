@@ -171,7 +171,7 @@ public class ChatManager : MonoBehaviour {
     bool AnalyseChat(ref string chat, ref ChatItem ci)
     {
         //讲述 此处对每行内容进行拆分重组，还原全部的chat
-        string[] sd = chat.Split(SpotChar);
+        string[] sd = chat.Split(new char[] { SpotChar }, 4);
 
         if (sd.Length != 4)
             return false;
@@ -200,7 +200,7 @@ public class ChatManager : MonoBehaviour {
         while ((line = re.ReadLine()) != null)
         {
             //讲述 此处对每行内容进行拆分重组，还原全部的chat
-            string[] sd = line.Split(SpotChar);
+            string[] sd = line.Split(new char[] { SpotChar }, 5);
 
             //讲述 log行记录须有5个字段
             if (sd.Length != 5)
@@ -254,7 +254,7 @@ public class ChatManager : MonoBehaviour {
     {
         ReceiveCount++;
         int tmpNotreadCount = 1;
-        if ((SendorRec == 0) || CheckReadNow())
+        if ((SendorRec == 0) || (CheckReadNow() && ChatPlayerNow == PlayerID))
         {
             tmpNotreadCount = 0;
         }
