@@ -128,17 +128,19 @@ public class ClientMessageManager
     //讲述 删除指定的规定抽屉内指定键值的隔断
     public void RemoveGameLog(MESSAGE_TYPE message ,int index)
     {
-        message.message_list.Remove(index);
+        if (!message.message_list.Remove(index)) { return; }
         message.count--;
 
         //讲述 由于该方法使数目保持了动态平衡，那么只需要删除提前检查的知
         if (index == message.max_id)
         {
             message.max_id--;
+            while (message.max_id >= message.start_id && !message.message_list.ContainsKey(message.max_id)) { message.max_id--; }
         }
         else if (index == message.start_id)
         {
             message.start_id++;
+            while (message.start_id <= message.max_id && !message.message_list.ContainsKey(message.start_id)) { message.start_id++; }
         }
     }
     
@@ -234,16 +236,16 @@ public class ClientMessageManager
                 foreach (PtCntUserGameLogInfo item in gameloglist)
                 {
                     record_message.message_list.Add(++record_message.max_id, item);
+                    record_message.count++;
                 }
-                record_message.count++;
                 break;
             case EnumGameLogType.EGLT_CommentMe:
                 message_message.totalpage = totalpage; message_message.pageno = pageno;
                 foreach (PtCntUserGameLogInfo item in gameloglist)
                 {
                     message_message.message_list.Add(++message_message.max_id, item);
+                    message_message.count++;
                 }
-                message_message.count++;
                 break;
             case EnumGameLogType.EGLT_Event:
                 event_message.totalpage = totalpage; event_message.pageno = pageno;
