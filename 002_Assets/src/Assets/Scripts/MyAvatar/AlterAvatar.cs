@@ -184,7 +184,7 @@ public class AlterAvatar
 			}
 			return;
 		}
-		if(list.Count < 1)
+		if(list == null || list.Count < 1)
 		{
 			for(int i = 0;i < skinnedMeshRendererList.Length;i++)
 			{
@@ -218,7 +218,7 @@ public class AlterAvatar
 				}
 			}
 		}
-		if(list.Count > 0)
+		if(hasPattern)
 		{
 			foreach (PtCntUserDogPatternInfo info in list)
 			{
@@ -256,7 +256,7 @@ public class AlterAvatar
 							{
 								newMaterial.shader = shader;
 								Texture mainTexture = skinnedMeshRendererList1[i].sharedMaterial.mainTexture;
-								skinnedMeshRendererList1[i].sharedMaterial = newMaterial;
+								skinnedMeshRendererList1[i].sharedMaterial = new Material(newMaterial);
 								bool isActive = skinnedMeshRendererList1[i].gameObject.activeSelf;
 								skinnedMeshRendererList1[i].gameObject.SetActive(true);
 								if(skin_color != 0 && skinnedMeshRendererList1[i].gameObject.name != "dog_tongue")
@@ -610,7 +610,7 @@ public class AlterAvatar
 				if(!Cloth_Dict.ContainsKey(transform_.name))
 					Cloth_Dict.Add(transform_.name,transform_.gameObject);
 				else if(!Cloth_Dict[transform_.name].Equals(transform_.gameObject))
-					Cloth_Dict.Add(transform_.name + "_c",transform_.gameObject);
+					Cloth_Dict[transform_.name + "_c" + transform_.gameObject.GetInstanceID()] = transform_.gameObject;
 			}
 		}
 		foreach(int i in  Enum.GetValues(typeof(PET_HIDE_STATE)))
