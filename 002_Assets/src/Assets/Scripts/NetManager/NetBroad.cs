@@ -207,7 +207,7 @@ public class NetBroad:IClientNetDataManager,IDataBackUp<ClientNetApplyDataInfo>,
 						//加入1条数据
 						if(i==0)
 						{SortData(broadlist,sessionID,true);break;}
-						broadlist.RemoveRange(0,i+1);
+						broadlist.RemoveRange(0,i);
 						if(cur_read_page<total_page)
 							SortData(broadlist,sessionID,false);
 						else
@@ -334,7 +334,7 @@ public class NetBroad:IClientNetDataManager,IDataBackUp<ClientNetApplyDataInfo>,
 					{
 						if(i==0)
 						{SortData(commentlist,sessionID,true);break;}
-						commentlist.RemoveRange(0,i+1);
+						commentlist.RemoveRange(0,i);
 						if(cur_read_page<total_page)
 							SortData(commentlist,sessionID,false);
 						else
