@@ -400,7 +400,7 @@ public partial class UIHouse : UIBase
         SimpleSprite role_photo = newListItem.gameObject.FindChildGameObject("FriendDetailMover_PlayerImage").GetComponent<SimpleSprite>();
         List<SimpleSprite> role_list = new List<SimpleSprite>();
         role_list.Add(role_photo);
-        LoadPhotoManager.instance.ApplyPhoto(friend_photo_apply_id, onlineUser.Icon, role_list, 92, 92, onlineUser.Gender);
+        LoadPhotoManager.instance.ApplyPhoto(addfriend_photo_apply_id, onlineUser.Icon, role_list, 92, 92, onlineUser.Gender);
         return newListItem;
     }
     /// <summary>
@@ -552,7 +552,7 @@ public partial class UIHouse : UIBase
         SimpleSprite role_photo = newListItem.gameObject.FindChildGameObject("FriendDetailMover_PlayerImage").GetComponent<SimpleSprite>();
         List<SimpleSprite> role_list = new List<SimpleSprite>();
         role_list.Add(role_photo);
-        LoadPhotoManager.instance.ApplyPhoto(friend_photo_apply_id, onlineUser.RelatedIcon, role_list, 92, 92, onlineUser.RelatedGender);
+        LoadPhotoManager.instance.ApplyPhoto(addfriend_photo_apply_id, onlineUser.RelatedIcon, role_list, 92, 92, onlineUser.RelatedGender);
         return newListItem;
     }
     /// <summary>
