@@ -407,6 +407,10 @@ public class UINursery : UIBase {
         if (GameData.instance.BabyDogList.Count < (currentRoomIndex + 1))
         {
             timeObj.transform.localScale = new Vector3(0, 0 , 0);
+            takeInObj.transform.localScale = new Vector3(0, 0, 0);
+            GameObject.Find("GiveDogButton").transform.localScale = new Vector3(0, 0, 0);
+            BabyDogID = -1;
+            exchangeCode = null;
             hasBabyDog = false;
         }
         else if (GameData.instance.GetNextBaby().BabyDogID >= 0)
