@@ -5,7 +5,7 @@ using System.Collections.Generic;
 public class UIRadionTypeWindow : MonoBehaviour {
     //按钮的默认个数
     protected int actucial_rb_num =0;
-    private string cur_rb_statename;
+    protected string cur_rb_statename;
 
 	public UIRadioBtn[] L2Type_rb = new UIRadioBtn[0];
 	

@@ -32,7 +32,7 @@ public class UIL2TypeWindow : UIRadionTypeWindow
     public bool L2TypeWindowShowFlag ; //Note是否显示
     public string CurRB_StateName
     {
-        get{return CurRB_StateName ;}
+        get{return cur_rb_statename ;}
     }
     private string cur_show_title ;
 
