@@ -497,7 +497,7 @@ public class UIChatBroad : UIBase, IDataBackUp<BackUpChatBroadExchangePageInfo> 
 		if(mailbox_state == MailBoxState.Receive_State)
 		{
 			Debuger.Log("mailbox_state "+mailbox_state);
-			for(long i = GameData.instance.Olderest_Mail_ID -GameData.instance.NewMailCout; i<=GameData.instance.Newest_Mail_ID;++i)
+			for(long i = GameData.instance.Newest_Mail_ID -GameData.instance.NewMailCout + 1; i<=GameData.instance.Newest_Mail_ID;++i)
 			{
 				if(GameData.instance.Mail_list.ContainsKey(i))
 				{
@@ -1790,6 +1790,10 @@ public class UIChatBroad : UIBase, IDataBackUp<BackUpChatBroadExchangePageInfo> 
 				UsefulCount = 0;
 			}
 		}
+		if(cur_show_page >= min_index_curpage.Length)
+		{
+			System.Array.Resize(ref min_index_curpage, cur_show_page + 1);
+		}
 		if(min_index_curpage[cur_show_page] == 0 || min_index_curpage[cur_show_page] > min_index_curshow)
 		{
 			min_index_curpage[cur_show_page] = min_index_curshow;
@@ -2123,6 +2127,7 @@ public class UIChatBroad : UIBase, IDataBackUp<BackUpChatBroadExchangePageInfo> 
 			List<ChatManager.LinkmanItem> All_Linkman_List = ChatManager.instance.ReViewLinkmanList();
 			if(All_Linkman_List.Count < 1)
 			{
+				apply_check = new int[0];
 				return ;
 			}
 			apply_check = new int[All_Linkman_List.Count];
