@@ -511,7 +511,7 @@ public partial class UIHouse : UIBase
                     if ((int)item.Data == friendid)
                     {
                         SimpleSprite ss = HelperTool.FindChildGameObject(item.gameObject, "CareFriendImage").GetComponent<SimpleSprite>();
-                        if (!islogin)
+                        if (islogin)
                         {
                             ss.SetColor(UnityEngine.Color.white);
                         }
