@@ -971,7 +971,7 @@ public class MyExceptionManager : MPackMonoBehaviour
         }
         else
         {
-            SolroTor.SolroTorTool.Dis_EnableBoxCollider(gameObject, false, false);
+            SolroTor.SolroTorTool.Dis_EnableBoxCollider(obj, false, false);
         }
     }
 
