@@ -737,8 +737,6 @@ public partial class UIHouse : UIBase
     notice_info.CurUserDogId = followuserdogid;
     Debuger.Log("CurUserDogId" + notice_info.CurUserDogId);
     notice_queue.Enqueue(notice_info);
-    
-    ShowNoticeWindow();
 
     if (isshowdone)
     {
