@@ -102,6 +102,7 @@ public class GuessCupManager : MonoBehaviour
 	
 	private float start_speed = 6.141593f;
 	private float start_space_time = 1;
+	private int start_swap_count = 3;
 	private float speed_acc = 0.6f;
 	private int swap_count_acc = 1;
 	private float space_time_dec = 0.2f;
@@ -128,8 +129,8 @@ public class GuessCupManager : MonoBehaviour
 			sInstance = gameObject.GetComponent<GuessCupManager>();
 		}	
 		
-		GameInit();
 		GameUIInit();
+		GameInit();
 	}
 	
 	private void GameInit()
@@ -550,6 +551,7 @@ public class GuessCupManager : MonoBehaviour
 			GameScore = 0;
 			speed = start_speed;
 			space_time = start_space_time;
+			swap_count = start_swap_count;
 			SetCurScore(GameScore);
 			break;
 		case GUESS_CUP_STATE.StartWaite_State:
