@@ -210,6 +210,8 @@ public static class ActionConfig
         XmlNodeList xnl = subElement.ChildNodes;
         for (int i = 0; i < xnl.Count; i++)
         {
+            if (xnl[i].NodeType == XmlNodeType.Comment)
+                continue;
             XmlElement xe = (XmlElement)xnl[i];
             string nodename = xe.Name.ToLower();
             if (nodename == "randomaction")
@@ -229,6 +231,8 @@ public static class ActionConfig
         XmlNodeList xnl = subElement.ChildNodes;
         for (int i = 0; i < xnl.Count; i++)
         {
+            if (xnl[i].NodeType == XmlNodeType.Comment)
+                continue;
             XmlElement xe = (XmlElement)xnl[i];
             string nodename = xe.Name.ToLower();
             if (nodename == "actiontype")
@@ -258,6 +262,8 @@ public static class ActionConfig
         XmlNodeList xnl = element.ChildNodes;
         for (int i = 0; i < xnl.Count; i++)
         {
+            if (xnl[i].NodeType == XmlNodeType.Comment)
+                continue;
             XmlElement xe = (XmlElement)xnl[i];
             string nodename = xe.Name.ToLower();
             if (nodename == "pfx")
@@ -278,6 +284,8 @@ public static class ActionConfig
         XmlNodeList xnl = element.ChildNodes;
         for (int i = 0; i < xnl.Count; i++)
         {
+            if (xnl[i].NodeType == XmlNodeType.Comment)
+                continue;
             XmlElement xe = (XmlElement)xnl[i];
             string nodename = xe.Name.ToLower();
             if (nodename == "sound")
@@ -400,6 +408,8 @@ public static class ActionConfig
             {
                 continue;
             }
+            if (data.afterTypeArray.Count == 0)
+                return _ACTIONSTATE.INVALID;
             return GetActionState(data.afterTypeArray[0].ToString());
         }
 
@@ -414,6 +424,8 @@ public static class ActionConfig
             ActionData data = (ActionData)actionDataList[i];
             if (data.actionName != name)
                 continue;
+            if (data.afterTypeArray.Count == 0)
+                return afterState;
             return data.afterTypeArray[UnityEngine.Random.Range(0, data.afterTypeArray.Count)].ToString();
         }
 
