@@ -73,7 +73,9 @@ public static class   AvatarAdjustConfig
         XmlNodeList xnl = node.ChildNodes;
         for (int i = 0; i < xnl.Count; i++)
         {
-            XmlElement xe = (XmlElement)xnl[i];
+            XmlElement xe = xnl[i] as XmlElement;
+            if (xe == null)
+                continue;
             string nodename = xe.Name.ToLower();
             if (nodename == "avatar")
             {
