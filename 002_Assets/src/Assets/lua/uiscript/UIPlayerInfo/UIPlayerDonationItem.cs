@@ -17,6 +17,7 @@ public class UIPlayerDonationItem : BaseMyListDateItem<protocol.PtCntUserSelfInf
 	private GameObject DogsIconObj ;
 	//称号对应图标
 	private string dogsicon = string.Empty;
+	private bool quickFosterSubscribed = false;
 
 	//称号对应图标
 	public string DonationICon{
@@ -103,7 +104,17 @@ public class UIPlayerDonationItem : BaseMyListDateItem<protocol.PtCntUserSelfInf
 	void QuickFosterFunction()
 	{
 		NetControl.instance.netbase.QuickFoster((byte)DonationState);
+		if (quickFosterSubscribed)
+		{
+			return;
+		}
+		quickFosterSubscribed = true;
 		NetBase.EventQuikcFoster += delegate {
+			quickFosterSubscribed = false;
+			if (this == null)
+			{
+				return;
+			}
 			int CurNum = PlayerShowInfo.GetDestroyForCurBuffNum (DonationInfo, DonationState);
 			DogsDonationNum.Text = CurNum + "/" + PlayerShowInfo.GetCurDestroyLevelNumText(DonationInfo, DonationState);
 			DogsAtributeValueText.Text = "+" + PlayerShowInfo.GetDogsAddAtriPlus(CurNum, DonationState);
