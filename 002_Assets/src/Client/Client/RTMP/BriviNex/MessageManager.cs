@@ -274,13 +274,19 @@ namespace BriviNex
 
 								if (bRemove)
 								{
-									messageList.RemoveRange(0, 1);
+									lock (_sendQueryList)
+									{
+										messageList.RemoveRange(0, 1);
+									}
 								}
 							}
 							else
 							{
 								bRemove = true;
-								messageList.RemoveRange(0, 1);
+								lock (_sendQueryList)
+								{
+									messageList.RemoveRange(0, 1);
+								}
 							}
 
 							messageSendCount++;
