@@ -149,7 +149,7 @@ namespace BriviNex
 									}
 								}
 
-								if (singleMsgLen > 0 && singleMsgLen <= dealBytesNum - byteParsenum)
+								if (singleMsgLen >= 2 && singleMsgLen <= dealBytesNum - byteParsenum)
 								{
 
 									byte[] singleMessage = new byte[singleMsgLen - 2];
