@@ -40,7 +40,7 @@ public class ExpressionAnimInfo
 	}
 	public void Update(GameObject owner)
 	{
-		if(mRandomFrame >= mCurrentFrame && !owner.animation.IsPlaying(ExpressionName))
+		if(mCurrentFrame >= mRandomFrame && !owner.animation.IsPlaying(ExpressionName))
 		{
 			owner.animation[ExpressionName].layer = 7;
 			owner.animation[ExpressionName].wrapMode = WrapMode.Once;
