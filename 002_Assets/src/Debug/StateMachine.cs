@@ -75,8 +75,8 @@ public class StateMachine
 				XmlElement config = (XmlElement)statesMachine["Config"];
 				XmlNodeList configNodes = config.ChildNodes;
 				for (int i = 0; i < configNodes.Count; i++) {
-						XmlElement element = (XmlElement)configNodes[i];
-						if (element.Name == "GlobalAnim") {
+						XmlElement element = configNodes[i] as XmlElement;
+						if (element != null && element.Name == "GlobalAnim") {
 								LoadGlobalAnim (element);
 						}
 				}
@@ -87,7 +87,9 @@ public class StateMachine
 				mStates = new List<State> (stateNodes.Count);
 				
 				for (int i = 0; i < stateNodes.Count; i++) {
-						XmlElement element = (XmlElement)stateNodes[i];
+						XmlElement element = stateNodes[i] as XmlElement;
+						if (element == null)
+								continue;
 						State state = new State ();
 						state.LoadXML (element);
 						if (element.GetAttribute ("startNode") != string.Empty) {
@@ -136,8 +138,11 @@ public class StateMachine
 						if (attribute.Name == "closeeye") {
 								mCloseEyeAnims = new List<CloseEyeInfo>();
 								mCloseAnim = attribute.GetAttribute ("name");
-								foreach(XmlElement item in attribute.ChildNodes)
+								foreach(XmlNode node in attribute.ChildNodes)
 								{
+									XmlElement item = node as XmlElement;
+									if(item == null)
+										continue;
 									CloseEyeInfo info = new CloseEyeInfo();
 									info.name = item.GetAttribute("name");
 									info.mStartTime = float.Parse(item.GetAttribute("start"));
