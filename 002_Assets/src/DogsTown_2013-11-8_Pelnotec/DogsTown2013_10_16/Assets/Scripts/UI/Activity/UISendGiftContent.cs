@@ -82,17 +82,18 @@ public class UISendGiftContent : BaseUIContent
             SignNumText.Text = DogsGameDefines.CanGetGiftNote;
             return;
         }
+        aictivedescribe = "";
         if (award[0] != "0") //洗衣液不为0
         {
-            aictivedescribe = DataAnalysis.GetAwardName(2) + " X " + award[0];
+            aictivedescribe += DataAnalysis.GetAwardName(2) + " X " + award[0];
         }
         if (award[1] != "0") //体力不为0
         {
-            aictivedescribe = DataAnalysis.GetAwardName(1) + " X " + award[1];
+            aictivedescribe += (aictivedescribe.Length > 0 ? " " : "") + DataAnalysis.GetAwardName(1) + " X " + award[1];
         }
         if (award[2] != "0") //狗粮不为0
         {
-            aictivedescribe = DataAnalysis.GetAwardName(int.Parse(award[2])) + " X " + 1;
+            aictivedescribe += (aictivedescribe.Length > 0 ? " " : "") + DataAnalysis.GetAwardName(int.Parse(award[2])) + " X " + 1;
         }
         SignNumText.Text = DogsGameDefines.CanGetGiftNote + aictivedescribe;
     }
