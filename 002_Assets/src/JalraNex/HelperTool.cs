@@ -93,7 +93,7 @@ public static class HelperTool
     {
         foreach (Transform t in obj.transform)
         {
-            t.gameObject.SetActive(false);
+            t.gameObject.SetActive(isenable);
         }
     }
 
@@ -280,7 +280,7 @@ public static class HelperTool
     {
         string[] infos = SplitterString(str);
         if (infos.Length < 3) return Quaternion.identity;
-        return new Quaternion(float.Parse(infos[0]), float.Parse(infos[1]), float.Parse(infos[2]), 0);
+        return Quaternion.Euler(float.Parse(infos[0]), float.Parse(infos[1]), float.Parse(infos[2]));
     }
 
     public static Vector3 ParseVector3(string str)
@@ -405,8 +405,8 @@ public static class HelperTool
         Vector3 Temppos = parent.transform.position;
         Quaternion Temprot = parent.transform.rotation;
         child.transform.parent = parent.transform;
-        parent.transform.position = Temppos;
-        parent.transform.rotation = Temprot;
+        child.transform.position = Temppos;
+        child.transform.rotation = Temprot;
     }
 
     public static void PutGameObjectToParent(GameObject parent, GameObject child)
