@@ -332,10 +332,11 @@ public class UIPlayerChange : MyDataContent<PlayerLShowInfo>
         string result = str;
         int day_num = -1;
         int.TryParse(str, out day_num);
-        int total_day = DateTime.DaysInMonth(CurPlayerShowInfo.PlayerBirthday.Year, CurPlayerShowInfo.PlayerBirthday.Month);
+        int total_day = DateTime.DaysInMonth(year, month);
         if (day_num <= 0 || day_num > total_day)
         {
             result = string.Empty;
+            day_num = CurPlayerShowInfo.PlayerBirthday.Day;
         }
         day = day_num;
         return result;
@@ -388,7 +389,7 @@ public class UIPlayerChange : MyDataContent<PlayerLShowInfo>
         {
             TopDay = DateTime.DaysInMonth(year, month);
         }
-        if (CurPlayerShowInfo.PlayerBirthday.Day > TopDay)
+        if (day > TopDay)
         {
             day = TopDay;
             ChangeBirthday_Day.Text = TopDay.ToString();
