@@ -227,6 +227,10 @@ public class RecommendManager : MonoBehaviour
             MyExceptionManager.instance.OPCloseConectingWaiting();
         }
         yield return null;
+        if (!string.IsNullOrEmpty(www.error))
+        {
+            yield break;
+        }
         string CachePath = GetCacheRecommendPhotoPath();
         if (!Directory.Exists(CachePath))
         {
