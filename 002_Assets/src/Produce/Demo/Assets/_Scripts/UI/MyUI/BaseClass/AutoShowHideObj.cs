@@ -16,7 +16,8 @@ public class AutoShowHideObj : MyBaseUIShowHideObj
 	{
 		IsShow = true;
 		base.Show (mood);
-		StartCoroutine (AutoHideInTime ());
+		StopCoroutine ("AutoHideInTime");
+		StartCoroutine ("AutoHideInTime");
 	}
 
 	public override void Hide (object mood)
