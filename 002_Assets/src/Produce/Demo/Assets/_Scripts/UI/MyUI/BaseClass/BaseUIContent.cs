@@ -154,7 +154,7 @@ public class BaseUIContent : MyBaseUIShowHideObj
     {
         foreach (BaseUIContent m_ui in mUIDictionary.Values)
         {
-            if (m_ui.ManagerUIKey == parentkey)
+            if (m_ui.ManagerUIParent != null && m_ui.ManagerUIParent.ManagerUIKey == parentkey)
             {
                 yield return m_ui;
             }
@@ -196,7 +196,7 @@ public class BaseUIContent : MyBaseUIShowHideObj
     private static void SelectOneContent(BaseUIContent mUI)
     {
 
-        if (mUI.ManagerUIParent.ManagerUIKey != mUI.ManagerUIKey)
+        if (mUI.ManagerUIParent != null && mUI.ManagerUIParent.ManagerUIKey != mUI.ManagerUIKey)
             SelectOneContent(mUI.ManagerUIParent);
 
         SelectOneinlev(mUI);
