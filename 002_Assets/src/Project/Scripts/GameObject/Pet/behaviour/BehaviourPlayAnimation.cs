@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Xml;
 using System.Collections.Generic;
+using System.Globalization;
 
 public class BehaviourPlayAnimation : BehaviourInterface
 {
@@ -75,9 +76,9 @@ public class BehaviourPlayAnimation : BehaviourInterface
             if (xmlElement.Name == "idle")
             {
                 this.mIdleAnim = xmlElement.GetAttribute("name");
-                this.mIdleMaxTime = float.Parse(xmlElement.GetAttribute("maxtime"));
-                this.mIdleMinTime = float.Parse(xmlElement.GetAttribute("mintime"));
-                this.mPassTime = float.Parse(xmlElement.GetAttribute("passtime"));
+                this.mIdleMaxTime = float.Parse(xmlElement.GetAttribute("maxtime"), CultureInfo.InvariantCulture);
+                this.mIdleMinTime = float.Parse(xmlElement.GetAttribute("mintime"), CultureInfo.InvariantCulture);
+                this.mPassTime = float.Parse(xmlElement.GetAttribute("passtime"), CultureInfo.InvariantCulture);
                 this.mNeedLookAt = bool.Parse(xmlElement.GetAttribute("lookat"));
                 this.mIdleTrail = bool.Parse(xmlElement.GetAttribute("trail"));
                 if (xmlElement.ChildNodes.Count > 0)
@@ -129,7 +130,7 @@ public class BehaviourPlayAnimation : BehaviourInterface
         this.mOwnerManager.mIsInIdle = true;
         this.mOwnerAnim[this.mIdleAnim].wrapMode = WrapMode.Loop;
         this.mOwnerAnim[this.mIdleAnim].layer = 0;
-        if (this.mEyeValue != null)
+        if (this.mEye != null)
         {
             this.mOwnerAnim[this.mEye].wrapMode = WrapMode.Loop;
             this.mOwnerAnim[this.mEye].layer = 8;
