@@ -42,6 +42,7 @@ public class UIClanFind : BaseUIContent {
     {
         base.Show(mood);
         HelperTool.EnableGameObj(this.ViewList, false);
+        HelperTool.EnableGameObj(this.ClanFindTxf.gameObject, true);
     }
 
     public override void Hide(object mood)
