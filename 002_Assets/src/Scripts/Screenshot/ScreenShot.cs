@@ -45,12 +45,13 @@ public class ScreenShot : MonoBehaviour
 		SinaShare = HelperTool.NewGameObject("UI/Share/SinaShare");
 		WXShare = HelperTool.NewGameObject("UI/Share/WeChatShare");
 		
+		Transform photoParent = (newGameMain.instance.curScene == newGameMain.GameScene._GAMENURSERY) ? UINursery.instance.PhotoWindow.transform : UIHouse.instance.PhotoWindow.transform;
 		Vector3 pfPos1 = SinaShare.transform.position;
-		SinaShare.transform.parent = UIHouse.instance.PhotoWindow.transform;
+		SinaShare.transform.parent = photoParent;
 		SinaShare.transform.localPosition = pfPos1;
 		
 		Vector3 pfPos2 = WXShare.transform.position;
-		WXShare.transform.parent = UIHouse.instance.PhotoWindow.transform;
+		WXShare.transform.parent = photoParent;
 		WXShare.transform.localPosition = pfPos2;
 		
 		UIButton buttonS = SinaShare.GetComponent<UIButton>();
