@@ -980,7 +980,7 @@ public partial class FurniControlManager : MonoBehaviour
             {
                 if (furni_obj.furni_unique == furni_data.UniqueID) 
                 {
-                    furni_obj.furni_drop_time = DateTime.Parse(furni_data.C_NextFurnitureDropTime); break;
+                    if (!string.IsNullOrEmpty(furni_data.C_NextFurnitureDropTime)) { furni_obj.furni_drop_time = DateTime.Parse(furni_data.C_NextFurnitureDropTime); } break;
                 }
             }
         }
