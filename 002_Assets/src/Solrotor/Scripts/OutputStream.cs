@@ -78,9 +78,9 @@ namespace VirtualWorld
 
 		public char ReadChar()
 		{
-			checkUnderflow(1);
+			checkUnderflow(2);
 			var value = BitConverter.ToChar(_stream, _pointer);
-			_pointer ++;
+			_pointer += 2;
 			return value;
 		}
 
