@@ -395,7 +395,10 @@ public class PlayerShowInfo
         PtCntUserDogList userDogList = new PtCntUserDogList();
         foreach (PtCntUserDogInfo info in doglist)
         {
-            userDogList.Add(info);
+            if (info.State == (int)DogState.FightOnScene)
+            {
+                userDogList.Add(info);
+            }
         }
         return userDogList;
     }
