@@ -126,6 +126,7 @@ public static class AnimationSoundConfig
             }
         }
         //不同clip的不同一个声音
+        if (DogAnimationSoundDict.ContainsKey(owner.name))
         foreach (DogASInfo dInfo in DogAnimationSoundDict[owner.name])
         {
             AnimationEvent fakeAnimEvent = new AnimationEvent();
