@@ -403,6 +403,8 @@ public class MyNoteWindow : MonoBehaviour
 		
 		
 		UIButton b = GetItemIcon(goodid).GetComponent<UIButton>();
+		if(b == null)
+			return;
 		
 		b.Text = DogsGameDefines.WorldMesg_COLOR+ " +" + num;
 		
@@ -525,7 +527,8 @@ public class MyNoteWindow : MonoBehaviour
 			yield return new WaitForSeconds(1.0f);
 		if(UINoteShowList.Count != 0 && isstart)
 		{
-			UINoteShowING((UINoteWindow)UINoteShowList[0]);
+			if(!IsUINoteWindowShow)
+				UINoteShowING((UINoteWindow)UINoteShowList[0]);
 		}else{
 			StartCoroutine(ShowNoteLately());
 		}
