@@ -18,6 +18,7 @@ public partial class UIHouse : UIBase {
 				
 				MessageScrollList.AddItem (item);
 				MessageList.Add (message_index, item);
+				++i;
 				message_index ++;
 			}
 		}
@@ -214,9 +215,9 @@ public partial class UIHouse : UIBase {
 			CreateRecordFunction();
 			MessageFlag[(int)message_state] = true;
 		} else {
-			for (int i = 0, j = ClientMessageManager.instance.Message_Message.start_id; j <= ClientMessageManager.instance.Message_Message.max_id && i < DogsGameDefines.MESSAGE_UI_MAX_COUNT; ++j) {
-				if (ClientMessageManager.instance.Message_IsExistDictInfo (j)) {
-					MessageScrollList.AddItem (MessageList [j]);
+			for (int i = 0, j = ClientMessageManager.instance.Record_Message.start_id; j <= ClientMessageManager.instance.Record_Message.max_id && i < DogsGameDefines.MESSAGE_UI_MAX_COUNT; ++j) {
+				if (ClientMessageManager.instance.Record_IsExistDictInfo (j)) {
+					MessageScrollList.AddItem (RecordList [j]);
 					++i;
 				}
 			}
@@ -343,7 +344,7 @@ public partial class UIHouse : UIBase {
 				consume_index ++;
 			}
 		}
-		if (addconsume_page_count >= 3 && event_index <= ClientMessageManager.instance.Consume_Message.max_id + 1) {
+		if (addconsume_page_count >= 3 && consume_index <= ClientMessageManager.instance.Consume_Message.max_id + 1) {
 			if (addevent_color) {
 				item = HelperTool.NewGameObject ("New Prefab/Goods/HouseValue PrevPage").GetComponent<UIListItemContainer> ();
 				HelperTool.FindChildTransform (item.gameObject, "ChartText_1").GetComponent<SpriteText> ().Text = DogsGameDefines.NEXT_PAGE_TEXT;
