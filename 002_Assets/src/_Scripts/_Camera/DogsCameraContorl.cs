@@ -955,7 +955,7 @@ public class DogsCameraContorl : MonoBehaviour {
                 ret += uniform_speed_time * DogsGameDefines.PRACTICE_CAMERA_MOVE_MAX_SPEED;
                 if (time_a > add_acc_time + uniform_speed_time + drop_acc_time)
                 {
-                    ret += p_a_a_dis;
+                    ret += p_d_a_dis;
                 }
                 else
                 {
