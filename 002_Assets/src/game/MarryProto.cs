@@ -267,7 +267,8 @@ public class NetMarry : protocol.MarryProto.ClientRequest.IReceiveRequest
                             myDogInfo.C_TodayLeftCopulationNum--;
 
                         GameData.instance.RoleInfo.DogList[i] = myDogInfo;
-                        UIHouse.instance.curSelectDogInfo = myDogInfo;
+                        if (UIHouse.instance.curSelectDogInfo.UserDogID == myDogInfo.UserDogID)
+                            UIHouse.instance.curSelectDogInfo = myDogInfo;
                         UIHouse.instance.curMainDogInfo = myDogInfo;
                     }
                 }
@@ -401,7 +402,7 @@ public class NetMarry : protocol.MarryProto.ClientRequest.IReceiveRequest
                             string text = DogsGameDefines.DOG_ME_Abortion.Replace("{0}", dog.NickName.ToString());
                             MyExceptionManager.instance.ShowOneMessageToScreen(text);
                         }
-                        else
+                        else if (MyExceptionManager.instance != null)
                         {
                             string text = DogsGameDefines.DOG_MATE_Abortion.Replace("{0}", dog.NickName.ToString()); ;
                             MyExceptionManager.instance.ShowOneMessageToScreen(text);
@@ -635,7 +636,7 @@ public class NetMarry : protocol.MarryProto.ClientRequest.IReceiveRequest
                         string text = DogsGameDefines.DOG_ME_Abortion.Replace("{0}", dog.NickName.ToString());
                         MyExceptionManager.instance.ShowOneMessageToScreen(text);
                     }
-                    else
+                    else if (MyExceptionManager.instance != null)
                     {
                         string text = DogsGameDefines.DOG_MATE_Abortion.Replace("{0}", dog.NickName.ToString());
                         MyExceptionManager.instance.ShowOneMessageToScreen(text);
@@ -663,9 +664,9 @@ public class NetMarry : protocol.MarryProto.ClientRequest.IReceiveRequest
         {
             GameData.instance.BabyDogInfo = ((protocol.PtUserBabyDogInfo)babydoglist[0]);
         }
-        newGameMain.instance.ChangeGameScene(newGameMain.GameScene._GAMENURSERY);
 
-        UINursery.HintNotTakeInBabyFunction();
+        if (UINursery.HintNotTakeInBabyFunction != null)
+            UINursery.HintNotTakeInBabyFunction();
         if (UINursery.CanChangeScene)
         {
             newGameMain.instance.ChangeGameScene(newGameMain.GameScene._GAMENURSERY);
