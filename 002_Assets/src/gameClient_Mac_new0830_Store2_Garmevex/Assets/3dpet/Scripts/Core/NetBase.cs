@@ -1981,6 +1981,7 @@ public class NetBase : HtNetLinkWork, protocol.MallProto.ClientRequest.IReceiveR
 	public void On_LS2C_GetLuckyDrawItemListResult(int groupID, PtLuckyDrawItemList luckyDrawItemList, int sessionID)
 	{
 		Debuger.Log("On_LS2C_GetLuckyDrawItemListResult");
+		applyluckdrawflag = false;
 		TurnplateConfig.ReSetTurnplateFromServer(groupID, luckyDrawItemList);
 	}
 	//用于兑换宠物的升级蛋的卡
