@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Xml;
 
 using UnityEngine;
@@ -53,13 +54,13 @@ public static class PetInfoConfig
             XmlElement xe = (XmlElement)xnl[i];
             ItemData item = new ItemData();
             item.name = xe.GetAttribute("name");
-            item.position.x = float.Parse(xe.GetAttribute("x"));
-            item.position.y = float.Parse(xe.GetAttribute("y"));
-            item.position.z = float.Parse(xe.GetAttribute("z"));
+            item.position.x = float.Parse(xe.GetAttribute("x"), CultureInfo.InvariantCulture);
+            item.position.y = float.Parse(xe.GetAttribute("y"), CultureInfo.InvariantCulture);
+            item.position.z = float.Parse(xe.GetAttribute("z"), CultureInfo.InvariantCulture);
             Vector3 angle;
-            angle.x = float.Parse(xe.GetAttribute("rotatex"));
-            angle.y = float.Parse(xe.GetAttribute("rotatey"));
-            angle.z = float.Parse(xe.GetAttribute("rotatez"));
+            angle.x = float.Parse(xe.GetAttribute("rotatex"), CultureInfo.InvariantCulture);
+            angle.y = float.Parse(xe.GetAttribute("rotatey"), CultureInfo.InvariantCulture);
+            angle.z = float.Parse(xe.GetAttribute("rotatez"), CultureInfo.InvariantCulture);
             item.rotation = Quaternion.Euler(angle);
             item.lockBone = bool.Parse(xe.GetAttribute("lock"));
             newData.petInfo.Add(item);
