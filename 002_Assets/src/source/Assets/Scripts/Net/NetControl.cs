@@ -307,11 +307,17 @@ public class NetControl : MonoBehaviour
             } 
             else
             {
+                this.Check_NetworkIP = true;
+                this.Check_NetworkSituation = true;
+                GetNewServerIP = 1;
                 MyExceptionManager.instance.ShowOneMessageToScreen(DogsGameDefines.GET_GAME_DEFAULT_SERVER_INDEX_FAIL);
             }
         }
         else
         {
+            this.Check_NetworkIP = true;
+            this.Check_NetworkSituation = true;
+            GetNewServerIP = 1;
             MyExceptionManager.instance.ShowOneMessageToScreen(DogsGameDefines.GET_GAME_DEFAULT_SERVER_INDEX_FAIL);
         }
     }
