@@ -40,8 +40,8 @@ public class BehaviourFurniture : BehaviourInterface
         XmlNodeList subNodes = element.ChildNodes;
         for (int j = 0; j < subNodes.Count; j++)
         {
-            XmlElement xe2 = (XmlElement)subNodes[j];
-            if (xe2.Name == "AnimationList")
+            XmlElement xe2 = subNodes[j] as XmlElement;
+            if (xe2 != null && xe2.Name == "AnimationList")
             {
                 LoadAnimList(xe2);
             }
@@ -54,8 +54,8 @@ public class BehaviourFurniture : BehaviourInterface
         ArrayList list = new ArrayList();
         for (int j = 0; j < subNodes.Count; j++)
         {
-            XmlElement xe = (XmlElement)subNodes[j];
-            if (xe.Name == "animation")
+            XmlElement xe = subNodes[j] as XmlElement;
+            if (xe != null && xe.Name == "animation")
             {
                 AnimDes ad = new AnimDes();
                 ad.Name = xe.GetAttribute("name");

@@ -13,8 +13,8 @@ public class BehaviourFurniAnim : BehaviourInterface
         XmlNodeList subNodes = element.ChildNodes;
         for (int j = 0; j < subNodes.Count; j++)
         {
-            XmlElement xe = (XmlElement)subNodes[j];
-            if (xe.Name == "animation")
+            XmlElement xe = subNodes[j] as XmlElement;
+            if (xe != null && xe.Name == "animation")
             {
                 mAnimation = xe.GetAttribute("name");
                 mPlayAnimTime = int.Parse(xe.GetAttribute("looptime"));

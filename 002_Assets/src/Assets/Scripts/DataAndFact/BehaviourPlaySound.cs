@@ -15,8 +15,8 @@ public class BehaviourPlaySound : BehaviourInterface
         XmlNodeList list = element.ChildNodes;
         for (int i = 0; i < list.Count; ++i)
         {
-            XmlElement state = (XmlElement)list[i];
-            if (state.Name == "sound")
+            XmlElement state = list[i] as XmlElement;
+            if (state != null && state.Name == "sound")
             {
                 mSoundName = state.GetAttribute("name");
             }

@@ -60,7 +60,8 @@ public class BehaviourTouch : BehaviourInterface
 		XmlNodeList list = element.ChildNodes;
         for (int i = 0; i < list.Count; ++i)
         {
-            XmlElement state = (XmlElement)list[i];
+            XmlElement state = list[i] as XmlElement;
+            if (state == null) continue;
             if (state.Name == "Pose")
             {	
                 // name attribute

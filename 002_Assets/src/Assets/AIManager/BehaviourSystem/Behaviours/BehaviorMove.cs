@@ -431,7 +431,8 @@ public class BehaviourMove : BehaviourInterface
         XmlNodeList xmlNodeList = element.ChildNodes;
         for (int i = 0; i < xmlNodeList.Count; i++)
         {
-            XmlElement ele = (XmlElement)xmlNodeList[i];
+            XmlElement ele = xmlNodeList[i] as XmlElement;
+            if (ele == null) continue;
             if (ele.Name == "Move")
             {
                 mSpeed = float.Parse(ele.GetAttribute("speed"));

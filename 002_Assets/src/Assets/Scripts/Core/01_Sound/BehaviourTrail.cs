@@ -24,8 +24,8 @@ public class TrailInfo
         XmlNodeList list = element.ChildNodes;
         for (int i = 0; i < list.Count; ++i)
         {
-            XmlElement state = (XmlElement)list[i];
-            if (state.Name == "conditon")
+            XmlElement state = list[i] as XmlElement;
+            if (state != null && state.Name == "conditon")
             {
                 ConditionInfo info = new ConditionInfo();
                 info.thirtyValue = int.Parse(state.GetAttribute("thirst").Substring(1));

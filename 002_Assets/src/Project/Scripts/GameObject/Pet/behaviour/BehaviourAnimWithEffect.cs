@@ -32,13 +32,13 @@ public class BehaviourAnimWithEffect : BehaviourInterface
         int i = 0;
         while (i < childNodes.Count)
         {
-            XmlElement xmlElement = (XmlElement)childNodes[i];
-            if (xmlElement.Name == "animation")
+            XmlElement xmlElement = childNodes[i] as XmlElement;
+            if (xmlElement != null && xmlElement.Name == "animation")
             {
                 this.mAnimation = xmlElement.GetAttribute("name");
                 this.mPlayAnimTime = (float)int.Parse(xmlElement.GetAttribute("time"));
             }
-            if (xmlElement.Name == "effect")
+            if (xmlElement != null && xmlElement.Name == "effect")
             {
                 this.mEffectObject = xmlElement.GetAttribute("name");
                 this.mStartTime = float.Parse(xmlElement.GetAttribute("startTime"));

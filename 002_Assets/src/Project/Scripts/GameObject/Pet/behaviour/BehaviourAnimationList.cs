@@ -29,8 +29,8 @@ public class BehaviourAnimationList : BehaviourInterface
         int i = 0;
         while (i < childNodes.Count)
         {
-            XmlElement xmlElement = (XmlElement)childNodes[i];
-            if (xmlElement.Name == "AnimationList")
+            XmlElement xmlElement = childNodes[i] as XmlElement;
+            if (xmlElement != null && xmlElement.Name == "AnimationList")
             {
                 this.LoadAnimList(xmlElement);
             }
@@ -45,8 +45,8 @@ public class BehaviourAnimationList : BehaviourInterface
         int i = 0;
         while (i < childNodes.Count)
         {
-            XmlElement xmlElement = (XmlElement)childNodes[i];
-            if (xmlElement.Name == "animation")
+            XmlElement xmlElement = childNodes[i] as XmlElement;
+            if (xmlElement != null && xmlElement.Name == "animation")
             {
                 AnimDes animDes = new AnimDes();
                 animDes.Name = xmlElement.GetAttribute("name");

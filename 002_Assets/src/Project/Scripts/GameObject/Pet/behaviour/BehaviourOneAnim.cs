@@ -18,8 +18,8 @@ public class BehaviourOneAnim : BehaviourInterface
         int i = 0;
         while (i < childNodes.Count)
         {
-            XmlElement xmlElement = (XmlElement)childNodes[i];
-            if (xmlElement.Name == "animation")
+            XmlElement xmlElement = childNodes[i] as XmlElement;
+            if (xmlElement != null && xmlElement.Name == "animation")
             {
                 this.mAnimation = xmlElement.GetAttribute("name");
             }

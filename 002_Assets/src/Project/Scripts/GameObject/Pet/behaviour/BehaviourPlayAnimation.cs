@@ -68,12 +68,12 @@ public class BehaviourPlayAnimation : BehaviourInterface
         int i = 0;
         while (i < childNodes.Count)
         {
-            XmlElement xmlElement = (XmlElement)childNodes[i];
-            if (xmlElement.Name == "eye")
+            XmlElement xmlElement = childNodes[i] as XmlElement;
+            if (xmlElement != null && xmlElement.Name == "eye")
             {
                 this.mEyeValue = xmlElement.GetAttribute("anim");
             }
-            if (xmlElement.Name == "idle")
+            if (xmlElement != null && xmlElement.Name == "idle")
             {
                 this.mIdleAnim = xmlElement.GetAttribute("name");
                 this.mIdleMaxTime = float.Parse(xmlElement.GetAttribute("maxtime"), CultureInfo.InvariantCulture);
@@ -93,7 +93,7 @@ public class BehaviourPlayAnimation : BehaviourInterface
                     }
                 }
             }
-            if (xmlElement.Name == "animation")
+            if (xmlElement != null && xmlElement.Name == "animation")
             {
                 AnimInfo animInfo = new AnimInfo();
                 animInfo.Name = xmlElement.GetAttribute("name");

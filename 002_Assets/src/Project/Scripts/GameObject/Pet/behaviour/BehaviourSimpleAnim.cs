@@ -22,8 +22,8 @@ public class BehaviourSimpleAnim : BehaviourInterface
         int i = 0;
         while (i < childNodes.Count)
         {
-            XmlElement xmlElement = (XmlElement)childNodes[i];
-            if (xmlElement.Name == "animation")
+            XmlElement xmlElement = childNodes[i] as XmlElement;
+            if (xmlElement != null && xmlElement.Name == "animation")
             {
                 this.mAnimation = xmlElement.GetAttribute("name");
                 this.mPlayTime = int.Parse(xmlElement.GetAttribute("time"));

@@ -13,8 +13,8 @@ public class BehaviourSpecialAnim : BehaviourInterface
         int i = 0;
         while (i < childNodes.Count)
         {
-            XmlElement xmlElement = (XmlElement)childNodes[i];
-            if (xmlElement.Name == "object")
+            XmlElement xmlElement = childNodes[i] as XmlElement;
+            if (xmlElement != null && xmlElement.Name == "object")
             {
                 this.name = xmlElement.GetAttribute("name");
             }

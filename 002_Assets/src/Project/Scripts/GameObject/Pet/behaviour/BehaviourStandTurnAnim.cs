@@ -36,26 +36,28 @@ public class BehaviourStandTurnAnim : BehaviourInterface
         int i = 0;
         while (i < childNodes.Count)
         {
-            XmlElement xmlElement = (XmlElement)childNodes[i];
-            if (xmlElement.Name == "type")
+            XmlElement xmlElement = childNodes[i] as XmlElement;
+            if (xmlElement != null && xmlElement.Name == "type")
             {
                 this.mAngle = int.Parse(xmlElement.GetAttribute("angle"));
             }
-            if (xmlElement.Name == "Left")
+            if (xmlElement != null && xmlElement.Name == "Left")
             {
                 XmlNodeList childNodes2 = xmlElement.ChildNodes;
                 for (int j = 0; j < childNodes2.Count; j++)
                 {
-                    XmlElement xmlElement2 = (XmlElement)childNodes2[j];
+                    XmlElement xmlElement2 = childNodes2[j] as XmlElement;
+                    if (xmlElement2 == null) continue;
                     this.mLeftAnimArray.Add(xmlElement2.GetAttribute("name"));
                 }
             }
-            if (xmlElement.Name == "Right")
+            if (xmlElement != null && xmlElement.Name == "Right")
             {
                 XmlNodeList childNodes3 = xmlElement.ChildNodes;
                 for (int k = 0; k < childNodes3.Count; k++)
                 {
-                    XmlElement xmlElement3 = (XmlElement)childNodes3[k];
+                    XmlElement xmlElement3 = childNodes3[k] as XmlElement;
+                    if (xmlElement3 == null) continue;
                     this.mRightAnimArray.Add(xmlElement3.GetAttribute("name"));
                 }
             }
