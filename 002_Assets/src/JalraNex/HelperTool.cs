@@ -280,14 +280,14 @@ public static class HelperTool
     {
         string[] infos = SplitterString(str);
         if (infos.Length < 3) return Quaternion.identity;
-        return Quaternion.Euler(float.Parse(infos[0]), float.Parse(infos[1]), float.Parse(infos[2]));
+        return Quaternion.Euler(float.Parse(infos[0], System.Globalization.CultureInfo.InvariantCulture), float.Parse(infos[1], System.Globalization.CultureInfo.InvariantCulture), float.Parse(infos[2], System.Globalization.CultureInfo.InvariantCulture));
     }
 
     public static Vector3 ParseVector3(string str)
     {
         string[] infos = SplitterString(str);
         if (infos.Length < 3) return Vector3.zero;
-        return new Vector3(float.Parse(infos[0]), float.Parse(infos[1]), float.Parse(infos[2]));
+        return new Vector3(float.Parse(infos[0], System.Globalization.CultureInfo.InvariantCulture), float.Parse(infos[1], System.Globalization.CultureInfo.InvariantCulture), float.Parse(infos[2], System.Globalization.CultureInfo.InvariantCulture));
     }
 
     public static int ParseInt(string str, int defValue)
@@ -306,7 +306,7 @@ public static class HelperTool
     {
         try
         {
-            return float.Parse(str);
+            return float.Parse(str, System.Globalization.CultureInfo.InvariantCulture);
         }
         catch
         {

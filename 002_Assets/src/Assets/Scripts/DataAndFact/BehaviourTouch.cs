@@ -66,7 +66,7 @@ public class BehaviourTouch : BehaviourInterface
             {	
                 // name attribute
                 mPoseName = state.GetAttribute("name");
-                mPassTime = float.Parse(state.GetAttribute("passtime"));
+                mPassTime = float.Parse(state.GetAttribute("passtime"), System.Globalization.CultureInfo.InvariantCulture);
                 mHeadAnim = state.GetAttribute("anim");
 
                 if(state.ChildNodes.Count > 0)

@@ -435,7 +435,7 @@ public class BehaviourMove : BehaviourInterface
             if (ele == null) continue;
             if (ele.Name == "Move")
             {
-                mSpeed = float.Parse(ele.GetAttribute("speed"));
+                mSpeed = float.Parse(ele.GetAttribute("speed"), System.Globalization.CultureInfo.InvariantCulture);
             }
 
             if (ele.Name == "Animation")

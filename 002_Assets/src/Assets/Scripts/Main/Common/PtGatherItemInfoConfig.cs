@@ -58,7 +58,7 @@ public static class PtGatherItemInfoConfig
             info.HomeTakeUnitTimes = int.Parse(xmlnode.GetAttribute("HomeTakeUnitTimes"));
             info.Describe = xmlnode.GetAttribute(LocalizationManager.GetGatherInfo());
             info.fly = bool.Parse(xmlnode.GetAttribute("fly"));
-            info.speed = float.Parse(xmlnode.GetAttribute("speed"));
+            info.speed = float.Parse(xmlnode.GetAttribute("speed"), System.Globalization.CultureInfo.InvariantCulture);
 
 
 

@@ -41,8 +41,8 @@ public class BehaviourAnimWithEffect : BehaviourInterface
             if (xmlElement != null && xmlElement.Name == "effect")
             {
                 this.mEffectObject = xmlElement.GetAttribute("name");
-                this.mStartTime = float.Parse(xmlElement.GetAttribute("startTime"));
-                this.mEndTime = float.Parse(xmlElement.GetAttribute("endTime"));
+                this.mStartTime = float.Parse(xmlElement.GetAttribute("startTime"), System.Globalization.CultureInfo.InvariantCulture);
+                this.mEndTime = float.Parse(xmlElement.GetAttribute("endTime"), System.Globalization.CultureInfo.InvariantCulture);
                 this.mBoneName = xmlElement.GetAttribute("boneName");
             }
             i++;

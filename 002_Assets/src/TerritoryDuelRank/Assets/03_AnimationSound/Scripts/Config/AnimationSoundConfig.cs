@@ -63,7 +63,7 @@ public static class AnimationSoundConfig
             {
                 EventInfo eInfo = new EventInfo();
                 eInfo.clipName = xe.GetAttribute("name");
-                eInfo.startTime = float.Parse(xe.GetAttribute("starttime"));
+                eInfo.startTime = float.Parse(xe.GetAttribute("starttime"), System.Globalization.CultureInfo.InvariantCulture);
                 eInfo.audioName = xe.GetAttribute("audioname");
                 eInfo.playTime = int.Parse(xe.GetAttribute("playtime"));
                 GameObject obj = HelperTool.NewGameObject("01_Sound/Dog/prefab/" + eInfo.audioName);
@@ -83,7 +83,7 @@ public static class AnimationSoundConfig
             if (xe.Name == "Clip")
             {
                 string clipName = xe.GetAttribute("name");
-                float time = float.Parse(xe.GetAttribute("starttime"));
+                float time = float.Parse(xe.GetAttribute("starttime"), System.Globalization.CultureInfo.InvariantCulture);
                 XmlNodeList dogEventList = xe.ChildNodes;
                 for(int j = 0 ; j < dogEventList.Count ; j++)
                 {
