@@ -1133,6 +1133,10 @@ public class UIKennel : UIBase
             }
 
         }
+        if (i % 8 != 0)
+        {
+            shopitem_list.AddItem(uilist[(i - 1) / 8]);
+        }
     }
 
     private void CreateGoldItem()
@@ -1200,6 +1204,10 @@ public class UIKennel : UIBase
                 shopitem_list.AddItem(uilist[(i - 1) / 8]);
             }
 
+        }
+        if (i % 8 != 0)
+        {
+            shopitem_list.AddItem(uilist[(i - 1) / 8]);
         }
     }
 
