@@ -191,14 +191,15 @@ public static class DataAnalysis
         string[] Items = awardDesc.Split('|');
         if (Items.Length < 3)
             return string.Empty;
+        awardDesc = "";
         if (Items[0] != "0")
-            awardDesc = GetAwardName(2) + " X " + Items[0];
+            awardDesc += GetAwardName(2) + " X " + Items[0];
         if (Items[1] != "0")
-            awardDesc = GetAwardName(1) + " X " + Items[1];
+            awardDesc += (awardDesc.Length > 0 ? " " : "") + GetAwardName(1) + " X " + Items[1];
 
         if (Items[2] != "0")
         {
-            awardDesc = GetAwardName(int.Parse(Items[2])) + " X 1";
+            awardDesc += (awardDesc.Length > 0 ? " " : "") + GetAwardName(int.Parse(Items[2])) + " X 1";
         }
 
         return awardDesc;
