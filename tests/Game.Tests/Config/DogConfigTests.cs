@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 using Xunit;
 
@@ -18,6 +19,20 @@ namespace Game.Tests.Config
             Assert.Equal(Quaternion.Euler(new Vector3(90f, 0f, 0f)).x, collar.rotation.x, 4);
             Assert.False(collar.lockBone);
             Assert.Single(PetInfoConfig.petInfoList[1].petInfo);
+
+            // on a device with a decimal comma the dotted places read the same
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Fresh(typeof(PetInfoConfig));
+                PetInfoConfig.LoadConfig("DogConfigs/PetInfo");
+                Assert.Equal(new Vector3(0f, 0.08f, 0.1f), PetInfoConfig.petInfoList[0].petInfo[1].position);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
     }
 }

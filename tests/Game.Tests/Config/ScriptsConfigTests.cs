@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Globalization;
 using System.Linq;
 using protocol;
 using UnityEngine;
@@ -145,6 +146,20 @@ namespace Game.Tests.Config
             Assert.Equal(0.8f, GrowInfoConfig.GetGrowthInfo(10).size);
             Assert.Equal(1f, GrowInfoConfig.GetGrowthInfo(1000).size);
             Assert.Equal("成长期(50%)", GrowInfoConfig.GetGrowthProcessText(19));
+
+            // on a device with a decimal comma the dotted sizes read the same
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Fresh(typeof(GrowInfoConfig));
+                GrowInfoConfig.LoadConfig("DogConfigs/GrowInfo");
+                Assert.Equal(0.8f, GrowInfoConfig.GetGrowthInfo(10).size);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Fact]
