@@ -162,6 +162,16 @@ namespace Game.Tests.Jobs
             Assert.True(File.Exists(Path.Combine(PrefsDir, UserID.ToString(), "ChatContent", "9.txt")));
         }
 
+        // J3: a message with the file's separator '@' in its text is kept whole in the history
+        [Fact]
+        public void AChatMessageWithTheSeparatorIsKeptWhole()
+        {
+            ChatManager chat = StartChat();
+            Receive(PrivateChat(1624, 9, "mail me: bob@dogs.com"));
+
+            Assert.Equal(new[] { "mail me: bob@dogs.com" }, chat.ReviewChat(9).Select(c => c.Content));
+        }
+
         // J3: the contact book is read back on the next start, one entry a partner, the latest talk last
         [Fact]
         public void ContactBookIsReadBackOnTheNextStart()
