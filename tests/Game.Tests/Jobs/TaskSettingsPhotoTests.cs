@@ -53,6 +53,21 @@ namespace Game.Tests.Jobs
             Assert.Empty(GameData.instance.FinishTaskList);
         }
 
+        // N3: the server's refusal to finish a task for diamonds closes the waiting window the request opened
+        [Fact]
+        public void ARefusedDiamondFinishClosesTheWaitingWindow()
+        {
+            UIHouse house = HouseTests.HouseUI();
+            house.UseDiamondToFinishTask();
+
+            InStream fail = Message(2164); // LS2C_DirectFinishTaskFail: the error, the task
+            METHODS.PtKeyValueInfo_Write(fail, new PtKeyValueInfo());
+            fail.WriteInt(0);
+            Receive(fail);
+
+            Assert.False(house.ConectFlag);
+        }
+
         // N1: with task 1001 in the player's task list, the house's tutorial shows that task's first step (arrow and
         // word: LoaderType 2) on the screen's widgets; a task list whose task has no steps hides them
         [Fact]
