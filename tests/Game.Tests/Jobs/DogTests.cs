@@ -391,6 +391,18 @@ namespace Game.Tests.Jobs
             return hud;
         }
 
+        // F2: the attributes page's growth is the share of the dog's growth stage gone by (stages end at 20, 45, 90
+        // and 150 days); a fully grown dog shows (100%)
+        [Fact]
+        public void GrowthPercentIsTheShareOfTheStageGoneBy()
+        {
+            GameClock();
+            DateTime now = GameTimeManager.instance.Local_Time;
+            Assert.Equal("50%", DogsShowInfo.GetDogGrowthPercent(now.AddDays(-10).AddHours(-1).ToString()));
+            Assert.Equal("50%", DogsShowInfo.GetDogGrowthPercent(now.AddDays(-120).AddHours(-1).ToString()));
+            Assert.Equal("(100%)", DogsShowInfo.GetDogGrowthPercent(now.AddDays(-200).ToString()));
+        }
+
         // F3: the panel shows the selected dog's bars and energy; a dog without energy counts down to the next
         // energy point, Energy_Resume_Time minutes after the last one
         [Fact]
