@@ -255,6 +255,17 @@ namespace Game.Tests.Jobs
             info.City = "Milan";
             info.Signature = "Woof";
             Assert.Equal(new[] { Hex(BehaviorSend.C2LS_ModifyRoleInfo(info)) }, Net.Sent);
+
+            // a day the newly chosen month has not is refused: February and 31 keep the day as it was
+            MyRequestChecker.ClearReq();
+            UIManager.instance.FocusObject = change.ChangeBirthday_Month.txt_fl;
+            change.ChangeBirthday_Month.txt_fl.TypeText("2");
+            UIManager.instance.FocusObject = change.ChangeBirthday_Day.txt_fl;
+            change.ChangeBirthday_Day.txt_fl.TypeText("31");
+            UIManager.instance.FocusObject = null;
+            change.ClickChangeInfoCommted(null);
+            info.Birthday = "1990-02-07";
+            Assert.Equal(Hex(BehaviorSend.C2LS_ModifyRoleInfo(info)), Net.Sent.Last());
         }
 
         // E7 UIPlayerMainInfo: the HUD shows the player's gold and diamonds; the gold bag's level-up asks first and,
