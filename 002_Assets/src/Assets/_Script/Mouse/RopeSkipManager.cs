@@ -141,9 +141,9 @@ public class RopeSkipManager : MonoBehaviour {
 
 		game_mode_pro = 0;
 
-		StartSetOldTopScore();
-
 		GameUIInit();
+
+		StartSetOldTopScore();
 
 	}
 	
