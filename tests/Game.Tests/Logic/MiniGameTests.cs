@@ -102,17 +102,20 @@ namespace Game.Tests.Logic
             Widget<UIPanel>("RS_PropPanel", window);
             Labels(window, "RS_Prop", "RS_Score", "RS_TopScore", "RS_TopScoreIcon", "RS_ScoreIcon", "RS_GameProp");
             GameData.instance.GameToy_ID = ToyID;
+            GameData.instance.Game_ID = 3; // the top score stored for the game
+            GameData.instance.Game_TopScore = 7;
             GameObject toy = new GameObject("object_toy_rope");
             toy.AddComponent<AudioSource>();
             AnimationState rope = toy.AddComponent<Animation>()["rope"];
             toy.AddComponent<RopeSkipManager>();
 
-            // count-down 3, 2, 1, start
+            // count-down 3, 2, 1, start, under the stored top score
             for (int i = 0; i < 50; i++)
             {
                 PlayerLoop.RunFrame(0.1f);
             }
             Assert.Equal(DogsGameDefines.RS_WORD_GAMESTART, Text("RS_Prop"));
+            Assert.Equal("7", Text("RS_TopScore"));
 
             // the rope turns as its clip plays (the score is the whole turns); a long frame carries it from 0.45 over
             // the half-turn check (0.51-0.59 of a turn, made once a frame) to 0.8, so the first pass goes unseen
@@ -200,6 +203,8 @@ namespace Game.Tests.Logic
             Labels(window, "GC_Prop", "GC_Score", "GC_TopScore", "GC_TopScoreIcon", "GC_ScoreIcon", "GC_GameProp");
             new GameObject("desktop").transform.parent = Prefab("01_GameObject/Object/Tool/fitment_furniture_table");
             GameData.instance.GameToy_ID = ToyID;
+            GameData.instance.Game_ID = 3; // the top score stored for the game
+            GameData.instance.Game_TopScore = 7;
             GameObject bowl = new GameObject("object_toy_bowl");
             for (int i = 0; i < 3; i++)
             {
@@ -211,6 +216,7 @@ namespace Game.Tests.Logic
             PlayerLoop.RunFrame(0.1f);
             Animation anim = dog.GetComponent<Animation>();
             Assert.True(anim.IsPlaying("golden_stand_table_p"));
+            Assert.Equal("7", Text("GC_TopScore"));
 
             // the dog stands up to the table: in the clip's middle third it walks 2 forward to it
             AnimationState standTable = anim["golden_stand_table_p"];
