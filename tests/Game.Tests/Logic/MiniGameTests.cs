@@ -285,6 +285,8 @@ namespace Game.Tests.Logic
             Assert.NotNull(GameObject.Find("object_tool_barrier"));
             Assert.Empty(Net.Sent);
 
+            // leaving, even with the return button tapped twice, sends the score once
+            GameObject.Find("PushBallReturnBtn").GetComponent<UIButton>().Tap();
             GameObject.Find("PushBallReturnBtn").GetComponent<UIButton>().Tap();
             Assert.Equal(new[] { Hex(SendCallback.C2LS_PlayPushBallGame(101, ToyID, 1)) }, Net.Sent);
         }
