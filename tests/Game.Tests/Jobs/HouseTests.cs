@@ -722,6 +722,36 @@ namespace Game.Tests.Jobs
             Assert.NotNull(dog.GetComponent<SkinnedMeshRenderer>().sharedMesh);
         }
 
+        // D diamond shop: the map's diamond shop opens on its diamond tab, whose list shows the shipped offers (2, on one
+        // page of 8); so does its gold tab
+        [Fact]
+        public void DiamondShopShowsTheShippedDiamondAndGoldOffers()
+        {
+            BootAndLoginTests.ExceptionManager();
+            UIL2TypeWindow l2 = BootAndLoginTests.L2Window();
+            l2.L2Type_rb = new UIRadioBtn[4];
+            for (int i = 0; i < l2.L2Type_rb.Length; i++)
+            {
+                l2.L2Type_rb[i] = Widget<UIRadioBtn>("Tab" + i);
+            }
+            // the offers' items as their prefabs hold them
+            foreach (string name in new[] { "Diamond_Item_En", "Gold_Item" })
+            {
+                Transform item = ((GameObject)Resources.Load("New Prefab/LittleSquareItem/" + name)).transform;
+                Widget<SpriteText>("Diamod_Num", item);
+                Widget<SpriteText>("Diamond_Cost", item);
+                Widget<UIButton>("ShopItemBuyBtn", item);
+                Widget<UIStateToggleBtn>("Price_Icon", item);
+            }
+            HouseScene("-|Item_Places|UIPanel", "-|Item_Shop|UIPanel", "-|Shop Window|UIPanel", "-|DiamondShopWindow|UIPanel");
+            UIScrollList offers = GameObject.Find("ShopItem_List").GetComponent<UIScrollList>();
+
+            BootAndLoginTests.Tap("Item_Diamond");
+            Assert.Equal(1, offers.Count);
+            GameObject.Find("ShopLabel_Gold").GetComponent<UIRadioBtn>().Value = true;
+            Assert.Equal(1, offers.Count);
+        }
+
         // D discover: the explore times left show on the discover window; the golden box opens once, one explore
         // of the place without diamonds
         [Fact]
