@@ -752,6 +752,32 @@ namespace Game.Tests.Jobs
             Assert.Equal(1, offers.Count);
         }
 
+        // D nursery: the baby dogs' answer (MS2C_GetBabyDogResult) to the nursery's own refresh after a take-in, which
+        // clears UINursery.CanChangeScene, leaves the scene as it is; the map's Nursery asks for them and their answer
+        // loads the nursery
+        [Fact]
+        public void BabyDogAnswerLoadsTheNurseryOnlyWhenTheMapAskedIt()
+        {
+            BootAndLoginTests.ExceptionManager();
+            GameObject.Find("GameMain").AddComponent<LoadingLevelControl>();
+            newGameMain.instance.curScene = newGameMain.GameScene._GAMEHOUSE;
+            HouseScene();
+            InStream answer = Message(2642);
+            answer.WriteByte(0);
+            METHODS.PtUserBabyDogList_Write(answer, new PtUserBabyDogList());
+
+            UINursery.CanChangeScene = false;
+            Receive(answer);
+            Assert.Equal(newGameMain.GameScene._GAMEHOUSE, newGameMain.instance.curScene);
+
+            BootAndLoginTests.Tap("Item_Nursery");
+            Assert.Equal(Hex(protocol.MarryProto.ClientCallback.SendCallback.C2MS_GetBabyDog()), Net.Sent.Last());
+            Receive(answer);
+            Start.GameMainTests.RunUntilLoaded("babyhouse");
+            Assert.Equal(newGameMain.GameScene._GAMENURSERY, newGameMain.instance.curScene);
+            Assert.Equal("babyhouse", Application.loadedLevelName);
+        }
+
         // D discover: the explore times left show on the discover window; the golden box opens once, one explore
         // of the place without diamonds
         [Fact]
