@@ -332,6 +332,18 @@ namespace Game.Tests.Jobs
             ReturnFreesBothDogs();
         }
 
+        // K5: in the house of a player who is no friend, the interaction on his dog is the first level's, and its Lvl1
+        // button asks the server for it
+        [Fact]
+        public void StrangersDogActionAsksTheFirstLevelsInteraction()
+        {
+            UIHouse house = FriendsHouse();
+            GameData.instance.FriendList.Remove(9);
+            house.ShowFriendDogInterUI(GameObject.Find("PetControl_9_201"));
+            HelperTool.FindChildGameObject(GameObject.Find("FriendDogInter"), "Lvl1InteractBt").GetComponent<UIButton>().Tap();
+            Assert.Equal(Hex(protocol.BehaviorProto.ClientCallback.SendCallback.C2LS_DogInteractive(101, 9, 201, 0)), Assert.Single(Net.Sent));
+        }
+
         // K6 mating: the breed button on his dog, my dog's mate, starts the mating of both dogs (my dog mates, his
         // replies) and asks the server for it (DogCopulation); a pregnant answer shows on both dogs, one that is not
         // shows the failed mating's note; the return button frees both dogs
