@@ -60,12 +60,13 @@ public class BehaviourTouch : BehaviourInterface
 		XmlNodeList list = element.ChildNodes;
         for (int i = 0; i < list.Count; ++i)
         {
-            XmlElement state = (XmlElement)list[i];
+            XmlElement state = list[i] as XmlElement;
+            if (state == null) continue;
             if (state.Name == "Pose")
             {	
                 // name attribute
                 mPoseName = state.GetAttribute("name");
-                mPassTime = float.Parse(state.GetAttribute("passtime"));
+                mPassTime = float.Parse(state.GetAttribute("passtime"), System.Globalization.CultureInfo.InvariantCulture);
                 mHeadAnim = state.GetAttribute("anim");
 
                 if(state.ChildNodes.Count > 0)
@@ -308,10 +309,13 @@ public class BehaviourTouch : BehaviourInterface
 			                }
 			                else
 			                {
-			                    mOwnerAnim[mHeadAnim].layer = 1;
-			                    mOwnerAnim[mHeadAnim].wrapMode = WrapMode.Loop;
-			                    mOwnerAnim[mHeadAnim].speed = 1;
-			                    mOwnerAnim.CrossFade(mHeadAnim,0.3f);
+			                    if(mOwnerAnim[mHeadAnim] != null)
+			                    {
+			                        mOwnerAnim[mHeadAnim].layer = 1;
+			                        mOwnerAnim[mHeadAnim].wrapMode = WrapMode.Loop;
+			                        mOwnerAnim[mHeadAnim].speed = 1;
+			                        mOwnerAnim.CrossFade(mHeadAnim,0.3f);
+			                    }
 			
 			                    mOwnerAnim[mCurrentDragAnim].layer = 0;
 			                    mOwnerAnim[mCurrentDragAnim].wrapMode = WrapMode.Loop;
@@ -345,7 +349,7 @@ public class BehaviourTouch : BehaviourInterface
                 
                 //  the end of the touch point
                 mCurrentDragBone = string.Empty;
-                mCurrentDragAnim = null;
+                mCurrentDragAnim = string.Empty;
             
 			}
 		}

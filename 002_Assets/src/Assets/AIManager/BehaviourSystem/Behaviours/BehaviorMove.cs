@@ -431,10 +431,11 @@ public class BehaviourMove : BehaviourInterface
         XmlNodeList xmlNodeList = element.ChildNodes;
         for (int i = 0; i < xmlNodeList.Count; i++)
         {
-            XmlElement ele = (XmlElement)xmlNodeList[i];
+            XmlElement ele = xmlNodeList[i] as XmlElement;
+            if (ele == null) continue;
             if (ele.Name == "Move")
             {
-                mSpeed = float.Parse(ele.GetAttribute("speed"));
+                mSpeed = float.Parse(ele.GetAttribute("speed"), System.Globalization.CultureInfo.InvariantCulture);
             }
 
             if (ele.Name == "Animation")
