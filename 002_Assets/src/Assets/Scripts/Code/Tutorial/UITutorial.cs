@@ -448,9 +448,6 @@ public class UITutorial : MonoBehaviour
         }
         TutorialArrow.transform.position = TaskIconPosi;
 
-		ShowTutorial = true;
-		ShowTutorialArrow = true;
-
 		if(TutorialWord == null)
 		{
 			TutorialWord = HelperTool.NewGameObject("New Prefab/MainHouseUI/TutorialWord").GetComponent<SpriteText>();
