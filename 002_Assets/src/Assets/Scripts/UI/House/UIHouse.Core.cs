@@ -23,7 +23,7 @@ public partial class UIHouse : UIBase
     #endregion
 
     #region 各部分共用的字段
-    // NewGame/Museum_BagWindow/UIHouse.cs
+    // NewGame/Museum_BagWindow/UIHouse.BagFurnitureSellMessages.cs
     int stole_index;
     MESSAGE_STATE message_state;
     int sellnum;
@@ -59,7 +59,7 @@ public partial class UIHouse : UIBase
     public int mFriendDogRelationship;
     public int mFriendDogawardexp;
     public int mFriendDogawardmaturity;
-    // UIHouse.cs
+    // UIHouse.BagClothesAndDaily.cs
     string cur_showname;
     ArrayList Cloth_List;
     float usecaregoodtime;
@@ -93,7 +93,7 @@ public partial class UIHouse : UIBase
     GameObject DogFoodReturnBtn;
     int spcard_id;
     string spcard_unique;
-    // Editor/UIHouse/UIHouse.cs
+    // Editor/UIHouse/UIHouse.ShopWindowsAndTattoo.cs
     List<ColorPaletteBorder> cpb_list;
     public Camera EZGUI_Camera;
     UISlider PatternSlider_R;
@@ -118,7 +118,7 @@ public partial class UIHouse : UIBase
     bool[] shopdiamond_isload = new bool[10];
     GameObject PatternScrollList;
     Material mPatternOldMaterial;
-    // DogsGame/Assets/Scripts/GameProcess/Control/UIControl/UI_House.cs
+    // DogsGame/Assets/Scripts/GameProcess/Control/UIControl/UIHouse.MapDoorsExchange.cs
     UIStateToggleBtn map_btn;
     UIScrollList ExchangeScrollList;
     int mypraisecount;
@@ -152,7 +152,7 @@ public partial class UIHouse : UIBase
     UIRadioBtn shopclean_rb;
     UIRadioBtn shopmedical_rb;
     UIRadioBtn shoptoy_rb;
-    // newGameScripts/UIControl/House/UIHouse.cs
+    // newGameScripts/UIControl/House/UIHouse.ControlWindow.cs
     public static SHOW_STATE cur_showstate;
     Panel PlayerControlWindow;
     bool RecycleFlag;
@@ -185,7 +185,7 @@ public partial class UIHouse : UIBase
     Panel FurnitureWindow;
     Panel CloseOpWindow;
     Panel ClothShopBehaviourWindow;
-    // Resources/Data/Scripts/house/UIHouse.cs
+    // Resources/Data/Scripts/house/UIHouse.FurnitureShop.cs
     string shopshowname;
     int SelectTestFurniId;
     Panel BuyItemComfirmWindow;
@@ -221,7 +221,7 @@ public partial class UIHouse : UIBase
     UnityEngine.Object Gift_Item;
     GameObject ShopItemEmpty;
     UnityEngine.Object lockBtn;
-    // _Project/Script/UI/UIWindows/UIHouse.cs
+    // _Project/Script/UI/UIWindows/UIHouse.MessageLists.cs
     GameObject go;
     bool addevent_color;
     Texture2D Default_Girl_Iamge;
@@ -243,7 +243,7 @@ public partial class UIHouse : UIBase
     Dictionary<int, UIListItemContainer> MessageList;
     Dictionary<int, UIListItemContainer> ConsumeList;
     Dictionary<int, UIListItemContainer> RecordList;
-    // Assets/NewData/UIScript/UIHouse.cs
+    // Assets/NewData/UIScript/UIHouse.ShopItemsAndBuy.cs
     BuyItemInfo buyinfo;
     int[] shopcare_pageindex = new int[10];
     UIScrollList shopitem_list;
@@ -291,7 +291,7 @@ public partial class UIHouse : UIBase
     int cur_user_dog_id;
     int friendlist_index;
     Panel DeleteFriendPanel;
-    // Assets/Scripts/GameUI/UIHouse.cs
+    // Assets/Scripts/GameUI/UIHouse.MateLogAndConfirmNotes.cs
     int mate_index;
     public bool ConectFlag;
     int addmate_page_count;
@@ -322,7 +322,7 @@ public partial class UIHouse : UIBase
     bool ExcepShowFlag;
     DateTime Tool_Limit_Time;
     string costdiamond_strpara1;
-    // Assets/Scripts/UI/Main/UIHouse.cs
+    // Assets/Scripts/UI/Main/UIHouse.FriendDetail.cs
     UIScrollList AddFriendsDetailList;
     bool Addfriend_color;
     AddFriend_State addfriend_state;
@@ -348,14 +348,14 @@ public partial class UIHouse : UIBase
     int addfriend_photo_apply_id;
     int last_dog_id;
     bool IsThisTypeDateEnd;
-    // Assets/Scripts/UI/House/UIHouse.cs
+    // Assets/Scripts/UI/House/UIHouse.TypesAndLoginReward.cs
     List<string> randomid = new List<string>();
     ArrayList DailyRewardRandomList;
     UIScrollList login_reward_scrollist;
     int randon_num;
     UIPanel login_reward_window;
     bool IsCollect;
-    // Assets/Scripts/UIHouse.cs
+    // Assets/Scripts/UIHouse.TasksAndDailyReward.cs
     GameObject OneTaskDetailWindow;
     GameObject OneTaskAwardContainer;
     public UIButton OneTaskGetAwardBtn;
@@ -399,7 +399,7 @@ public partial class UIHouse : UIBase
     UIButton login_reward_check;
     UIButton login_reward_itembtn;
     UIPanel login_reward_scrollist_container;
-    // Assets/Scripts/MyUI/UIHouse.cs
+    // Assets/Scripts/MyUI/UIHouse.MainButtonsAndPhoto.cs
     UIStateToggleBtn CameraBtn;
     public Panel PhotoWindow;
     Panel CameraModeWindow;
@@ -431,7 +431,7 @@ public partial class UIHouse : UIBase
     int cur_houseid;
     Panel MapWindow;
     bool isfulleffectshow;
-    // Assets/Script/Interface/Button/House/UIHouse.cs
+    // Assets/Script/Interface/Button/House/UIHouse.RoleInfoAndClothShop.cs
     DogTryClothInfo[] curtry_cloth = new DogTryClothInfo[6];
     DogTryClothInfo[] orignal_cloth;
     PtCntUserRoleInfo image_roleinfo;
@@ -448,7 +448,7 @@ public partial class UIHouse : UIBase
     UIRadioBtn shopfoot_rb;
     UIRadioBtn shopneck_rb;
     bool isbuyall;
-    // Assets/Artist_Project/Script/Logic/Init/UILogic/UIHouse.cs
+    // Assets/Artist_Project/Script/Logic/Init/UILogic/UIHouse.CollectDiscoverPractice.cs
     Panel CollectWindow;
     Dictionary<int , Transform> ExploreTimesList;
     GameObject[] collectIconPosiList;
@@ -488,7 +488,7 @@ public partial class UIHouse : UIBase
     string discoverContry;
     bool discoverLock;
     GAME_STATE game_state;
-    // Assets/Resources/Script/CommandScript/UIHouse.cs
+    // Assets/Resources/Script/CommandScript/UIHouse.FriendDogInteraction.cs
     public PtCntUserDogInfo curMainDogInfo;
     public PtCntUserDogInfo curSelectDogInfo;
     GameObject mFriendDogInteractUI;
@@ -512,7 +512,7 @@ public partial class UIHouse : UIBase
     bool[] clothes_isload = new bool[6];
     ArrayList clothes_list = new ArrayList();
     AllPetManager mSelectedFriendDogManager;
-    // Assets/_Scripts/UIHouse.cs
+    // Assets/_Scripts/UIHouse.PracticeAndNotices.cs
     GameObject mFoodForPracticModel;
     Queue notice_queue = new Queue();
     int player_id;
