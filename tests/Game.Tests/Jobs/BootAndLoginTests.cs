@@ -6,9 +6,8 @@ using Xunit;
 
 namespace Game.Tests.Jobs
 {
-    // Part 2, A (boot and session infrastructure, A5-A10), B (login scene screens) and C1 (the kennel of a new
-    // account): the managers and screens with the few widgets their code looks up by name, the server's answers
-    // delivered through NetBase.
+    // The boot and session infrastructure, the login scene's screens and the kennel of a new account: the managers
+    // and screens with the few widgets their code looks up by name, the server's answers delivered through NetBase.
     public class BootAndLoginTests : GameTest
     {
         readonly LocalizationManager.LanguageType m_language = LocalizationManager.LanguageSign;
@@ -122,7 +121,7 @@ namespace Game.Tests.Jobs
             GameObject.Find(name).GetComponent<UIButton>().Tap();
         }
 
-        // A5 MyExceptionManager.CheckAccountNum: a price above the gold or the diamonds is refused with the offer to
+        // MyExceptionManager.CheckAccountNum: a price above the gold or the diamonds is refused with the offer to
         // buy that currency, whose confirm runs what the screen registered; a price within both passes
         [Fact]
         public void AccountCheckRefusesAPriceAboveTheMoneyAndOffersToBuy()
@@ -143,7 +142,7 @@ namespace Game.Tests.Jobs
             Assert.Equal(DogsGameDefines.BuyDogNoDiamond_INFO + DogsGameDefines.WannaBuyNow_Show_Text, Text("UINoteText1"));
         }
 
-        // A6 GameTimeManager: only the login's NetBase sets the server time; from then on the clock runs from it and
+        // GameTimeManager: only the login's NetBase sets the server time; from then on the clock runs from it and
         // the link is kept alive with a ping every CONNECT_TO_SERVER_TIME
         [Fact]
         public void ServerTimeFromTheLoginRunsTheClockAndPingsTheServer()
@@ -163,7 +162,7 @@ namespace Game.Tests.Jobs
             Assert.Equal(new[] { Hex(protocol.ServerCommunit_PS6C.ClientCallback.SendCallback.C2PS_ActivePingCnt()) }, Net.Sent);
         }
 
-        // A7 AutoReLoginPart: it logs in with the saved account; when the network is interrupted it shows the
+        // AutoReLoginPart: it logs in with the saved account; when the network is interrupted it shows the
         // "Network Interrupt" window, whose re-login button connects again with the saved account
         [Fact]
         public void NetworkInterruptShowsTheReloginWindowThatLogsInAgain()
@@ -192,7 +191,7 @@ namespace Game.Tests.Jobs
             Assert.Equal("secret1", Net.m_password);
         }
 
-        // A7 also: a refused reconnect (PS2C_ReconnUseXcodeFail) logs in again with the account in use, through the
+        // a refused reconnect (PS2C_ReconnUseXcodeFail) also logs in again with the account in use, through the
         // AutoReLoginPart that newGameMain.NetworkInterruptForReStart adds; a second one, through the part it has
         [Fact]
         public void EachRefusedReconnectLogsInAgain()
@@ -218,7 +217,7 @@ namespace Game.Tests.Jobs
             Assert.Equal("dog@example.com", Net.m_account);
         }
 
-        // A8 InfoExChange.SetPlayerInfo: the player shown is the visited one in a friend's house, the own role elsewhere
+        // InfoExChange.SetPlayerInfo: the player shown is the visited one in a friend's house, the own role elsewhere
         [Fact]
         public void PlayerShownIsTheVisitedOneInAFriendsHouse()
         {
@@ -236,7 +235,7 @@ namespace Game.Tests.Jobs
             Assert.True(InfoExChange.instance.CurPlayerShowInfo.IsSelf);
         }
 
-        // A9 MyNativeRoleData: the rob time saved for the role ("RoleInfo"+id) is read back, so the peace card
+        // MyNativeRoleData: the rob time saved for the role ("RoleInfo"+id) is read back, so the peace card
         // cools down for PeaceCardCoolTime hours after a rob
         [Fact]
         public void RobTimeSavedForTheRoleKeepsTheProtectCardCooling()
@@ -260,7 +259,7 @@ namespace Game.Tests.Jobs
             return content;
         }
 
-        // A10 BaseUIContent.SelectOne: the content registered under the name shows and its siblings hide;
+        // BaseUIContent.SelectOne: the content registered under the name shows and its siblings hide;
         // the next SelectOne closes it first, CloseLastUI closes the last one
         [Fact]
         public void SelectOneShowsTheContentAndHidesItsSiblings()
@@ -283,7 +282,7 @@ namespace Game.Tests.Jobs
             Assert.Null(BaseUIContent.LastUIContent);
         }
 
-        // B2 UILogin.RegiConfirm: a password under six characters is refused; a good account is registered and,
+        // UILogin.RegiConfirm: a password under six characters is refused; a good account is registered and,
         // when the server confirms it (AS2C_UserRegAccountOK), remembered and filled into the login fields; each
         // field's close button clears that field
         [Fact]
@@ -318,7 +317,7 @@ namespace Game.Tests.Jobs
             Assert.True(GameData.instance.AccounDict.ContainsKey("new@example.com"));
         }
 
-        // B3 UILogin find password: the button opens the panel with an empty field; an address that is no e-mail
+        // UILogin find password: the button opens the panel with an empty field; an address that is no e-mail
         // is refused before anything is asked of the server
         [Fact]
         public void FindPasswordRefusesAnAddressThatIsNoEmail()
@@ -335,7 +334,7 @@ namespace Game.Tests.Jobs
             Assert.Equal(DogsGameDefines.Register_Account_Check_Note, ScreenMessage());
         }
 
-        // B4 UILogin account history: the saved accounts are listed; deleting one (its delete toggle, then the
+        // UILogin account history: the saved accounts are listed; deleting one (its delete toggle, then the
         // confirm button) takes it off the list and out of the saved accounts
         [Fact]
         public void AccountHistoryListsTheSavedAccountsAndForgetsADeletedOne()
@@ -364,7 +363,7 @@ namespace Game.Tests.Jobs
             Assert.False(GameData.instance.AccounDict.ContainsKey(forgotten));
         }
 
-        // B5 ChooseServerItem: the server list "host,port,name,lang|..." is read; without a saved choice the default
+        // ChooseServerItem: the server list "host,port,name,lang|..." is read; without a saved choice the default
         // index of the player's language is chosen (an index past the list takes the last), a saved choice stays
         [Fact]
         public void ServerChoiceTakesTheLanguagesDefaultUnlessOneIsSaved()
@@ -402,7 +401,7 @@ namespace Game.Tests.Jobs
             return l2;
         }
 
-        // B7 the game notice: UILogin.SetBroadContent opens "UIL2Broad" in the L2 frame with the notice's text
+        // the game notice: UILogin.SetBroadContent opens "UIL2Broad" in the L2 frame with the notice's text
         [Fact]
         public void NoticeShowsInTheBroadWindow()
         {
@@ -425,7 +424,7 @@ namespace Game.Tests.Jobs
             Assert.True(UIL2TypeWindow.instance.L2TypeWindowShowFlag);
         }
 
-        // B8 NetBase.On_PAS2C_AllocEntryPSResult: a server version above the client's asks UILogin to update; the
+        // NetBase.On_PAS2C_AllocEntryPSResult: a server version above the client's asks UILogin to update; the
         // download address comes from this machine's server, and without one the player is told so
         [Fact]
         public void NewerServerVersionLeadsToTheUpdateCheck()
@@ -504,7 +503,7 @@ namespace Game.Tests.Jobs
             container.AddComponent<UIKennel>();
         }
 
-        // C1 UIKennel: a new account's kennel lists the dogs the server offers; the dog chosen from the list stands
+        // UIKennel: a new account's kennel lists the dogs the server offers; the dog chosen from the list stands
         // in the kennel with the camera behind it, the adopt confirm creates the role with it and the typed name and
         // sex, and the server's answer takes the player to the house with that dog, its state machine and avatar
         // running

@@ -42,7 +42,7 @@ namespace Game.Tests.Jobs
             return guild;
         }
 
-        // H3: the create button sends the name; the server's guild makes the player its member and the screen's clan
+        // the create button sends the name; the server's guild makes the player its member and the screen's clan
         [Fact]
         public void CreatingAClanSendsItsNameAndTheAnswerMakesThePlayerItsMember()
         {
@@ -69,7 +69,7 @@ namespace Game.Tests.Jobs
             Assert.Null(MyRequestChecker.CurRChecker);
         }
 
-        // H3: no request without a name, nor with less gold than the clan costs; a refused creation leaves no clan
+        // no request without a name, nor with less gold than the clan costs; a refused creation leaves no clan
         [Fact]
         public void ClanCreationNeedsANameAndTheGoldAndARefusalLeavesNoClan()
         {
@@ -102,7 +102,7 @@ namespace Game.Tests.Jobs
             Assert.Null(MyRequestChecker.CurRChecker);
         }
 
-        // H1: a player with no clan opens clan creation, its cost shown and, leading no clan, no change button
+        // a player with no clan opens clan creation, its cost shown and, leading no clan, no change button
         [Fact]
         public void APlayerWithNoClanOpensClanCreation()
         {
@@ -124,7 +124,7 @@ namespace Game.Tests.Jobs
             Assert.True(l2.LeftChangeBtn.IsHidden());
         }
 
-        // H8: the sign-in page reads the member's last sign-in; a free sign-in goes once a day and raises the clan
+        // the sign-in page reads the member's last sign-in; a free sign-in goes once a day and raises the clan
         [Fact]
         public void FreeSignInGoesOnceADayAndTheAnswerRaisesTheClan()
         {
@@ -201,7 +201,7 @@ namespace Game.Tests.Jobs
             return list;
         }
 
-        // H6: the clan list shows the server's page of clans; joining one sends the application
+        // the clan list shows the server's page of clans; joining one sends the application
         [Fact]
         public void ClanListShowsTheServersPageAndJoinSendsTheApplication()
         {
@@ -232,7 +232,7 @@ namespace Game.Tests.Jobs
             Assert.Null(MyRequestChecker.CurRChecker);
         }
 
-        // H9: the news that a member was kicked clears the clan only when the player is that member
+        // the news that a member was kicked clears the clan only when the player is that member
         [Fact]
         public void KickedOffNewsClearsTheClanOnlyOfTheKickedPlayer()
         {
@@ -255,7 +255,7 @@ namespace Game.Tests.Jobs
             return msg;
         }
 
-        // H9/H17: a new chairman named by the server makes the clan's leader another player
+        // a new chairman named by the server makes the clan's leader another player
         [Fact]
         public void ChairmanChangeMovesTheLeadership()
         {
@@ -277,7 +277,7 @@ namespace Game.Tests.Jobs
             Assert.Equal("rex", ClanShowInfo.instance.MyGuildLeaderName);
         }
 
-        // H2: leaving the clan (quit or disband) answered by the server clears the player's clan
+        // leaving the clan (quit or disband) answered by the server clears the player's clan
         [Fact]
         public void QuitAnsweredClearsTheClan()
         {
@@ -317,7 +317,7 @@ namespace Game.Tests.Jobs
             return shown;
         }
 
-        // H9: a member who joins while the member list is open comes first in it, with no feeds of the day
+        // a member who joins while the member list is open comes first in it, with no feeds of the day
         [Fact]
         public void AMemberWhoJoinsWhileTheListIsOpenComesFirstInIt()
         {
@@ -353,7 +353,7 @@ namespace Game.Tests.Jobs
             Assert.Equal(DogsGameDefines.contributeTimes + 0, shown.contributeTimes.Text);
         }
 
-        // H4: a changed name goes to the server for the change's 10 diamonds, not with fewer; the answer's clan is
+        // a changed name goes to the server for the change's 10 diamonds, not with fewer; the answer's clan is
         // the one the player's data and the clan screens then show
         [Fact]
         public void ClanChangeCostsTenDiamondsAndTheAnswerRenamesTheClan()
@@ -398,7 +398,7 @@ namespace Game.Tests.Jobs
             Assert.Null(MyRequestChecker.CurRChecker);
         }
 
-        // H5: no search without a name; the typed name is searched and the server's answer empties the field
+        // no search without a name; the typed name is searched and the server's answer empties the field
         [Fact]
         public void ClanSearchNeedsANameAndTheAnswerEmptiesTheField()
         {
@@ -431,7 +431,7 @@ namespace Game.Tests.Jobs
             return apply;
         }
 
-        // H10: the manager lists the clan's join requests (as ClanDetail keeps the server's page); an agreed one
+        // the manager lists the clan's join requests (as ClanDetail keeps the server's page); an agreed one
         // the server confirms leaves the list, and so does one another manager already handled (error 10651)
         [Fact]
         public void AuditedJoinRequestsLeaveTheList()
@@ -480,7 +480,7 @@ namespace Game.Tests.Jobs
             Assert.Null(MyRequestChecker.CurRChecker);
         }
 
-        // H12: the clan lottery needs 100 clan points; with them it draws in the clan's group (15)
+        // the clan lottery needs 100 clan points; with them it draws in the clan's group (15)
         [Fact]
         public void ClanLotteryNeedsAHundredPoints()
         {
@@ -509,7 +509,7 @@ namespace Game.Tests.Jobs
             Assert.Null(MyRequestChecker.CurRChecker);
         }
 
-        // H13: a feed of the clan's god dog costs 10000 gold for each feed of the day; the server's answer shows the
+        // a feed of the clan's god dog costs 10000 gold for each feed of the day; the server's answer shows the
         // god dog's charm and the next feed's cost
         [Fact]
         public void FeedingTheGodDogShowsItsCharmAndTheNextFeedsCost()
@@ -547,7 +547,7 @@ namespace Game.Tests.Jobs
             Assert.Null(MyRequestChecker.CurRChecker);
         }
 
-        // H15: the spot query lists each occupying clan followed by its members, in the server's order
+        // the spot query lists each occupying clan followed by its members, in the server's order
         [Fact]
         public void FeedQueryListsEachClanFollowedByItsMembers()
         {
@@ -615,7 +615,7 @@ namespace Game.Tests.Jobs
             return msg;
         }
 
-        // H7/I2: the trophy ranking asks the server's pages one after another up to the last and shows all rows
+        // the trophy ranking asks the server's pages one after another up to the last and shows all rows
         [Fact]
         public void TrophyRankingAsksPagesUpToTheLastAndShowsTheirRows()
         {
@@ -664,7 +664,7 @@ namespace Game.Tests.Jobs
             }
         }
 
-        // I1: the chart's tab asks my rank and the first page of its ranking; the server's page (through NetRank's
+        // the chart's tab asks my rank and the first page of its ranking; the server's page (through NetRank's
         // open-chart branch) shows its rows in the chart; another tab asks its own ranking and clears the rows
         [Fact]
         public void RankingChartTabAsksItsRankingAndShowsTheServersRows()

@@ -63,7 +63,7 @@ namespace Game.Tests.Jobs
             return item;
         }
 
-        // F4: a grown dog learns its first motion; the server's yes makes it a learned motion of level 1
+        // a grown dog learns its first motion; the server's yes makes it a learned motion of level 1
         [Fact]
         public void GrownDogLearnsTheFirstMotion()
         {
@@ -86,7 +86,7 @@ namespace Game.Tests.Jobs
             Assert.Null(MyRequestChecker.CurRChecker);
         }
 
-        // F4: a motion whose previous motion is not learned is not asked for
+        // a motion whose previous motion is not learned is not asked for
         [Fact]
         public void MotionNeedsItsPreviousMotion()
         {
@@ -99,7 +99,7 @@ namespace Game.Tests.Jobs
             Assert.Equal(DogsGameDefines.LearnLastShowText, ScreenMessage());
         }
 
-        // F4: a dog short of 20 maturity or less takes the grow potion of its bag as a restore goods; the server's
+        // a dog short of 20 maturity or less takes the grow potion of its bag as a restore goods; the server's
         // answer, the dog grown, lets it learn the motion
         [Fact]
         public void GrowPotionFromTheBagLetsTheDogLearnTheMotion()
@@ -136,7 +136,7 @@ namespace Game.Tests.Jobs
             Assert.Equal(Hex(SendCallback.C2LS_DogMotionLevelUp(DogID, 1, 1)), Net.Sent[Net.Sent.Count - 1]);
         }
 
-        // E5: a dog chosen on the donation page is given (DestroyDog) when the donation is confirmed
+        // a dog chosen on the donation page is given (DestroyDog) when the donation is confirmed
         [Fact]
         public void DogChosenForDonationIsGivenOnConfirm()
         {
@@ -185,7 +185,7 @@ namespace Game.Tests.Jobs
             return page;
         }
 
-        // F5: a new name with a name card in the bag goes to the server; its yes renames the dog in the game's data
+        // a new name with a name card in the bag goes to the server; its yes renames the dog in the game's data
         [Fact]
         public void RenamedDogTakesItsNewNameFromTheServer()
         {
@@ -210,7 +210,7 @@ namespace Game.Tests.Jobs
             Assert.Null(MyRequestChecker.CurRChecker);
         }
 
-        // F5: no rename without a name card; a married dog keeps its sex; an unchanged page sends nothing
+        // no rename without a name card; a married dog keeps its sex; an unchanged page sends nothing
         [Fact]
         public void RenameNeedsACardAndAMarriedDogKeepsItsSex()
         {
@@ -289,7 +289,7 @@ namespace Game.Tests.Jobs
             page.Click_RecevierSelect(btn);
         }
 
-        // G3: a later generation of the same breed passes its generation on for 50000 gold a generation;
+        // a later generation of the same breed passes its generation on for 50000 gold a generation;
         // the server's yes takes the giving dog away
         [Fact]
         public void InheritFromALaterGenerationTakesTheGivingDogAway()
@@ -318,7 +318,7 @@ namespace Game.Tests.Jobs
             Assert.Null(MyRequestChecker.CurRChecker);
         }
 
-        // G3: no inherit from a married dog, nor without the gold, nor from no dog of a later generation
+        // no inherit from a married dog, nor without the gold, nor from no dog of a later generation
         [Fact]
         public void InheritRefusesAMarriedDogTooLittleGoldAndNoLaterGeneration()
         {
@@ -391,7 +391,7 @@ namespace Game.Tests.Jobs
             return hud;
         }
 
-        // F2: the attributes page's growth is the share of the dog's growth stage gone by (stages end at 20, 45, 90
+        // the attributes page's growth is the share of the dog's growth stage gone by (stages end at 20, 45, 90
         // and 150 days); a fully grown dog shows (100%)
         [Fact]
         public void GrowthPercentIsTheShareOfTheStageGoneBy()
@@ -403,7 +403,7 @@ namespace Game.Tests.Jobs
             Assert.Equal("(100%)", DogsShowInfo.GetDogGrowthPercent(now.AddDays(-200).ToString()));
         }
 
-        // F3: the panel shows the selected dog's bars and energy; a dog without energy counts down to the next
+        // the panel shows the selected dog's bars and energy; a dog without energy counts down to the next
         // energy point, Energy_Resume_Time minutes after the last one
         [Fact]
         public void StatusPanelShowsTheBarsAndCountsDownToTheNextEnergy()
@@ -464,7 +464,7 @@ namespace Game.Tests.Jobs
         }
 
 
-        // G2: the chooser offers the bag's star cards of the dog's star; with five chosen the mix asks for the
+        // the chooser offers the bag's star cards of the dog's star; with five chosen the mix asks for the
         // breed's next-star card; the server's yes renews the page
         [Fact]
         public void StarCardMixOffersTheCardsOfTheDogsStarAndAsksTheBreedsCard()
@@ -546,7 +546,7 @@ namespace Game.Tests.Jobs
             return dog;
         }
 
-        // G4: choosing the dog to shift asks the server the cost; the change goes only with that much gold, and
+        // choosing the dog to shift asks the server the cost; the change goes only with that much gold, and
         // the server's yes takes the chosen dog away
         [Fact]
         public void DogChangeAsksTheCostAndGoesWithThatMuchGold()
@@ -590,7 +590,7 @@ namespace Game.Tests.Jobs
             Assert.Null(MyRequestChecker.CurRChecker);
         }
 
-        // G5: the chooser offers only dogs of the same breed and star (three stars up); choosing one asks the server
+        // the chooser offers only dogs of the same breed and star (three stars up); choosing one asks the server
         // the cost, the mix goes with that much gold and the server's yes takes the chosen dog away
         [Fact]
         public void StarDogOffersTheSameBreedAndStarAndMixesForTheAskedCost()

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Game.Tests.Jobs
 {
-    // Friends, visits and the other players' dogs (jobs K): NetFriend, NetGameLog and NetInteraction as the server's
+    // Friends, visits and the other players' dogs: NetFriend, NetGameLog and NetInteraction as the server's
     // answers reach them, and the house screen's visit and rob requests.
     public class FriendTests : GameTest
     {
@@ -116,7 +116,7 @@ namespace Game.Tests.Jobs
             return HouseTests.HouseUI();
         }
 
-        // K2 friend receiver: the pages of the friend list fill GameData's friends; logins, relation changes and a
+        // friend receiver: the pages of the friend list fill GameData's friends; logins, relation changes and a
         // friend who deletes me keep the list current; news about one who is no friend changes nothing
         [Fact]
         public void FriendListPagesFillTheFriendsAndPushesKeepThemCurrent()
@@ -139,7 +139,7 @@ namespace Game.Tests.Jobs
             Assert.Equal(0, friends[11].C_IsOnline);
         }
 
-        // K1 friend applies: at login the list of friend applies tells whether one waits unaudited (1) or none (-1)
+        // friend applies: at login the list of friend applies tells whether one waits unaudited (1) or none (-1)
         [Fact]
         public void FriendApplyCheckAtLoginTellsWhetherAnApplyWaits()
         {
@@ -152,7 +152,7 @@ namespace Game.Tests.Jobs
             Assert.Equal(1, GameData.instance.HasOffLineFriendApply);
         }
 
-        // K3 visit: the answers to a visit keep the host's role and dogs and take the player to the friend's house,
+        // visit: the answers to a visit keep the host's role and dogs and take the player to the friend's house,
         // or to his backyard when that is where the visit goes
         [Theory]
         [InlineData(VISIT_BEHAVIOUR.Visit_Friend, newGameMain.GameScene._FRIENDSHOUSE, "friendshouse")]
@@ -195,7 +195,7 @@ namespace Game.Tests.Jobs
             Assert.Equal(level, Application.loadedLevelName);
         }
 
-        // K1/K3 visit request from a player's details: my selected dog goes along, as a friend's or a stranger's visitor
+        // visit request from a player's details: my selected dog goes along, as a friend's or a stranger's visitor
         [Fact]
         public void VisitFromThePlayersDetailsTakesTheSelectedDog()
         {
@@ -215,7 +215,7 @@ namespace Game.Tests.Jobs
             }, Net.Sent);
         }
 
-        // K3: a hungry, thirsty, dirty or ill dog may not leave the house, and the screen says why
+        // a hungry, thirsty, dirty or ill dog may not leave the house, and the screen says why
         [Fact]
         public void ADogInNeedStaysAtHome()
         {
@@ -236,7 +236,7 @@ namespace Game.Tests.Jobs
             Assert.True(house.CheckDogCanGoOut(ref prompt));
         }
 
-        // K5 rob in a friend's house: both players must have the rob level; then the rob goes to the server
+        // rob in a friend's house: both players must have the rob level; then the rob goes to the server
         [Fact]
         public void RobNeedsTheRobLevelOnBothSides()
         {
@@ -302,7 +302,7 @@ namespace Game.Tests.Jobs
             Assert.Equal(new[] { AllPetManager._PET_STATE.PET_AI, AllPetManager._PET_STATE.PET_AI }, new[] { newGameMain.instance.selectDogManager.curState, his.curState });
         }
 
-        // K5 friend's dog: in a friend's house the interaction opened on his dog has both dogs wait by each other, then
+        // a friend's dog: in a friend's house the interaction opened on his dog has both dogs wait by each other, then
         // runs the action of a Lvl button (his dog replies) and asks the server for it without diamonds; a Fail with key
         // 20 shows the diamond note, whose yes asks with them; the return button frees both dogs
         [Fact]
@@ -332,7 +332,7 @@ namespace Game.Tests.Jobs
             ReturnFreesBothDogs();
         }
 
-        // K5: in the house of a player who is no friend, the interaction on his dog is the first level's, and its Lvl1
+        // in the house of a player who is no friend, the interaction on his dog is the first level's, and its Lvl1
         // button asks the server for it
         [Fact]
         public void StrangersDogActionAsksTheFirstLevelsInteraction()
@@ -344,7 +344,7 @@ namespace Game.Tests.Jobs
             Assert.Equal(Hex(protocol.BehaviorProto.ClientCallback.SendCallback.C2LS_DogInteractive(101, 9, 201, 0)), Assert.Single(Net.Sent));
         }
 
-        // K6 mating: the breed button on his dog, my dog's mate, starts the mating of both dogs (my dog mates, his
+        // mating: the breed button on his dog, my dog's mate, starts the mating of both dogs (my dog mates, his
         // replies) and asks the server for it (DogCopulation); a pregnant answer shows on both dogs, one that is not
         // shows the failed mating's note; the return button frees both dogs
         [Fact]

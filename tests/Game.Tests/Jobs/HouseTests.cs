@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Game.Tests.Jobs
 {
-    // The house screen's own data paths (jobs D): the furniture layout saved, tattoos and clothes on the dog (the
+    // The house screen's own data paths: the furniture layout saved, tattoos and clothes on the dog (the
     // answers NetBehavior takes into GameData), LBS discovery and goods exchange (UIHouse's requests).
     public class HouseTests : GameTest
     {
@@ -67,8 +67,8 @@ namespace Game.Tests.Jobs
         }
 
         // the house scene: the widgets of HouseScene.txt, one a line "parent path|name|components" ("-" = the scene's
-        // root; see ../shared/notes/house-scene-widgets.txt), under the EZ GUI camera's "UI Container" with the
-        // tutorial, and UIHouse started on them; more widgets (in the same form) may follow the file's
+        // root), under the EZ GUI camera's "UI Container" with the tutorial, and UIHouse started on them; more widgets
+        // (in the same form) may follow the file's
         internal static UIHouse HouseScene(params string[] more)
         {
             GameObject container = new GameObject("UI Container");
@@ -101,7 +101,7 @@ namespace Game.Tests.Jobs
             return house;
         }
 
-        // D house screen: on the house scene UIHouse.Init runs to its end (the scene's notes), and the Clan and
+        // house screen: on the house scene UIHouse.Init runs to its end (the scene's notes), and the Clan and
         // Activity buttons it binds open those windows in the L2 frame
         [Fact]
         public void HouseInitRunsToItsEndAndTheClanAndActivityButtonsOpenTheirWindows()
@@ -136,7 +136,7 @@ namespace Game.Tests.Jobs
             Assert.Equal(DogsGameDefines.ActivityWord, l2.Cur_Show_Name);
         }
 
-        // D practice: when the practice has run out of biscuits (5001), the player buys their pack (98009, 5 diamonds
+        // practice: when the practice has run out of biscuits (5001), the player buys their pack (98009, 5 diamonds
         // of 7); the bought biscuits go to the practice (other goods arriving before them do not), which holds one out
         // to the dog with the ones left counted, and the next tap on the biscuit feeds it and asks the motion; the
         // compressed biscuits' pack (98013, 10 diamonds) is not bought with 7
@@ -222,7 +222,7 @@ namespace Game.Tests.Jobs
             Start.GameMainTests.RunUntilLoaded("house");
         }
 
-        // D practice: the house scene with the Practice Button, the camera ("Camera_Target" and the main camera), the
+        // practice: the house scene with the Practice Button, the camera ("Camera_Target" and the main camera), the
         // practice's biscuit (FoodForPracticeBt beside its count), the motion list's items as the scene holds them
         // (Style_standtouch and PraticeItem), and the dog, who knows lie down (2: the gestures "down", "down") and play dead
         // (3: "left", "down" or "right", "down"), has bones, and 3 biscuits (5001) in the bag; the art of each gesture (not
@@ -301,7 +301,7 @@ namespace Game.Tests.Jobs
             return motion;
         }
 
-        // D practice: the Practice Button calls the dog: it runs to the call point, the camera takes the practice pose and
+        // practice: the Practice Button calls the dog: it runs to the call point, the camera takes the practice pose and
         // CallDog is sent for the dog, whose energy shows; the list holds the first motion (stand) and the dog's motions,
         // lie down's button shows its first gesture; the player-control bar's close button closes the behaviour window
         // that is open
@@ -342,7 +342,7 @@ namespace Game.Tests.Jobs
             PlayerLoop.RunFrame(0.02f);
         }
 
-        // D practice: a motion chosen in the practice is drawn, a stroke from the Start to the End of each gesture's
+        // practice: a motion chosen in the practice is drawn, a stroke from the Start to the End of each gesture's
         // path (let go 60 beside it: great); the dog does it, the rating shows and so do the practice biscuits with
         // the bag's counts; the biscuit held out and given asks the motion's training with that rating
         [Fact]
@@ -367,7 +367,7 @@ namespace Game.Tests.Jobs
             Assert.Equal(Hex(protocol.BehaviorProto.ClientCallback.SendCallback.C2LS_DogMotionTrain(101, 2, 0, 2)), Assert.Single(Net.Sent));
         }
 
-        // D practice: a stroke drawn the wrong way, from the path's End to its Start, misses it: the motion fails, no
+        // practice: a stroke drawn the wrong way, from the path's End to its Start, misses it: the motion fails, no
         // biscuit shows and nothing is asked
         [Fact]
         public void StrokeOffThePathFailsTheMotion()
@@ -384,7 +384,7 @@ namespace Game.Tests.Jobs
             Assert.Empty(Net.Sent);
         }
 
-        // D practice: play dead drawn with the other hand's gestures ("right", "down"; the practice picks a hand at random,
+        // practice: play dead drawn with the other hand's gestures ("right", "down"; the practice picks a hand at random,
         // a stroke off the path drops the one picked) makes the dog play dead to the right
         [Fact]
         public void PlayDeadDrawnWithTheRightHandsGesturesIsDoneToTheRight()
@@ -405,7 +405,7 @@ namespace Game.Tests.Jobs
             Assert.Equal("Rplaydeadtouch", newGameMain.instance.selectDogManager.CurrentSMState);
         }
 
-        // D furniture layout: the saved layout's answer moves, removes and adds the room's furniture in GameData;
+        // furniture layout: the saved layout's answer moves, removes and adds the room's furniture in GameData;
         // wallpaper, carpet and floor entries of the answer are left to their own requests
         [Fact]
         public void SavedLayoutMovesRemovesAndAddsTheRoomsFurniture()
@@ -431,7 +431,7 @@ namespace Game.Tests.Jobs
             Assert.Equal(5, sets[0].PosX);
         }
 
-        // D furniture: the Furniture Button opens the furniture window, whose list (Furn_all) shows the bag's wallpaper
+        // furniture: the Furniture Button opens the furniture window, whose list (Furn_all) shows the bag's wallpaper
         // (32001) and sofa (31001) as CreateFurniOfUserHouse makes them; an item pressed and the pointer held over the
         // room (off the UI): the wallpaper goes on the house's wall and its item shows in use; the sofa is created in
         // "Furniture" and FurniControlManager moves it with the pointer. The scene's "Furniture Manager" finds
@@ -487,7 +487,7 @@ namespace Game.Tests.Jobs
             Assert.Same(GameObject.Find("Furniture/s1_31001").GetComponent<FurniControl>(), FurniControlManager.instance.Cur_Furni);
         }
 
-        // D tattoo: the Beauty map item lists the patterns, and the tapped one's art goes on the dog's body, also after
+        // tattoo: the Beauty map item lists the patterns, and the tapped one's art goes on the dog's body, also after
         // a wear answer for a dog in a coat (21002, which covers its chest); its cancel and the return button put the
         // dog's own pattern back; the drawn pattern joins the dog's patterns and the ones it covers leave; clearing adds none
         [Fact]
@@ -574,7 +574,7 @@ namespace Game.Tests.Jobs
             return msg;
         }
 
-        // D cloth: the dog entering the house wears its equipment (the hat on the bone its BONE names) and its pattern
+        // cloth: the dog entering the house wears its equipment (the hat on the bone its BONE names) and its pattern
         // on its body; the wardrobe (the Clothes Button's list) shows the worn hat and the bagged coat with their time
         // left (Data02, their lifetime); a row's tap wears the coat up or takes the hat off; worn up, the coat joins the
         // dog's equipment, taken off the hat leaves
@@ -633,7 +633,7 @@ namespace Game.Tests.Jobs
             Assert.Equal("c1", ((PtCntUserDogEquipInfo)Assert.Single(dog.EquipList)).UniqueID);
         }
 
-        // D care: the bag's use button (UIHouse.DailyItemClick) on the shipped care goods: the dog runs to its bowl and
+        // care: the bag's use button (UIHouse.DailyItemClick) on the shipped care goods: the dog runs to its bowl and
         // eats the food till its time (Data06) is up, drinks the water till the return button; each sends the seconds
         // eaten and the drops; the medicine treats the sick dog at once; the shampoo takes the dog to the bathroom,
         // whose wash sends it (Logic/MiniGameTests)
@@ -682,7 +682,7 @@ namespace Game.Tests.Jobs
             Assert.Equal(newGameMain.GameScene._GAMEBATHROOM, newGameMain.instance.curScene);
         }
 
-        // D cloth shop: a cloth tried on in the shop hangs on the dog: the hat on the bone its BONE names, placed as
+        // cloth shop: a cloth tried on in the shop hangs on the dog: the hat on the bone its BONE names, placed as
         // AvatarAdjust gives it for the breed; the coat, a dress, bent by the bones AvatarBones lists; closing the
         // shop combines the dog's meshes again
         [Fact]
@@ -722,7 +722,7 @@ namespace Game.Tests.Jobs
             Assert.NotNull(dog.GetComponent<SkinnedMeshRenderer>().sharedMesh);
         }
 
-        // D diamond shop: the map's diamond shop opens on its diamond tab, whose list shows the shipped offers (2, on one
+        // diamond shop: the map's diamond shop opens on its diamond tab, whose list shows the shipped offers (2, on one
         // page of 8); so does its gold tab
         [Fact]
         public void DiamondShopShowsTheShippedDiamondAndGoldOffers()
@@ -752,7 +752,7 @@ namespace Game.Tests.Jobs
             Assert.Equal(1, offers.Count);
         }
 
-        // D nursery: the baby dogs' answer (MS2C_GetBabyDogResult) to the nursery's own refresh after a take-in, which
+        // nursery: the baby dogs' answer (MS2C_GetBabyDogResult) to the nursery's own refresh after a take-in, which
         // clears UINursery.CanChangeScene, leaves the scene as it is; the map's Nursery asks for them and their answer
         // loads the nursery
         [Fact]
@@ -778,7 +778,7 @@ namespace Game.Tests.Jobs
             Assert.Equal("babyhouse", Application.loadedLevelName);
         }
 
-        // D discover: the explore times left show on the discover window; the golden box opens once, one explore
+        // discover: the explore times left show on the discover window; the golden box opens once, one explore
         // of the place without diamonds
         [Fact]
         public void GoldenBoxOpensOnceForOneExplore()
@@ -798,7 +798,7 @@ namespace Game.Tests.Jobs
             Assert.Equal(Hex(protocol.StreetProto.ClientCallback.SendCallback.C2MS_LbsAddrExplore(0, 101, 0)), Assert.Single(Net.Sent));
         }
 
-        // D collect: a small animal caught at home drops a shell (51001), the last one the sofa's exchange (31001) needs;
+        // collect: a small animal caught at home drops a shell (51001), the last one the sofa's exchange (31001) needs;
         // picked up, it shows the collect window with the bag's counts; when it has flown there and is counted, the
         // window closes in the next frame
         [Fact]
@@ -870,7 +870,7 @@ namespace Game.Tests.Jobs
             Assert.Equal(UIPanelManager.SHOW_MODE.BringInBack, collect.LastTransition);
         }
 
-        // D exchange: a free exchange goes to the server in the way its config gives; one that costs diamonds waits
+        // exchange: a free exchange goes to the server in the way its config gives; one that costs diamonds waits
         // for the player's yes
         [Fact]
         public void FreeExchangeGoesStraightAndAPricedOneWaits()

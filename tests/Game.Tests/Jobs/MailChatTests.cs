@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Game.Tests.Jobs
 {
-    // Mail, chat, world messages and the message centre (jobs J): the server's answers reach NetMail, NetChat,
+    // Mail, chat, world messages and the message centre: the server's answers reach NetMail, NetChat,
     // NetBroad and NetGameLog through NetBase, and change GameData, ChatManager's files, the world-message bar
     // and ClientMessageManager's lists.
     public class MailChatTests : GameTest
@@ -112,7 +112,7 @@ namespace Game.Tests.Jobs
             return msg;
         }
 
-        // J6 mail receiver: the push of a new mail marks the unread flag and asks for the mailbox's first page
+        // mail receiver: the push of a new mail marks the unread flag and asks for the mailbox's first page
         [Fact]
         public void NewMailPushAsksForTheFirstMailPage()
         {
@@ -125,7 +125,7 @@ namespace Game.Tests.Jobs
             Assert.Equal(Hex(protocol.MailProto.ClientCallback.SendCallback.C2BS_GetMyMailList(1)), Assert.Single(Net.Sent));
         }
 
-        // J6: only mails not kept yet count as new, the newest and oldest ids follow the pages, a deleted mail leaves
+        // only mails not kept yet count as new, the newest and oldest ids follow the pages, a deleted mail leaves
         [Fact]
         public void MailPagesCountOnlyNewMailsAndADeletedMailLeaves()
         {
@@ -142,7 +142,7 @@ namespace Game.Tests.Jobs
             Assert.Equal(new long[] { 28, 31 }, GameData.instance.Mail_list.Keys.OrderBy(id => id));
         }
 
-        // J4 chat receiver, J3 history store: another player's messages are kept in his file and counted unread,
+        // chat receiver and history store: another player's messages are kept in his file and counted unread,
         // my answer goes in the same file and clears the count
         [Fact]
         public void PrivateChatsAreKeptPerPartnerAndUnreadUntilAnswered()
@@ -162,7 +162,7 @@ namespace Game.Tests.Jobs
             Assert.True(File.Exists(Path.Combine(PrefsDir, UserID.ToString(), "ChatContent", "9.txt")));
         }
 
-        // J3: a message with the file's separator '@' in its text is kept whole in the history
+        // a message with the file's separator '@' in its text is kept whole in the history
         [Fact]
         public void AChatMessageWithTheSeparatorIsKeptWhole()
         {
@@ -172,7 +172,7 @@ namespace Game.Tests.Jobs
             Assert.Equal(new[] { "mail me: bob@dogs.com" }, chat.ReviewChat(9).Select(c => c.Content));
         }
 
-        // J3: the contact book is read back on the next start, one entry a partner, the latest talk last
+        // the contact book is read back on the next start, one entry a partner, the latest talk last
         [Fact]
         public void ContactBookIsReadBackOnTheNextStart()
         {
@@ -190,7 +190,7 @@ namespace Game.Tests.Jobs
             Assert.Equal("c", book[1].chatitem.Content);
         }
 
-        // J3: a partner's file is cut to the last CHAT_CACHE_COUNT lines once it grows past the buffer, and the
+        // a partner's file is cut to the last CHAT_CACHE_COUNT lines once it grows past the buffer, and the
         // unread count stops at CHAT_CACHE_COUNT
         [Fact]
         public void ChatHistoryIsCutToTheCacheCount()
@@ -208,8 +208,8 @@ namespace Game.Tests.Jobs
             Assert.Equal(DogsGameDefines.CHAT_CACHE_COUNT, Assert.Single(chat.ReViewLinkmanList()).NotReadCount);
         }
 
-        // J2 world-message bar, J5: a broadcast pushed by the server shows on the bar with its sender, and only
-        // when it is in the player's language
+        // world-message bar and broadcast receiver: a broadcast pushed by the server shows on the bar with its sender,
+        // and only when it is in the player's language
         [Fact]
         public void PushedBroadcastShowsOnTheWorldMessageBarInThePlayersLanguage()
         {
@@ -230,7 +230,7 @@ namespace Game.Tests.Jobs
             Assert.EndsWith("Ann: " + DogsGameDefines.WorldMesg_COLOR + "hello", bar.WMesg_Note.Text);
         }
 
-        // J5 broadcast receiver: each page sets the board's page position; the backup brings the last one back
+        // broadcast receiver: each page sets the board's page position; the backup brings the last one back
         [Fact]
         public void BroadcastPagePositionFollowsThePagesAndRevertsToTheBackup()
         {
@@ -247,7 +247,7 @@ namespace Game.Tests.Jobs
             Assert.Equal(1, NetBroad.instance.Cur_Read_Page);
         }
 
-        // J8 message centre: a page of event logs is sorted into the steal and event lists (audited friend applies
+        // message centre: a page of event logs is sorted into the steal and event lists (audited friend applies
         // and a repeat of the last log left out), and the next page is asked while fewer than ten new came
         [Fact]
         public void EventLogsAreSortedIntoStealAndEventListsAndTheNextPageAsked()
@@ -270,7 +270,7 @@ namespace Game.Tests.Jobs
             Assert.Equal(Hex(protocol.GameLogProto.ClientCallback.SendCallback.C2BS_GetMyGameLogList(EnumGameLogType.EGLT_Event, 2)), Assert.Single(Net.Sent));
         }
 
-        // J8: a pushed log goes before the fetched ones of its list; a friend apply pushed while the house screen
+        // a pushed log goes before the fetched ones of its list; a friend apply pushed while the house screen
         // is away is kept as an offline apply
         [Fact]
         public void PushedLogsGoFirstAndAFriendApplyIsKeptForTheHouse()
@@ -291,7 +291,7 @@ namespace Game.Tests.Jobs
             Assert.Equal(1, GameData.instance.HasOffLineFriendApply);
         }
 
-        // J8 message centre: logs of the server's pages are shown by the centre's tabs with the names and numbers of
+        // message centre: logs of the server's pages are shown by the centre's tabs with the names and numbers of
         // their fields put in the texts (an event with the player and the dog, a bought dog and a bought goods with
         // their names and prices)
         [Fact]

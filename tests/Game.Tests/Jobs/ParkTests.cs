@@ -6,11 +6,11 @@ using Xunit;
 
 namespace Game.Tests.Jobs
 {
-    // The park (job Q8): the dog sent to an animal region finds and catches there, the catch goes to the server and
+    // The park: the dog sent to an animal region finds and catches there, the catch goes to the server and
     // NetGather shows its answer.
     public class ParkTests : GameTest
     {
-        // Q8 catch: on the park scene (UIHouse with its screen messages and note window, the catch's progress bar, the
+        // the catch: on the park scene (UIHouse with its screen messages and note window, the catch's progress bar, the
         // net bag with its count, ParkRayCast) a double tap on the lawn, as the ray takes it from the hit object's
         // name, sends the dog (with bones, 3 catch nets 59001 in the bag) there: it runs, finds and catches with the
         // progress shown, the catch is sent once, and the dog is free again; the OK answer with a butterfly shows the

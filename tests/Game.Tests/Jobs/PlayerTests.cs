@@ -11,7 +11,7 @@ using static Game.Tests.Jobs.BootAndLoginTests;
 
 namespace Game.Tests.Jobs
 {
-    // Part 2, E (player information; C, the kennel, is in BootAndLoginTests): the screens with the widgets
+    // Player information (the kennel is in BootAndLoginTests): the screens with the widgets
     // their code looks up by name or holds from the scene, what they hand to NetBase read off Net.Sent.
     public class PlayerTests : GameTest
     {
@@ -53,7 +53,7 @@ namespace Game.Tests.Jobs
             }
         }
 
-        // E1 UIPlayerDetail: the L2 frame gets the tabs of the player's level (the gift exchange from level 5);
+        // UIPlayerDetail: the L2 frame gets the tabs of the player's level (the gift exchange from level 5);
         // the first tab shows the owner's page, the dogs tab its page with the count of dogs out of the limit
         [Fact]
         public void PlayerDetailOffersTheTabsOfTheLevelAndShowsTheChosenOne()
@@ -103,7 +103,7 @@ namespace Game.Tests.Jobs
             Assert.Equal("2/6", Text("CatNum"));
         }
 
-        // E2 UIPlayerOwnerContent: a scene dog of the player's own is given the order picked on the order bar, and the
+        // UIPlayerOwnerContent: a scene dog of the player's own is given the order picked on the order bar, and the
         // dog that had that order takes the old one in its place (SetDogFightOrd with both)
         [Fact]
         public void PickedFightOrderIsSwappedWithTheDogThatHadIt()
@@ -141,7 +141,7 @@ namespace Game.Tests.Jobs
             Assert.Equal(new[] { Hex(BehaviorSend.C2LS_SetDogFightOrd(order)) }, Net.Sent);
         }
 
-        // E3 UIPlayerSelectDog: a dog put away is tied up when the window closes (TieAndUntieDog); once the server
+        // UIPlayerSelectDog: a dog put away is tied up when the window closes (TieAndUntieDog); once the server
         // confirms, the dogs left out get their fight order (SetDogFightOrd) and the tied one leaves the scene
         [Fact]
         public void DogsPutAwayAreTiedUpAndTheOthersOrderedWhenTheWindowCloses()
@@ -179,7 +179,7 @@ namespace Game.Tests.Jobs
             Assert.Equal(102, left.dog_ID);
         }
 
-        // E4 DogConllectInfo: every breed of the dog table is listed, those the player once had with their icon,
+        // DogConllectInfo: every breed of the dog table is listed, those the player once had with their icon,
         // the others unknown; the count shown is collected/all
         [Fact]
         public void CollectionCountsTheBreedsThePlayerOnceHad()
@@ -193,7 +193,7 @@ namespace Game.Tests.Jobs
             Assert.Equal("2/" + list.Count, DogConllectInfo.GetCollectDogShowText(list));
         }
 
-        // E5 PlayerShowInfo donation: the level of an attribute rises at 1, 3, 6, 10... dogs given, charm by 5 a level,
+        // PlayerShowInfo donation: the level of an attribute rises at 1, 3, 6, 10... dogs given, charm by 5 a level,
         // agile and stamina by 2; the count shown stops at the last step
         [Fact]
         public void DonationLevelsFollowTheDogsGiven()
@@ -211,7 +211,7 @@ namespace Game.Tests.Jobs
             Assert.Equal("300/Max", PlayerShowInfo.GetDestroyDogNumText(self, DatonionDogState.Donation_Stamina));
         }
 
-        // E6 UIPlayerChange: the page opens with the role's profile; a changed city is committed as ModifyRoleInfo
+        // UIPlayerChange: the page opens with the role's profile; a changed city is committed as ModifyRoleInfo
         // with the rest of the profile as it was, and no rename while the nickname stays
         [Fact]
         public void ChangedProfileIsSentWithTheRestAsItWas()
@@ -268,7 +268,7 @@ namespace Game.Tests.Jobs
             Assert.Equal(Hex(BehaviorSend.C2LS_ModifyRoleInfo(info)), Net.Sent.Last());
         }
 
-        // E7 UIPlayerMainInfo: the HUD shows the player's gold and diamonds; the gold bag's level-up asks first and,
+        // UIPlayerMainInfo: the HUD shows the player's gold and diamonds; the gold bag's level-up asks first and,
         // with the gold it costs, sends GoldBagLvlUp
         [Fact]
         public void HudShowsTheMoneyAndTheGoldBagLevelUpIsAskedForThenSent()

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Game.Tests.Jobs
 {
-    // L (shop) and M (gifts, activities, sign-in, lucky cards): the screens' requests through NetBase and the
+    // The shop, gifts, activities, sign-in and lucky cards: the screens' requests through NetBase and the
     // server's answers through NetBase's MallProto receiver back to the waiting MyRequestChecker and the screen
     public class ShopAndGiftTests : GameTest
     {
@@ -67,7 +67,7 @@ namespace Game.Tests.Jobs
             return info;
         }
 
-        // L1/L2: the mall list the server opens replaces the catalogue price that the shop's buy checks the
+        // the mall list the server opens replaces the catalogue price that the shop's buy checks the
         // player's diamonds against (catalogue: 10 diamonds; mall: 30)
         [Fact]
         public void TheOpenedMallsPriceIsWhatTheShopChecksTheDiamondsAgainst()
@@ -91,7 +91,7 @@ namespace Game.Tests.Jobs
             Assert.False(MyExceptionManager.instance.CheckRoleAccount(98001));
         }
 
-        // M7: the daily benefit asks for activity list 3; an untaken day can be taken, and once taken the button
+        // the daily benefit asks for activity list 3; an untaken day can be taken, and once taken the button
         // only says so
         [Fact]
         public void TheDailyBenefitIsTakenOnceADay()
@@ -122,7 +122,7 @@ namespace Game.Tests.Jobs
             Assert.Equal(DogsGameDefines.TodayAlreadyTake, ScreenMessage());
         }
 
-        // M4: a level-up gift is taken only at its level; once taken the list is asked for again
+        // a level-up gift is taken only at its level; once taken the list is asked for again
         [Fact]
         public void ALevelUpGiftIsTakenOnlyAtItsLevel()
         {
@@ -157,7 +157,7 @@ namespace Game.Tests.Jobs
             Assert.Equal(Hex(SendCallback.C2LS_GetActivityList(2)), Net.Sent[Net.Sent.Count - 1]);
         }
 
-        // M6: a charge gift shows its award (gold|diamonds|goods) by name and count; its Collect button takes the
+        // a charge gift shows its award (gold|diamonds|goods) by name and count; its Collect button takes the
         // award (activity type 5) once, and only a gift the server offers (state 0)
         [Fact]
         public void AChargeGiftIsTakenOnceByItsCollectButton()
@@ -190,7 +190,7 @@ namespace Game.Tests.Jobs
             Assert.Equal(DogsGameDefines.HasCollect, ScreenMessage());
         }
 
-        // M8: the first-recharge award is asked for with the diamonds typed in, by VIPs only
+        // the first-recharge award is asked for with the diamonds typed in, by VIPs only
         [Fact]
         public void TheFirstRechargeAwardIsForVIPsOnly()
         {
@@ -209,7 +209,7 @@ namespace Game.Tests.Jobs
             Assert.Equal(Hex(SendCallback.C2LS_TakeGodOfWealthAward(101, 300)), Net.Sent[Net.Sent.Count - 1]);
         }
 
-        // M10: the present activity shows the goods it gives; taken once, the button then says it was taken
+        // the present activity shows the goods it gives; taken once, the button then says it was taken
         [Fact]
         public void ThePresentActivityShowsItsGoodsAndIsTakenOnce()
         {
@@ -239,7 +239,7 @@ namespace Game.Tests.Jobs
             Assert.Equal(DogsGameDefines.AlreadyGetGift, ScreenMessage());
         }
 
-        // M9: a gift code is exchanged and the field emptied when the server answers; an empty code is not sent
+        // a gift code is exchanged and the field emptied when the server answers; an empty code is not sent
         [Fact]
         public void AGiftCodeIsExchangedAndAnEmptyOneRefused()
         {
@@ -264,7 +264,7 @@ namespace Game.Tests.Jobs
             Assert.Equal(string.Empty, screen.ExchangeInput.Text);
         }
 
-        // M11: the server's continuous-login award (here gold) is kept for the daily reward window, which checks
+        // the server's continuous-login award (here gold) is kept for the daily reward window, which checks
         // the days logged in (the rest left open), rolls on the last one, and is gone once collected
         [Fact]
         public void TheDailyRewardChecksTheDaysLoggedInAndClosesOnCollect()
@@ -309,7 +309,7 @@ namespace Game.Tests.Jobs
             Assert.Null(GameObject.Find("UIDailyReward"));
         }
 
-        // M12: the sign-in count is asked for when the window opens; last signed yesterday, today can be signed
+        // the sign-in count is asked for when the window opens; last signed yesterday, today can be signed
         [Fact]
         public void SignInIsOfferedTheDayAfterTheLastOne()
         {
@@ -329,7 +329,7 @@ namespace Game.Tests.Jobs
             Assert.Equal(Hex(SendCallback.C2LS_SignIn()), Net.Sent[Net.Sent.Count - 1]);
         }
 
-        // M12: signed in today already: the button says so and nothing is sent
+        // signed in today already: the button says so and nothing is sent
         [Fact]
         public void SignInIsRefusedOnTheDayOfTheLastOne()
         {
@@ -348,7 +348,7 @@ namespace Game.Tests.Jobs
             Assert.Equal(DogsGameDefines.CanNotSignNote, ScreenMessage());
         }
 
-        // M13: a lucky-card group whose cooling time has passed swings for free; the server's card is a dog chest
+        // a lucky-card group whose cooling time has passed swings for free; the server's card is a dog chest
         // in the bag, which is opened, and the group's misses and next free time are taken from the answer
         [Fact]
         public void ALuckyCardGroupPastItsCoolingSwingsFreeAndOpensTheChestItGives()
@@ -389,7 +389,7 @@ namespace Game.Tests.Jobs
             Assert.Equal(Now.AddHours(1), group.UpdateTime);
         }
 
-        // M13: a group still cooling costs diamonds: with too few nothing is swung
+        // a group still cooling costs diamonds: with too few nothing is swung
         [Fact]
         public void ALuckyCardGroupStillCoolingIsNotSwungWithoutTheDiamonds()
         {

@@ -7,7 +7,7 @@ using static Game.Tests.Jobs.BootAndLoginTests;
 
 namespace Game.Tests.Jobs
 {
-    // the L2 windows whose tabs come from DogsGameDefines (M the activity window, G1 the mix-up window): each tab
+    // the L2 windows whose tabs come from DogsGameDefines (the activity window and the mix-up window): each tab
     // tapped in the L2 frame opens the sub-screen of its name
     public class TabWindowTests : GameTest
     {
@@ -75,7 +75,7 @@ namespace Game.Tests.Jobs
             Receive(list);
         }
 
-        // M: the activity window asks whether the first recharge is open; without it the first tab is the daily
+        // the activity window asks whether the first recharge is open; without it the first tab is the daily
         // benefit, with it the first recharge: that first page asks for its activity once the window's answer is in
         // and shows its own answer (days signed, time left), and every tab opens its screen
         [Fact]
@@ -112,7 +112,7 @@ namespace Game.Tests.Jobs
             TapEachTab(pages);
         }
 
-        // G1: the mix-up window's four tabs open the dog change, star card, inherit and star dog screens
+        // the mix-up window's four tabs open the dog change, star card, inherit and star dog screens
         [Fact]
         public void MixUpTabsOpenTheirScreens()
         {

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Game.Tests.Jobs
 {
-    // N (tasks), O (language), P (photo) and R (furniture in the house): the server's answers through NetTask and
+    // Tasks, language, photo and furniture in the house: the server's answers through NetTask and
     // NetPhoto, the photo upload that NetBase sends, and the rules of the language and furniture helpers
     public class TaskSettingsPhotoTests : GameTest
     {
@@ -22,7 +22,7 @@ namespace Game.Tests.Jobs
             return task;
         }
 
-        // N3: the task list answer is kept with its count
+        // the task list answer is kept with its count
         [Fact]
         public void TheTaskListAnswerIsKeptWithItsCount()
         {
@@ -37,7 +37,7 @@ namespace Game.Tests.Jobs
             Assert.Equal(new[] { 4101, 4102 }, GameData.instance.PlayerTaskList.Cast<PtCntUserTaskInfo>().Select(t => t.TaskID));
         }
 
-        // N3: a task finished while no task screen is up (here: no house) is kept until its award is taken
+        // a task finished while no task screen is up (here: no house) is kept until its award is taken
         [Fact]
         public void AFinishedTaskIsKeptUntilItsAwardIsTaken()
         {
@@ -53,7 +53,7 @@ namespace Game.Tests.Jobs
             Assert.Empty(GameData.instance.FinishTaskList);
         }
 
-        // N3: the server's refusal to finish a task for diamonds closes the waiting window the request opened
+        // the server's refusal to finish a task for diamonds closes the waiting window the request opened
         [Fact]
         public void ARefusedDiamondFinishClosesTheWaitingWindow()
         {
@@ -68,7 +68,7 @@ namespace Game.Tests.Jobs
             Assert.False(house.ConectFlag);
         }
 
-        // N1: with task 1001 in the player's task list, the house's tutorial shows that task's first step (arrow and
+        // with task 1001 in the player's task list, the house's tutorial shows that task's first step (arrow and
         // word: LoaderType 2) on the screen's widgets; a task list whose task has no steps hides them
         [Fact]
         public void TheTutorialShowsTheFirstStepOfTheCurrentTask()
@@ -96,7 +96,7 @@ namespace Game.Tests.Jobs
             Assert.Equal(Vector3.zero, word.transform.localScale);
         }
 
-        // O2: off Android the device names no language: the game plays in simplified Chinese and reads the
+        // off Android the device names no language: the game plays in simplified Chinese and reads the
         // Chinese columns of its tables
         [Fact]
         public void OffAndroidTheGameIsInSimplifiedChinese()
@@ -105,7 +105,7 @@ namespace Game.Tests.Jobs
             Assert.Equal("CN", LocalizationManager.LaguageSignText);
         }
 
-        // P3: the head photo the player took (a file the photo picker saved) is applied for, uploaded in 20480-byte
+        // the head photo the player took (a file the photo picker saved) is applied for, uploaded in 20480-byte
         // pieces with the server's code, the last one marked, and kept as the role's icon once the server has it
         [Fact]
         public void AHeadPhotoIsUploadedInPiecesAndKeptAsTheRolesIcon()
@@ -148,7 +148,7 @@ namespace Game.Tests.Jobs
             Assert.Equal(picture, File.ReadAllBytes(Path.Combine(PrefsDir, "icon_7.jpg")));
         }
 
-        // R2: a sofa placed in the house offers the dog its interaction points (sit, lie down; eat only with power):
+        // a sofa placed in the house offers the dog its interaction points (sit, lie down; eat only with power):
         // a free point of the asked interaction, none while that interaction is taken
         [Fact]
         public void AFurnitureOffersAFreePointOfItsInteractionUntilItIsTaken()
