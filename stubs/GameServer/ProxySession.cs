@@ -1,5 +1,5 @@
-// Stand-in for the game's server: one client link (policy, allocation or proxy), with the client's wire format
-// (notes/start-and-jobs.md §1.7): frames are u16 length (with itself) + body; a client body ends with its i64 counter
+// Stand-in for the game's server: one client link (policy, allocation or proxy), with the client's wire format:
+// frames are u16 length (with itself) + body; a client body ends with its i64 counter
 // and, but for 1603/1951/1006/1004, bytes 2.. are XOR-ed with 35 6D B6; account messages come inside 1004 and every
 // game message goes back inside 1005. The messages are written and read with the client's own InStream/OutStream
 // and protocol.METHODS.

@@ -1,6 +1,6 @@
 // Stand-in for the game's web server: the HTTP endpoints that NetControl posts to (DogsGameDefines' URLs under
 // http://<DOGS_WEB_ADDR>/) and UILogin's GetDownAddr.aspx (under http://<GAME_NETWORK_PATH>/), answering in the
-// forms of notes/start-and-jobs.md §1.6.
+// forms the client reads.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
