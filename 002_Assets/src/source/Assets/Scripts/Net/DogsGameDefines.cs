@@ -786,7 +786,7 @@ public class DogsGameDefines
 
     // byte
     public static byte IsIOSDevice = (byte)(Application.platform == RuntimePlatform.IPhonePlayer ? 1 : 0);
-    public static byte STREET_DOG_APPLY_NUM = (byte)10;
+    public static byte STREET_DOG_APPLY_NUM = 10;
 
     // 整数常量
     public static int Attribute_IS_CHN_Version = -1;
