@@ -45,8 +45,7 @@ public class PracticeManager : MonoBehaviour
         GameObject love = HelperTool.NewGameObject("01_Particles/Object/Tool/love");
         if (love == null)
             return;
-        Vector3 posi = petManager.mRayBoneTrans != null ? petManager.mRayBonePos : petManager.transform.position;
-        love.transform.position = posi;
+        love.transform.position = petManager.mRayBoneTrans != null ? petManager.mRayBonePos : petManager.transform.position;
         Destroy(love, LOVE_PARTICLE_LIFE);
     }
 
