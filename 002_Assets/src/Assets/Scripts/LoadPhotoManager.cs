@@ -50,7 +50,7 @@ public class LoadPhotoManager : MonoBehaviour
     {
         if (sprites == null)
             return;
-        Texture2D default_image = (Texture2D)Resources.Load(gender == 1 ? "Image/Player/player_boy" : "Image/Player/player_girl");
+        Texture2D default_image = (Texture2D)Resources.Load(gender == (byte)CSDotNetExp.Gender.Male ? "Image/Player/player_boy" : "Image/Player/player_girl");
         SetPhoto(sprites, default_image, width, height);
         if (string.IsNullOrEmpty(icon))
             return;
