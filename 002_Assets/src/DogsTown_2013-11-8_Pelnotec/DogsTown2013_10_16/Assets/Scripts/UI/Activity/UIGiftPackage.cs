@@ -81,7 +81,7 @@ public class UIGiftPackage : BaseUIContent
 
     private IEnumerable<bool> TakeInviteGift(MyRequestChecker check)
     {
-        NetControl.instance.netbase.TakeActivityAward(5, CurGiftItem.ShowData.ActivityID);
+        NetControl.instance.netbase.TakeActivityAward((byte)protocol.EnumActivityType.EAT_ChargeGola, CurGiftItem.ShowData.ActivityID);
         yield return false;
         if (check.IsSucess)
         {
