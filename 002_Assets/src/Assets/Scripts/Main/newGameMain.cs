@@ -217,7 +217,7 @@ public class newGameMain : MonoBehaviour
     {
         foreach (PtCntUserDogInfo dog in doglist)
         {
-            if (dog.State == 0 && FindSceneDog(dog.UserDogID, user_id) == null)
+            if (dog.State == (int)DogState.FightOnScene && FindSceneDog(dog.UserDogID, user_id) == null)
             {
                 AddDogInScene(dog.DogItemID, dog.UserDogID, user_id);
             }
