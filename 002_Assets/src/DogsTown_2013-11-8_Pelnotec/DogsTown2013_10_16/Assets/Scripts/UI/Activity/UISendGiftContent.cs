@@ -76,26 +76,7 @@ public class UISendGiftContent : BaseUIContent
     private void ShowGetNumInfo(string aictivedescribe)
     {
         //Award = 1 | 500 | 0，洗衣液|体力| 物品编号
-        string[] award = aictivedescribe.Split('|');
-        if (award.Length < 3)
-        {
-            SignNumText.Text = DogsGameDefines.CanGetGiftNote;
-            return;
-        }
-        aictivedescribe = "";
-        if (award[0] != "0") //洗衣液不为0
-        {
-            aictivedescribe += DataAnalysis.GetAwardName(2) + " X " + award[0];
-        }
-        if (award[1] != "0") //体力不为0
-        {
-            aictivedescribe += (aictivedescribe.Length > 0 ? " " : "") + DataAnalysis.GetAwardName(1) + " X " + award[1];
-        }
-        if (award[2] != "0") //狗粮不为0
-        {
-            aictivedescribe += (aictivedescribe.Length > 0 ? " " : "") + DataAnalysis.GetAwardName(int.Parse(award[2])) + " X " + 1;
-        }
-        SignNumText.Text = DogsGameDefines.CanGetGiftNote + aictivedescribe;
+        SignNumText.Text = DogsGameDefines.CanGetGiftNote + DataAnalysis.GetAwardName(aictivedescribe);
     }
     #region net Quest
     private IEnumerable<bool> GetPresentActivityInfo(MyRequestChecker reqdata)
