@@ -292,6 +292,38 @@ namespace Game.Tests.Jobs
             Assert.Equal(0, GameData.instance.RoleInfo.GuildScore);
         }
 
+        // a quit or a disband that the server refuses leaves the player on the clan's page, not on clan creation
+        [Fact]
+        public void ARefusedQuitOrDisbandStaysOnTheClansPage()
+        {
+            ScreenMessages();
+            BootAndLoginTests.NoteWindow();
+            GameData.instance.UpdateRoleClanInfo(Guild(99), false);
+            ClanShowInfo.instance.MyGuildInfo = Guild(99);
+            UIClanDetail screen = Widget<UIClanDetail>("ClanDetail");
+
+            foreach (short fail in new short[] { 2889, 2901 }) // RS2C_QuitGuildFail, RS2C_DisbandGuildFail
+            {
+                BaseUIContent.LastUIContent = screen;
+                if (fail == 2889)
+                    screen.ManagerClick(null);
+                else
+                    screen.ClanDisbandClick(null);
+                BootAndLoginTests.Tap("UINoteComFirmBtn");
+                InStream msg = Message(fail);
+                PtKeyValueInfo err = new PtKeyValueInfo();
+                err.Key = "err";
+                err.Value = "10600";
+                METHODS.PtKeyValueInfo_Write(msg, err);
+                msg.WriteInt(GuildID);
+                Receive(msg);
+
+                Assert.Same(screen, BaseUIContent.LastUIContent);
+                Assert.Null(MyRequestChecker.CurRChecker);
+            }
+            Assert.Equal(new[] { Hex(SendCallback.C2RS_QuitGuild(GuildID)), Hex(SendCallback.C2RS_DisbandGuild(GuildID)) }, Net.Sent);
+        }
+
         // a shelf list of the clan and rank screens as its prefab holds it: the scroll list, a shelf prefab and an item
         // prefab
         internal static TList ShelfList<TList, TItem, TData>(TItem item)

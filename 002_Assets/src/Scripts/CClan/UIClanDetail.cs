@@ -194,8 +194,8 @@ public class UIClanDetail : BaseUIContent
         if(data.IsSucess)
         {
             MyExceptionManager.instance.ShowOneMessageToScreen(DogsGameDefines.QuitClanSucess.Replace("XX",clanname));
+            BaseUIContent.SelectOne("ClanCreat");
         }
-        BaseUIContent.SelectOne("ClanCreat");
         yield return true;
     }
 
@@ -211,8 +211,8 @@ public class UIClanDetail : BaseUIContent
         if(data.IsSucess)
         {
             MyExceptionManager.instance.ShowOneMessageToScreen(DogsGameDefines.DisbandClanSucess);
+            BaseUIContent.SelectOne("ClanCreat");
         }
-        BaseUIContent.SelectOne("ClanCreat");
         yield return true;
     }
     #endregion
