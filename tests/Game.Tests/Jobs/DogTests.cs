@@ -403,6 +403,23 @@ namespace Game.Tests.Jobs
             Assert.Equal("(100%)", DogsShowInfo.GetDogGrowthPercent(now.AddDays(-200).ToString()));
         }
 
+        // a mated dog's pregnancy is its own: another mated female that carries no puppies is not pregnant while
+        // the selected dog is
+        [Fact]
+        public void PregnancyIsTheShownDogsOwn()
+        {
+            PtCntUserDogInfo selected = SelectedDog();
+            selected.Gender = 2;
+            selected.FetationHealth = 80;
+            PtCntUserDogInfo other = new PtCntUserDogInfo();
+            other.Gender = 2;
+            other.MarryState = 3;
+            DogsLShowInfo shown = new DogsLShowInfo();
+            shown.SetNewData(other);
+
+            Assert.Equal(DogsGameDefines.Pregnancy_State + DogsGameDefines.Pregnancy_State_2, shown.PregnancyState);
+        }
+
         // the panel shows the selected dog's bars and energy; a dog without energy counts down to the next
         // energy point, Energy_Resume_Time minutes after the last one
         [Fact]

@@ -789,9 +789,6 @@ public class DogsShowInfo
 	{
 		if(gender==2 && FetationHealth > 50)
 			return true;
-		if(GameData.instance.ViewSelectDogInfo().Gender==2)
-			if(GameData.instance.ViewSelectDogInfo().FetationHealth > 50)
-				return true;
 		return false;
 	}
 	
