@@ -778,6 +778,18 @@ namespace Game.Tests.Jobs
             Assert.Equal("babyhouse", Application.loadedLevelName);
         }
 
+        // nursery: the phone's answer that the invite message went out shows the sent note
+        [Fact]
+        public void NurseryInviteSentShowsTheSentNote()
+        {
+            ClanTests.ScreenMessages();
+            UINursery nursery = Widget<UINursery>("UINursery");
+
+            nursery.InviteSendMsgSuccess(string.Empty);
+
+            Assert.Equal(DogsGameDefines.SEND_NOTE_SUCCESS, ScreenMessage());
+        }
+
         // discover: the explore times left show on the discover window; the golden box opens once, one explore
         // of the place without diamonds
         [Fact]

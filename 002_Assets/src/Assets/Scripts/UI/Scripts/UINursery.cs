@@ -338,7 +338,7 @@ public class UINursery : UIBase {
 
     public void InviteSendMsgSuccess(string note)
     {
-        MyExceptionManager.instance.ShowOneMessageToScreen(DogsGameDefines.DEVICE_NOT_SUPPORT_MS);
+        MyExceptionManager.instance.ShowOneMessageToScreen(DogsGameDefines.SEND_NOTE_SUCCESS);
     }
 
     public void SendMsgNotSupport(string note)
