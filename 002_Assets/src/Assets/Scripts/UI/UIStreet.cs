@@ -162,8 +162,8 @@ public class UIStreet : UIBase {
         }
         cur_showname = rad_obj.name;
         cur_showname = cur_showname.Substring( 6 );
-        friends_state = ( FRIENDS_STATE )( Enum.Parse( typeof( FRIENDS_STATE ), cur_showname, false ) );
         show_list.ClearList( friends_state == FRIENDS_STATE.Nearby ? true : false );
+        friends_state = ( FRIENDS_STATE )( Enum.Parse( typeof( FRIENDS_STATE ), cur_showname, false ) );
 
         switch( friends_state ) {
             case FRIENDS_STATE.Friends:
