@@ -41,6 +41,10 @@ namespace UnityEngine
 			set { m_materials = new Material[] { value }; m_instanced = true; }
 		}
 
-		public Material[] materials { get { return (Material[])Instanced.Clone(); } }
+		public Material[] materials
+		{
+			get { return (Material[])Instanced.Clone(); }
+			set { m_materials = (Material[])value.Clone(); m_instanced = false; }
+		}
 	}
 }

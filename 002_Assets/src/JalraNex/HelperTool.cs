@@ -604,7 +604,9 @@ public static class HelperTool
                 // 这两种命名格式是在不同阶段对象的名字的不同。
                 if (headrender.materials[i].name.EndsWith("_a") || headrender.materials[i].name.EndsWith("_a (Instance)"))
                 {
-                    headrender.materials[i] = headrender.sharedMaterials[i];
+                    Material[] materials = headrender.materials;
+                    materials[i] = headrender.sharedMaterials[i];
+                    headrender.materials = materials;
                     headrender.materials[i].shader = Shader.Find(DogsShowInfo.GetSkinShaderName(haspattern, true, true));
                     headrender.materials[i].mainTexture = headrender.sharedMaterials[i].mainTexture;
                     if (headrender.materials[i].shader.name.Contains("Decal") && otherpartMaterial.HasProperty("_DecalTex"))
@@ -621,7 +623,9 @@ public static class HelperTool
                 }
                 else
                 {
-                    headrender.materials[i] = otherpartMaterial;
+                    Material[] materials = headrender.materials;
+                    materials[i] = otherpartMaterial;
+                    headrender.materials = materials;
                     headrender.materials[i].shader = otherpartMaterial.shader;
                     headrender.materials[i].mainTexture = headrender.sharedMaterials[i].mainTexture;
                     // 在render的时候将decal的面片带上

@@ -289,7 +289,9 @@ public class AlterAvatar
 									}
 									else
 									{
-										skinnedMeshRendererList1[i].materials[k] = newMaterial;
+										Material[] partMaterials = skinnedMeshRendererList1[i].materials;
+										partMaterials[k] = newMaterial;
+										skinnedMeshRendererList1[i].materials = partMaterials;
 										skinnedMeshRendererList1[i].materials[k].shader = newMaterial.shader;
 										skinnedMeshRendererList1[i].materials[k].mainTexture = skinnedMeshRendererList1[i].sharedMaterials[k].mainTexture;
 										if(skinnedMeshRendererList1[i].materials[k].shader.name.Contains("Decal") &&newMaterial.HasProperty("_DecalTex")){							
